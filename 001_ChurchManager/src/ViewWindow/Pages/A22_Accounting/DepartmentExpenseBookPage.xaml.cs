@@ -1,0 +1,76 @@
+using ChurchManager.ViewWindow.Pages.A17_Org;
+using ChurchWebServiceOldLibary;
+using DevExpress.XtraPrinting;
+using Popbill.HomeTax.Responsecode;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
+
+
+namespace ChurchManager.ViewWindow.Pages.A22_Accounting
+{
+    /// <summary>
+    /// DepartmentExpenseBookPage.xaml에 대한 상호 작용 논리
+    /// </summary>
+    public partial class DepartmentExpenseBookPage : UserControl
+    {
+        #region == Variables ==
+
+        /// <summary>
+        /// Created lazily on the first Loaded event, not in the constructor; stays null until then.
+        /// </summary>
+        private SimpleBookManager ucl_sbook          = null;
+
+        #endregion
+
+        #region == Constructors ==
+
+        /// <summary>
+        /// 생성자
+        /// </summary>
+        public DepartmentExpenseBookPage()
+        {
+            InitializeComponent();
+        }
+
+        #endregion
+
+        #region == Methods ==
+
+        #region == 엔터사항들 > userControl_Loaded_Event
+        /// <summary>
+        /// 사용자 컨트롤 호출(엔터사항들_/Get date from program when program start )
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void userControl_Loaded_Event(object sender, RoutedEventArgs e)
+        {
+            // Loaded can fire again each time the page is re-added to the visual tree; the null
+            // check keeps the panel and its settings from being rebuilt and replaced.
+            if( ucl_sbook == null )
+            {
+                ucl_sbook                                       = new SimpleBookManager();
+                // The panel is placed in the content host before it is configured, so its named
+                // parts exist when set below.
+                uc_contents.Content                             = ucl_sbook;
+                ucl_sbook.text_Ucl_Title.Text                   = "부서지출";
+                // Expense view uses "2"; the flag is a string code, not a number or enum.
+                ucl_sbook.IsUsed_InOut_Type                     = "2";          // 전체 0 수입 1 지출 2
+                ucl_sbook.IsUsed_Depart                         = true;         // 부서사용여부
+                // Department pages show the organisation options and leave the org checkbox
+                // unchecked, the reverse of the church pages.
+                ucl_sbook.border_Show_Org.Visibility            = Visibility.Visible;
+                ucl_sbook.check_Show_Org_Acc.IsChecked          = false;
+
+                // Must run last, after the type, department flag and org options are set, so
+                // initialisation sees this page's settings.
+                ucl_sbook.m_Initialize_Class();
+            }
+        }
+        #endregion
+
+
+        #endregion
+    }
+}
