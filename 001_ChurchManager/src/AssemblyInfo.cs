@@ -4,3 +4,4 @@ using System.Reflection;
 [assembly: AssemblyCopyright("Copyright ©  2022")]
 [assembly: AssemblyCompany("")]
 [assembly: AssemblyProduct("Elsafen-cms")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("ChurchManager.Tests")]
