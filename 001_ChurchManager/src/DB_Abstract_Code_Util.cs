@@ -5,7 +5,7 @@ using System.Data;
 using System.Text;
 using FirebirdSql.Data.FirebirdClient;
 
-using ChurchManager.Library.DsManager;
+using static ChurchManager.Library.DsManager;
 
 namespace ChurchManager {
     /// <summary>

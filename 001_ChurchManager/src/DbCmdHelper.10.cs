@@ -1,11 +1,9 @@
-using ChurchManager.ChurchReceiptFormView;
 using ChurchManager.Library;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Controls;
 using DevExpress.Xpf.Core;
-using ChurchManager.UI;
 using FirebirdSql.Data.FirebirdClient;
 using System.Data.SqlClient;
 using System.Text;

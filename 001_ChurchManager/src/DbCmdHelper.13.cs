@@ -1,4 +1,3 @@
-using ChurchAccount.DbModel;
 using ChurchManager;
 using FirebirdSql.Data.FirebirdClient;
 using System;
@@ -11,9 +10,8 @@ using System.Windows;
 
 namespace ChurchManager
 {
-    public class DbCmdHelper
+    public partial class DbCmdHelper
     {
-        private DbConnectorHelper dbConDataHelper;
 
         private static bool fRelationExists(FbConnection conn, FbTransaction tx, string tableName)
         {

@@ -19,7 +19,6 @@ using System.Net.Sockets;
 using ChurchManager.Library;
 
 using ChurchWebServiceOldLibary;
-using AdminWebService; //셔틀
 
 
 namespace ChurchManager

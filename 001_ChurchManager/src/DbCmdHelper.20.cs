@@ -8,13 +8,8 @@ namespace ChurchManager
     /// <summary>
     /// DB Task Object
     /// </summary>
-    public class DbCmdHelper
+    public partial class DbCmdHelper
     {
-        /// <summary>
-        /// 데이타베이스 공통 
-        /// </summary>
-        private DbConnectorHelper dbConDataHelper;
-
         /// <summary>
         /// 교인 추가
         ///  교인정보를 DB에 추가한다.

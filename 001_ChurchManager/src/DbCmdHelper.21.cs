@@ -144,7 +144,7 @@ namespace ChurchManager
 
             // The history commands below are created on this same connection so they can join the
             // transaction started later.
-            DbConnection conn = dbConDataHelper.fGetSqlConnion() as DbConnection;
+            FbConnection conn = dbConDataHelper.fGetSqlConnion() as FbConnection;
             DbCommand cmd = conn.CreateCommand();
             cmd.CommandType = CommandType.Text;
             cmd.CommandText = string.Format("{0} {1} {2} ", strText0, strTextSb1.ToString(), strTextSb2.ToString());
@@ -446,7 +446,7 @@ namespace ChurchManager
 
             }
 
-            DbConnection conn = dbConDataHelper.fGetSqlConnion() as DbConnection;
+            FbConnection conn = dbConDataHelper.fGetSqlConnion() as FbConnection;
             DbCommand cmd = conn.CreateCommand();
             cmd.CommandType = CommandType.Text;
             cmd.CommandText = string.Format("{0} {1} {2} ", strTextI, strTextSb1.ToString(), strTextSb2.ToString());
@@ -717,7 +717,7 @@ namespace ChurchManager
 
 
 
-            DbConnection conn = dbConDataHelper.fGetSqlConnion() as DbConnection;
+            FbConnection conn = dbConDataHelper.fGetSqlConnion() as FbConnection;
             DbCommand cmd = conn.CreateCommand();
             cmd.CommandType = CommandType.Text;
 
@@ -832,7 +832,7 @@ namespace ChurchManager
             // so only its own row changes. That runs in its own transaction and returns here.
             if (argCmSEQ != argCmFamilyKey)
             {
-                DbConnection conn = dbConDataHelper.fGetSqlConnion() as DbConnection;
+                FbConnection conn = dbConDataHelper.fGetSqlConnion() as FbConnection;
                 DbCommand cmd = conn.CreateCommand();
                 cmd.CommandType = CommandType.Text;
                 cmd.CommandText = strTextI;
@@ -918,7 +918,7 @@ namespace ChurchManager
             lstQueryParam.Insert(0, dicMemberParam);
 
             {
-                DbConnection conn = dbConDataHelper.fGetSqlConnion() as DbConnection;
+                FbConnection conn = dbConDataHelper.fGetSqlConnion() as FbConnection;
                 DbCommand cmd = conn.CreateCommand();
                 cmd.CommandType = CommandType.Text;
 
@@ -1021,7 +1021,7 @@ namespace ChurchManager
 
 
 
-            DbConnection conn = dbConDataHelper.fGetSqlConnion() as DbConnection;
+            FbConnection conn = dbConDataHelper.fGetSqlConnion() as FbConnection;
             DbCommand cmd = conn.CreateCommand();
             cmd.CommandType = CommandType.Text;
             cmd.CommandText = sbQuery.ToString();

@@ -10,9 +10,8 @@ namespace ChurchManager
     /// Runs the statistics queries and fills the yearly and monthly calendar tables. Each method
     /// opens its own connection and runs its statements inside one transaction.
     /// </summary>
-    public class DbCmdHelper
+    public partial class DbCmdHelper
     {
-        private DbConnectorHelper dbConDataHelper;
 
         /// <summary>
         /// 출석차수 : 주별 예배출석 ( 지정일을 기준으로 년도 )

@@ -9,9 +9,8 @@ using DevExpress.Xpf.Grid.Native;
 
 namespace ChurchManager
 {
-    public class DbCmdHelper
+    public partial class DbCmdHelper
     {
-        private DbConnectorHelper dbConDataHelper;
         protected internal int mChrist_Attend_UpateToInsert(DataRow dtRow)
         {
             if (dtRow == null)

@@ -5,9 +5,8 @@ using System.Data;
 
 namespace ChurchManager
 {
-    public class DbCmdHelper
+    public partial class DbCmdHelper
     {
-        private DbConnectorHelper dbConDataHelper;
 
         /// <summary>
         /// Records one month's averages for one worship service in its yearly row, then recomputes

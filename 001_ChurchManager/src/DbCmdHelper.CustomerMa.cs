@@ -1,4 +1,3 @@
-using ChurchManager.Entity;
 using FirebirdSql.Data.FirebirdClient;
 using Microsoft.Win32;
 using System;

@@ -11,7 +11,7 @@ using ChurchManager.Library;
 
 namespace ChurchManager
 {
-    public class DbCmdHelper
+    public partial class DbCmdHelper
     {
         private DbConnectorHelper dbConDataHelper;
 
@@ -36,10 +36,8 @@ namespace ChurchManager
         /// cast to text and parsed with DateTime.Parse in the current culture, so the server's text
         /// form must be readable by the client culture.
         /// </summary>
-        internal DateTime ToDay
+        internal DateTime get_ToDay()
         {
-            get
-            {
                 #region 한 건 조회 후 처리 ###################################################################
 
                 StringBuilder sbSql = new StringBuilder();
@@ -115,17 +113,14 @@ namespace ChurchManager
                 #endregion
 
                 return resultDate;
-            }
         }
 
         /// <summary>
         /// Builds a fresh 12-row table on every call. Codes are "1" to "12" with no zero padding.
         /// CD_TEXT_KOR adds the month suffix, for example 3 becomes "3월".
         /// </summary>
-        internal DataTable Months
+        internal DataTable get_Months()
         {
-            get
-            {
                 DataTable table = new DataTable();
                 table.Columns.Add(new DataColumn("CD_CODE", typeof(string)));
                 table.Columns.Add(new DataColumn("CD_TEXT", typeof(string)));
@@ -144,21 +139,17 @@ namespace ChurchManager
                 }
 
                 return table;
-            }
         }
 
         /// <summary>
-        /// Uses the local machine clock, not the server date from ToDay.
+        /// Uses the local machine clock, not the server date from get_ToDay.
         /// </summary>
-        internal int FiscalYear
+        internal int get_FiscalYear()
         {
-            get
-            {
 
                 return DateTime.Now.Year;
 
 
-            }
         }
 
         internal bool set_FiscalYear()

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using FirebirdSql.Data.FirebirdClient;
-using ChurchManager.Class;
 
 namespace ChurchManager.Library.SimpleBook
 {

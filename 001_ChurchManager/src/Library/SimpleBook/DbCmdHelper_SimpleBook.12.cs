@@ -332,7 +332,7 @@ namespace ChurchManager.Library.SimpleBook
                     }
 
             }
-            FbConnection getMaxCount = dbConDataHelper.fGetSqlConnion();
+            FbConnection getMaxCount = dbConDataHelper.fGetSqlConnion() as FbConnection;
             FbCommand varCommTotal = getMaxCount.CreateCommand();
             varCommTotal.CommandType = CommandType.Text;
             // Only codes that start with the prefix and have exactly codeLen characters are
@@ -625,7 +625,7 @@ namespace ChurchManager.Library.SimpleBook
             query.Append(string.Format("{0}CD_MODY_TIMESTAMP = '{1}'", addSep, utDate.ToString("yyyy-MM-dd HH:mm:ss")));
 
             int outPut = -1;
-            FbConnection varCnn_Update = dbConDataHelper.fGetSqlConnion();
+            FbConnection varCnn_Update = dbConDataHelper.fGetSqlConnion() as FbConnection;
             FbCommand varCommUpdateTRG = varCnn_Update.CreateCommand();
             varCommUpdateTRG.CommandType = CommandType.Text;
             varCommUpdateTRG.CommandText = string.Format("{0} {1} {2} ", stUpdateTbl, query.ToString(), query_condition.ToString());
@@ -707,7 +707,7 @@ namespace ChurchManager.Library.SimpleBook
             addSep = ", ";
 
             int outPut = -1;
-            FbConnection varCnn_Update = dbConDataHelper.fGetSqlConnion();
+            FbConnection varCnn_Update = dbConDataHelper.fGetSqlConnion() as FbConnection;
             FbCommand varCommUpdateTRG = varCnn_Update.CreateCommand();
             varCommUpdateTRG.CommandType = CommandType.Text;
             varCommUpdateTRG.CommandText = string.Format("{0} {1} {2} ", stUpdateTbl, query.ToString(), query_condition.ToString());
@@ -781,7 +781,7 @@ namespace ChurchManager.Library.SimpleBook
             int upSort = (int)argDtUp["CD_SORT_NO"];
             int downSort = (int)argDtDown["CD_SORT_NO"];
 
-            FbConnection varCnn_sortUpdate = dbConDataHelper.fGetSqlConnion();
+            FbConnection varCnn_sortUpdate = dbConDataHelper.fGetSqlConnion() as FbConnection;
             FbCommand varCommUp = varCnn_sortUpdate.CreateCommand();
             varCommUp.CommandType = CommandType.Text;
 
@@ -865,7 +865,7 @@ namespace ChurchManager.Library.SimpleBook
 
             int outPut = -1;
 
-            FbConnection varCnn_Dele = dbConDataHelper.fGetSqlConnion();
+            FbConnection varCnn_Dele = dbConDataHelper.fGetSqlConnion() as FbConnection;
             FbCommand varCommDele = varCnn_Dele.CreateCommand();
             varCommDele.CommandType = CommandType.Text;
 

@@ -6,9 +6,8 @@ using System.Text;
 
 namespace ChurchManager.Library.SimpleBook
 {
-    public class DbCmdHelper_SimpleBook
+    public partial class DbCmdHelper_SimpleBook
     {
-        DbConnectorHelper dbConDataHelper;
 
         /// <summary>
         /// Returns the year's total budget, or 0 when no row matches or the stored total is null.

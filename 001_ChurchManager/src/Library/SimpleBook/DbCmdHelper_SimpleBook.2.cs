@@ -18,7 +18,6 @@ using System.Windows.Documents;
 using System.Windows.Input;
 
 using ChurchManager.Library;
-using ChurchManager.Library.Cms;
 
 namespace ChurchManager.Library.SimpleBook
 {

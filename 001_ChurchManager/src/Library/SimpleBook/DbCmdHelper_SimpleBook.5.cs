@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using FirebirdSql.Data.FirebirdClient;
 
-using ChurchManager.Library.Library;
 
 
 namespace ChurchManager.Library.SimpleBook
@@ -204,7 +203,7 @@ where bb.ba_year = " + arg_Year.ToString()
 
             try
             {
-                ChurchManager.Library.Library.CommUtility.fClose_mSystem_DbConnect(con, dbConDataHelper.databaseServerType);
+                CommUtility.fClose_mSystem_DbConnect(con, dbConDataHelper.databaseServerType);
 
                 FbTransaction   transact = con.BeginTransaction();
                 cmd.Transaction = transact;

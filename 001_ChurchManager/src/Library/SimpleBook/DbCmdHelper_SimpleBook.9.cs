@@ -12,7 +12,7 @@ namespace ChurchManager.Library.SimpleBook
     /// Data-access helper for the yearly ledger tables, the ledger code definitions and the
     /// account-usage check. Every command is run on the data connection and in its own transaction.
     /// </summary>
-    public class DbCmdHelper_SimpleBook
+    public partial class DbCmdHelper_SimpleBook
     {
         /// <summary>
         /// Used as the table name when no year is given. Otherwise the yearly table name comes from

@@ -6,7 +6,6 @@ namespace ChurchManager.Library.SimpleBook
 {
     public partial class DbCmdHelper_SimpleBook
     {
-        DbConnectorHelper dbConDataHelper;
 
         /// <summary>
         /// 예산 가져오기
