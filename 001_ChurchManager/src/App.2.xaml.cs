@@ -74,7 +74,7 @@ namespace ChurchManager
         /// <param name="arg_month"></param>
         /// <param name="arg_WeeksToText"></param>
         /// <returns></returns>
-        public static DataTable fGet_Weeks_Of_Year(int arg_Year, int? arg_month, string arg_WeeksToText)
+        public static DataTable fGet_Weeks_Of_Year(int arg_Year, int? arg_month = null, string arg_WeeksToText = null)
         {
             if (arg_month != null)
             {

@@ -269,7 +269,7 @@ where (0=0)
             return this.mChristCode_Select(argDt, false, (bool?)argUsed, (int?)null, (int?)null, (string)null, (string)null, (string)null, arg_p2_code, (string)null, (string)null);
         }
 
-        protected internal bool mChristCode_Select(DataTable argDt, bool argDeleted, bool? argUsed, int? arg_cd_seq, int? arg_cd_parent_seq, string arg_code, string arg_text, string arg_vertiSearch)
+        protected internal bool mChristCode_Select(DataTable argDt, bool argDeleted, bool? argUsed, int? arg_cd_seq, int? arg_cd_parent_seq, string arg_code = null, string arg_text = null, string arg_vertiSearch = null)
         {
             // Same as the full overload with no ancestor-code filters.
             return this.mChristCode_Select(argDt, argDeleted, argUsed, arg_cd_seq, arg_cd_parent_seq, arg_code, arg_text, arg_vertiSearch, (string)null, (string)null, (string)null);

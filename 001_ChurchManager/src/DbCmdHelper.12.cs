@@ -431,7 +431,7 @@ namespace ChurchManager
         /// <summary>
         /// 교회 코드를 업데이트하며 행의 별 INDEX를 변경
         /// </summary>
-        protected internal int mChristCode_Update(DataRow argDt, int argCodeSEQ, string argCode, int? arg_FK, string argText, string argValue, int? argSort, bool? argUsed, bool? argDonate)
+        protected internal int mChristCode_Update(DataRow argDt, int argCodeSEQ, string argCode, int? arg_FK, string argText, string argValue, int? argSort, bool? argUsed, bool? argDonate = null)
         {
             return this.mChristCode_Update(argDt, argCodeSEQ, argCode, arg_FK, argText, argValue, argSort, argUsed, null, null, null, null, null, null, argDonate);
         }

@@ -36,7 +36,7 @@ namespace ChurchManager
         /// 수입지출계정 리스트
         /// </summary>
         /// <param name="argRow">데이터 열</param>
-        protected internal bool mCodeYear_Select(string arg_Table, DataTable argDt, DataRow argRow, string argSeq = null, bool? argUsed = null)
+        protected internal bool mCodeYear_Select(string arg_Table, DataTable argDt, DataRow argRow = null, string argSeq = null, bool? argUsed = null)
         {
             string Tablename = arg_Table.Trim();
 

@@ -15,7 +15,7 @@ namespace ChurchManager
         /// <summary>
         /// 년도정보를 Select 한다.
         /// </summary>
-        protected internal bool mCodeYearInfoYear_Select(DataTable argDt, DataRow argRow, string arg_OrgType, string arg_Year, string arg_YearText)
+        protected internal bool mCodeYearInfoYear_Select(DataTable argDt, DataRow argRow = null, string arg_OrgType = null, string arg_Year = null, string arg_YearText = null)
         {
             string _OrgType = arg_OrgType;
             // Falls back to this suffix only when no label is given; a given label is trimmed, so

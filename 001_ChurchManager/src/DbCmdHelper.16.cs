@@ -1,6 +1,5 @@
 using FirebirdSql.Data.FirebirdClient;
 using ChurchManager;
-using DevExpress.Xpf.Editors.Popups;
 using System;
 using System.Collections.Generic;
 using System.Data;

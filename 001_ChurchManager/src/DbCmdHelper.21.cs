@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using FirebirdSql.Data.FirebirdClient;
 using System.Linq;
 using System.Text;
 using System.Windows;
@@ -29,7 +30,7 @@ namespace ChurchManager
         /// <summary>
         /// 직분 변동
         /// </summary>
-        protected internal int fChristMember_Duty_Multi_Update(bool Arg_Is_History_Insert, List<string> arg_CmSeq_List, DateTime? arg_Appointee_Date, string arg_CM_DUTY, string arg_CM_DUTY_TXT, string arg_Appointee, object arg_AppointeeID, string arg_Appointee_Church, object arg_Appointee_Church_ID, string arg_Position, object arg_Position_Txt)
+        protected internal int fChristMember_Duty_Multi_Update(bool Arg_Is_History_Insert, List<string> arg_CmSeq_List, DateTime? arg_Appointee_Date, string arg_CM_DUTY, string arg_CM_DUTY_TXT, string arg_Appointee, object arg_AppointeeID, string arg_Appointee_Church, object arg_Appointee_Church_ID = null, string arg_Position = null, object arg_Position_Txt = null)
         {
             // Updates the duty of every listed member in one UPDATE and, when
             // Arg_Is_History_Insert is set, adds one christ_duty_history row per member, all in

@@ -22,7 +22,7 @@ namespace ChurchManager
         #region ==========  Other  ==========
 
         #region ===== fChristMemberSelect =====
-        protected internal int fChristMemberSelect(System.Data.DataTable christData, DataRow argGetRow, ChurchManager.Library.ChristListSearchKey argChristCearchKey, bool? argGetImages)
+        protected internal int fChristMemberSelect(System.Data.DataTable christData, DataRow argGetRow, ChurchManager.Library.ChristListSearchKey argChristCearchKey, bool? argGetImages = null)
         {
             int li_RetValue = 0;
 

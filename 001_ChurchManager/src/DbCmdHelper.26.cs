@@ -14,7 +14,7 @@ namespace ChurchManager
         /*  DB TABLE: dvc_lv1_cm_new_year,  dvc_lv1_cm_new_month
         /***************************************************/
 
-        protected internal bool fCM_NewMember_Log_YearData_Update(Nullable<Int32> argYear, Nullable<Int32> argMonth)
+        protected internal bool fCM_NewMember_Log_YearData_Update(Nullable<Int32> argYear = null, Nullable<Int32> argMonth = null)
         {
             // wAddDtm filters the raw member rows by registration date, and wAddNew filters the
             // monthly summary rows by year only. With no year and no month, both stay empty and

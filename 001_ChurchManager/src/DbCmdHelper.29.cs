@@ -639,7 +639,7 @@ namespace ChurchManager
         }
 
 
-        public DataView fInitComboCodeNewTable(DsUCMS argdsUcms, int argDefineCode, Boolean argSelectValue, String argSelectTextValue)
+        public DataView fInitComboCodeNewTable(DsUCMS argdsUcms, int argDefineCode, Boolean argSelectValue, String argSelectTextValue = null)
         {
             return fInitComboCodeNewTable(argdsUcms, argDefineCode, argSelectValue, argSelectTextValue, "");
         }

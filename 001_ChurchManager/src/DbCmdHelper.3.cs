@@ -25,7 +25,7 @@ namespace ChurchManager {
         /// text for its duty and position codes, into christData. A null or empty argChristSEQ or
         /// argChristLv list leaves that filter off.
         /// </summary>
-        protected internal void fChrist_Duty_Pop_Select(DsUCMS christData, DataRow argChristRow, System.Collections.ArrayList argChristSEQ, System.Collections.ArrayList argChristLv) {
+        protected internal void fChrist_Duty_Pop_Select(DsUCMS christData, DataRow argChristRow, System.Collections.ArrayList argChristSEQ, System.Collections.ArrayList argChristLv = null) {
 
             System.Text.StringBuilder StrSql = new System.Text.StringBuilder();
             List<FbParameter> selParams = new List<FbParameter>();

@@ -344,7 +344,7 @@ namespace ChurchManager
             ArrayList argArrayFI_ACCOUNT,                               // 채무 또는 봉헌항목 SQL Where 문에 사용
             ArrayList argArrayFI_DEBTOR_CM_SEQ,                         // 채무 이름 SQL Where 문에 사용
             int? argImportYear_Above,
-            int? argImportYear_Below)
+            int? argImportYear_Below = null)
         {
             // The year bounds go in the last two positions of the full overload; debtor names are
             // not passed in this form, only debtor seq and account.

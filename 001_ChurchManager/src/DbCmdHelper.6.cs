@@ -5,7 +5,6 @@ using System.Data;
 using System.Security.Cryptography;
 using System.Windows;
 using System.Windows.Controls;
-using DevExpress.Xpf.Grid.Native;
 
 namespace ChurchManager
 {

@@ -245,7 +245,7 @@ arg_year.ToString(), arg_month.ToString());
         /// Lists stored yearly attendance rows with the service name. A null year or an empty
         /// service sequence drops that filter, so passing neither returns every row.
         /// </summary>
-        protected internal DataTable fAttend_StaticDataTo_Worship_Month_Select(Nullable<int> arg_year, string arg_cws_seq)
+        protected internal DataTable fAttend_StaticDataTo_Worship_Month_Select(Nullable<int> arg_year, string arg_cws_seq = null)
         {
             DataTable result = null;
 

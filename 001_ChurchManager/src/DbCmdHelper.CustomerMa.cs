@@ -6,7 +6,6 @@ using System.Data.Odbc;
 using System.Linq;
 using System.Text;
 using System.Windows;
-using static DevExpress.XtraPrinting.Native.ExportOptionsPropertiesNames;
 
 namespace ChurchManager
 {

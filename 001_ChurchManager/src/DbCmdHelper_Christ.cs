@@ -262,7 +262,7 @@ namespace ChurchManager
         /// TOT_COUNT columns. The return value is -1 on every path, so the caller reads its results
         /// from argDts.
         /// </summary>
-        protected internal int mChrist_Gender_Get_AllDuty(DataTable argDts, string argDutyText)
+        protected internal int mChrist_Gender_Get_AllDuty(DataTable argDts, string argDutyText = null)
         {
             int mResult = -1;
 
@@ -372,7 +372,7 @@ namespace ChurchManager
         /// Counts members per grade, optionally restricted by type and type text. Rows come back
         /// ordered by the code table's sort number and then its text.
         /// </summary>
-        protected internal DataTable mChrist_Get_Summary_CM_Grace(string arg_cm_type, string arg_cm_type_text)
+        protected internal DataTable mChrist_Get_Summary_CM_Grace(string arg_cm_type = null, string arg_cm_type_text = null)
         {
             DataTable result = new DataTable();
             result.Columns.AddRange(

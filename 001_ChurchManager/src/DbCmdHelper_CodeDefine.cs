@@ -8,7 +8,7 @@ namespace ChurchManager
     {
         #region [ Method : CodeDefine 관련 Protected 및 Private ]
 
-        protected internal int mCodeDefine_Insert(string argCD_CODE, string argCD_TEXT, string argCD_VALUE, string argCD_COMMENT, DateTime? argCD_DATE, DateTime? argCD_TIMESTAMP, bool? argCD_USED, int? argCD_SORT)
+        protected internal int mCodeDefine_Insert(string argCD_CODE, string argCD_TEXT, string argCD_VALUE, string argCD_COMMENT, DateTime? argCD_DATE, DateTime? argCD_TIMESTAMP, bool? argCD_USED, int? argCD_SORT = null)
         {
             // CODE and TEXT are checked after trimming and removing apostrophes, so an input made
             // only of spaces and quotes, such as " '' ", is rejected just like null.
@@ -703,7 +703,7 @@ namespace ChurchManager
         /// 미리 코드에 기록해두고
         /// 있으면 사용하도록 처리한다.
         /// </summary>
-        protected internal int mChristCode_Option_Update(string arg_code, string arg_option1, string arg_option2, string arg_option3)
+        protected internal int mChristCode_Option_Update(string arg_code, string arg_option1, string arg_option2 = null, string arg_option3 = null)
         {
             // Only the code is required. The option values are checked one by one below.
             if (string.IsNullOrWhiteSpace(arg_code))

@@ -270,7 +270,7 @@ namespace ChurchManager
         /// Returns a single grand total of sb_in_amt from dv_a22b01_simplebook. The optional
         /// filters for import type, year, date bounds and account text are combined with AND.
         /// </summary>
-        protected internal int mFinance_GetSumarry_TotalToYear(DataTable argDts, ImportType? argImportType, string argFilterYear, string argStartDate, string argEndDate, string argAccount)
+        protected internal int mFinance_GetSumarry_TotalToYear(DataTable argDts, ImportType? argImportType, string argFilterYear, string argStartDate, string argEndDate, string argAccount = null)
         {
             int result = -1;
 

@@ -190,7 +190,7 @@ namespace ChurchManager.Library
         }
 
 
-        protected internal int fManager_Select(DataTable argTable_M, String arg_AdmID)
+        protected internal int fManager_Select(DataTable argTable_M, String arg_AdmID = null)
         {
             return fManager_Select(true, argTable_M, arg_AdmID, null);
         }

@@ -215,7 +215,7 @@ INSERT INTO {tblCodeDefine}
             // parent and definition filters apply.
             return mCodeData_TreeSelect(argDt, argIsDeleted, argIsUsed, argAllParent, argDefineCode, null, null, null, null, null, null);
         }
-        protected internal bool mCodeData_TreeSelect(DataTable argDt, bool? argIsDeleted, bool? argIsUsed, bool? argAllParent, int? argDefineCode, string arg_D_Code, string arg_D2_PCode, string arg_D3_PCode, string arg_TreeDepth, string arg_D_Text, string arg_VarietySearch)
+        protected internal bool mCodeData_TreeSelect(DataTable argDt, bool? argIsDeleted, bool? argIsUsed, bool? argAllParent, int? argDefineCode, string arg_D_Code, string arg_D2_PCode, string arg_D3_PCode, string arg_TreeDepth, string arg_D_Text = null, string arg_VarietySearch = null)
         {
 
             FirebirdSql.Data.FirebirdClient.FbConnection fbCon = dbConDataHelper.fGetSqlConnion() as FirebirdSql.Data.FirebirdClient.FbConnection;

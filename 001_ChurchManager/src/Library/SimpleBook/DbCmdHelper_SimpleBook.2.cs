@@ -11,7 +11,6 @@ using System.Windows;
 
 using DevExpress.Xpf.Core;
 
-using DevExpress.XtraPrinting.BarCode;
 using System.Media;
 using System.Windows.Controls;
 using System.Windows.Documents;

@@ -27,7 +27,7 @@ namespace ChurchManager.Library.SimpleBook
         /// <param name="arg_DepartCode">회계부서(arg_DepartOut=true)에서, 해당 부서만별도 집계</param >
         /// <returns ></returns >
         /// <exception cref="System.Exception"></exception >
-        protected internal Dictionary<string, decimal> f_SimpleBook_Summary_Sum_TotalToYear(int arg_Year, bool? arg_DepartOut, string arg_DepartCode)
+        protected internal Dictionary<string, decimal> f_SimpleBook_Summary_Sum_TotalToYear(int arg_Year, bool? arg_DepartOut, string arg_DepartCode = null)
         {
             // Every key is preset to zero, so callers can index all five keys without checking,
             // even when no row is read.
@@ -530,7 +530,7 @@ order by {2} ccc.cd_sort_no, ccd.cd_sort_no", arg_Year.ToString(),
         /// <param name="arg_d1"></param>
         /// <param name="arg_is_Offering"></param>
         /// <returns></returns>
-        protected internal List<DataTable> f_SimpleBook_Summary_Sum_Income_By_Years(int arg_Year, int arg_Year_Min, string arg_title_augre, string arg_d1, bool? arg_is_Offering)
+        protected internal List<DataTable> f_SimpleBook_Summary_Sum_Income_By_Years(int arg_Year, int arg_Year_Min, string arg_title_augre, string arg_d1, bool? arg_is_Offering = null)
         {
             // The income/expense kind is required, and the amount column is chosen from it.
             if (string.IsNullOrEmpty(arg_d1))
@@ -699,7 +699,7 @@ where extract(year from sb.sb_date) = {1} {3}",
         /// <param name="arg_org_Group1_Code">해딩년도의 회계단위 부서</param >
         /// <returns ></returns >
         /// <exception cref="System.Exception"></exception >
-        protected internal Dictionary<string, decimal> f_SimpleBook_Summary_SumBudget_Depart_ToYear(int arg_Year, string arg_Org_Tablename, string arg_org_Code, string arg_org_Group1_Code)
+        protected internal Dictionary<string, decimal> f_SimpleBook_Summary_SumBudget_Depart_ToYear(int arg_Year, string arg_Org_Tablename, string arg_org_Code = null, string arg_org_Group1_Code = null)
         {
             // The department table name is spliced into the SQL text, so a missing name stops here
             // instead of producing a broken query.
