@@ -18,7 +18,6 @@ using System.Net.Sockets;
 
 using ChurchManager.Library;
 
-using ChurchWebServiceOldLibary;
 
 
 namespace ChurchManager
