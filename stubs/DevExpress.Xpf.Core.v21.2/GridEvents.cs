@@ -1,0 +1,211 @@
+// Stands in for DevExpress WPF controls: event arguments and handlers of the grid.
+using System;
+using System.Globalization;
+using System.Windows;
+using DevExpress.Xpf.Editors;
+
+namespace DevExpress.Xpf.Grid
+{
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+    public delegate void FocusedRowHandleChangedEventHandler(object sender, FocusedRowHandleChangedEventArgs e);
+    public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+    public delegate void ShowingEditorEventHandler(object sender, ShowingEditorEventArgs e);
+    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
+    public delegate void GridCellValidationEventHandler(object sender, GridCellValidationEventArgs e);
+    public delegate void GridRowValidationEventHandler(object sender, GridRowValidationEventArgs e);
+    public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
+    public delegate void SelectedItemChangedEventHandler(object sender, SelectedItemChangedEventArgs e);
+    public delegate void ColumnHeaderClickEventHandler(object sender, ColumnHeaderClickEventArgs e);
+
+    public enum ExceptionMode
+    {
+        DisplayError,
+        ThrowException,
+        NoAction,
+        Ignore
+    }
+
+    public class RowEventArgs : RoutedEventArgs
+    {
+        public RowEventArgs(int rowHandle, object row)
+        {
+            RowHandle = rowHandle;
+            Row = row;
+        }
+
+        public int RowHandle { get; private set; }
+        public object Row { get; private set; }
+    }
+
+    public class CellValueEventArgs : RowEventArgs
+    {
+        public CellValueEventArgs(int rowHandle, object row, ColumnBase column, object value)
+            : base(rowHandle, row)
+        {
+            Column = column;
+            Value = value;
+        }
+
+        public ColumnBase Column { get; private set; }
+        public object Value { get; private set; }
+    }
+
+    public class CellValueChangedEventArgs : CellValueEventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, object row, ColumnBase column, object value, object oldValue)
+            : base(rowHandle, row, column, value)
+        {
+            OldValue = oldValue;
+        }
+
+        public object OldValue { get; private set; }
+    }
+
+    public class FocusedRowChangedEventArgs : RoutedEventArgs
+    {
+        public FocusedRowChangedEventArgs(object oldRow, object newRow)
+        {
+            OldRow = oldRow;
+            NewRow = newRow;
+        }
+
+        public object OldRow { get; private set; }
+        public object NewRow { get; private set; }
+    }
+
+    public class FocusedRowHandleChangedEventArgs : RoutedEventArgs
+    {
+        public FocusedRowHandleChangedEventArgs(int rowHandle)
+        {
+            RowHandle = rowHandle;
+        }
+
+        public int RowHandle { get; private set; }
+    }
+
+    public class FocusedColumnChangedEventArgs : RoutedEventArgs
+    {
+        public FocusedColumnChangedEventArgs(ColumnBase oldColumn, ColumnBase newColumn)
+        {
+            OldColumn = oldColumn;
+            NewColumn = newColumn;
+        }
+
+        public ColumnBase OldColumn { get; private set; }
+        public ColumnBase NewColumn { get; private set; }
+    }
+
+    public class ShowingEditorEventArgs : RoutedEventArgs
+    {
+        public ShowingEditorEventArgs(int rowHandle, ColumnBase column, object value)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            Value = value;
+        }
+
+        public int RowHandle { get; private set; }
+        public ColumnBase Column { get; private set; }
+        public object Value { get; private set; }
+        public bool Cancel { get; set; }
+    }
+
+    public class InitNewRowEventArgs : RoutedEventArgs
+    {
+        public InitNewRowEventArgs(int rowHandle)
+        {
+            RowHandle = rowHandle;
+        }
+
+        public int RowHandle { get; private set; }
+    }
+
+    public class GridRowValidationEventArgs : ValidationEventArgs
+    {
+        public GridRowValidationEventArgs(object value, int rowHandle, object row)
+            : base(value, CultureInfo.CurrentCulture)
+        {
+            RowHandle = rowHandle;
+            Row = row;
+        }
+
+        public int RowHandle { get; private set; }
+        public object Row { get; private set; }
+    }
+
+    public class GridCellValidationEventArgs : GridRowValidationEventArgs
+    {
+        public GridCellValidationEventArgs(object value, int rowHandle, object row, ColumnBase column, object cellValue)
+            : base(value, rowHandle, row)
+        {
+            Column = column;
+            CellValue = cellValue;
+        }
+
+        public ColumnBase Column { get; private set; }
+        public object CellValue { get; private set; }
+    }
+
+    public class InvalidRowExceptionEventArgs : RowEventArgs
+    {
+        public InvalidRowExceptionEventArgs(int rowHandle, object row, string errorText, Exception exception)
+            : base(rowHandle, row)
+        {
+            ErrorText = errorText;
+            Exception = exception;
+            ExceptionMode = ExceptionMode.DisplayError;
+        }
+
+        public string ErrorText { get; set; }
+        public string WindowCaption { get; set; }
+        public Exception Exception { get; private set; }
+        public ExceptionMode ExceptionMode { get; set; }
+    }
+
+    public class SelectedItemChangedEventArgs : RoutedEventArgs
+    {
+        public SelectedItemChangedEventArgs(object oldItem, object newItem)
+        {
+            OldItem = oldItem;
+            NewItem = newItem;
+        }
+
+        public object OldItem { get; private set; }
+        public object NewItem { get; private set; }
+    }
+
+    public class ColumnHeaderClickEventArgs : RoutedEventArgs
+    {
+        public ColumnHeaderClickEventArgs(ColumnBase column)
+        {
+            Column = column;
+            AllowSorting = true;
+        }
+
+        public ColumnBase Column { get; private set; }
+        public bool AllowSorting { get; set; }
+    }
+}
+
+namespace DevExpress.Xpf.Grid.TreeList
+{
+    public delegate void TreeListCellValueChangedEventHandler(object sender, TreeListCellValueChangedEventArgs e);
+    public delegate void TreeListShowingEditorEventHandler(object sender, TreeListShowingEditorEventArgs e);
+
+    public class TreeListCellValueChangedEventArgs : CellValueChangedEventArgs
+    {
+        public TreeListCellValueChangedEventArgs(int rowHandle, object row, ColumnBase column, object value, object oldValue)
+            : base(rowHandle, row, column, value, oldValue)
+        {
+        }
+    }
+
+    public class TreeListShowingEditorEventArgs : ShowingEditorEventArgs
+    {
+        public TreeListShowingEditorEventArgs(int rowHandle, ColumnBase column, object value)
+            : base(rowHandle, column, value)
+        {
+        }
+    }
+}
