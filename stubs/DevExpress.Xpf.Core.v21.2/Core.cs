@@ -1,5 +1,6 @@
-// Stands in for DevExpress WPF controls: windows of the core part.
+// Stands in for DevExpress WPF controls: windows, tabs, theme names and the splash screen contract of the core part.
 using System.Windows;
+using System.Windows.Controls;
 
 namespace DevExpress.Xpf.Core
 {
@@ -9,5 +10,40 @@ namespace DevExpress.Xpf.Core
 
     public class ThemedWindow : Window
     {
+        // Whether themed windows draw round corners; nothing is drawn here, the setting is only kept.
+        public static bool RoundCorners { get; set; } = true;
+    }
+
+    public class DXTabControl : TabControl
+    {
+    }
+
+    public class DXTabItem : TabItem
+    {
+    }
+
+    // The name of the theme set on an element; no theme is drawn, the name is only kept.
+    public static class ThemeManager
+    {
+        public static readonly DependencyProperty ThemeNameProperty =
+            DependencyProperty.RegisterAttached("ThemeName", typeof(string), typeof(ThemeManager),
+                new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
+
+        public static string GetThemeName(DependencyObject element)
+        {
+            return (string)element.GetValue(ThemeNameProperty);
+        }
+
+        public static void SetThemeName(DependencyObject element, string value)
+        {
+            element.SetValue(ThemeNameProperty, value);
+        }
+    }
+
+    public interface ISplashScreen
+    {
+        void Progress(double value);
+        void CloseSplashScreen();
+        void SetProgressState(bool isIndeterminate);
     }
 }

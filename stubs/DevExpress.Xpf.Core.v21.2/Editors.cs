@@ -52,11 +52,13 @@ namespace DevExpress.Xpf.Editors
         public CultureInfo Culture { get; private set; }
         public bool IsValid { get; set; }
         public object ErrorContent { get; set; }
+        public DevExpress.XtraEditors.DXErrorProvider.ErrorType ErrorType { get; set; }
 
         public void SetError(object errorContent)
         {
             IsValid = false;
             ErrorContent = errorContent;
+            ErrorType = DevExpress.XtraEditors.DXErrorProvider.ErrorType.Default;
         }
     }
 
@@ -370,8 +372,35 @@ namespace DevExpress.Xpf.Editors
             return text;
         }
 
+        // The text as it stands in the editor.
+        public string EditText
+        {
+            get { return Text; }
+        }
+
+        public int SelectionStart { get; set; }
+        public int SelectionLength { get; set; }
+
+        public int CaretIndex
+        {
+            get { return SelectionStart + SelectionLength; }
+            set
+            {
+                SelectionStart = Math.Max(0, Math.Min(value, (Text ?? string.Empty).Length));
+                SelectionLength = 0;
+            }
+        }
+
+        public void Select(int start, int length)
+        {
+            int textLength = (Text ?? string.Empty).Length;
+            SelectionStart = Math.Max(0, Math.Min(start, textLength));
+            SelectionLength = Math.Max(0, Math.Min(length, textLength - SelectionStart));
+        }
+
         public void SelectAll()
         {
+            Select(0, (Text ?? string.Empty).Length);
         }
     }
 
@@ -383,6 +412,8 @@ namespace DevExpress.Xpf.Editors
     {
         public static readonly DependencyProperty AllowDefaultButtonProperty =
             DependencyProperty.Register("AllowDefaultButton", typeof(bool?), typeof(ButtonEdit));
+        public static readonly DependencyProperty IsTextEditableProperty =
+            DependencyProperty.Register("IsTextEditable", typeof(bool?), typeof(ButtonEdit));
 
         public ButtonEdit()
         {
@@ -395,6 +426,12 @@ namespace DevExpress.Xpf.Editors
         {
             get { return (bool?)GetValue(AllowDefaultButtonProperty); }
             set { SetValue(AllowDefaultButtonProperty, value); }
+        }
+
+        public bool? IsTextEditable
+        {
+            get { return (bool?)GetValue(IsTextEditableProperty); }
+            set { SetValue(IsTextEditableProperty, value); }
         }
     }
 
@@ -445,8 +482,6 @@ namespace DevExpress.Xpf.Editors
             DependencyProperty.Register("SelectedItem", typeof(object), typeof(LookUpEditBase),
                 new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
                     (d, e) => ((LookUpEditBase)d).OnSelectedItemChanged(e.NewValue)));
-        public static readonly DependencyProperty IsTextEditableProperty =
-            DependencyProperty.Register("IsTextEditable", typeof(bool?), typeof(LookUpEditBase));
 
         private bool selecting;
 
@@ -486,12 +521,6 @@ namespace DevExpress.Xpf.Editors
         {
             get { return GetValue(SelectedItemProperty); }
             set { SetValue(SelectedItemProperty, value); }
-        }
-
-        public bool? IsTextEditable
-        {
-            get { return (bool?)GetValue(IsTextEditableProperty); }
-            set { SetValue(IsTextEditableProperty, value); }
         }
 
         public event RoutedEventHandler SelectedIndexChanged;
@@ -691,17 +720,43 @@ namespace DevExpress.Xpf.Editors
         }
     }
 
-    // EditValue holds the picture (an ImageSource or its bytes); Source gives it as an ImageSource.
+    // EditValue holds the picture; Source gives it as an ImageSource.
     public class ImageEdit : BaseEdit
     {
         public static readonly DependencyProperty SourceProperty =
             DependencyProperty.Register("Source", typeof(ImageSource), typeof(ImageEdit),
                 new FrameworkPropertyMetadata(null, (d, e) => ((ImageEdit)d).EditValue = e.NewValue));
+        public static readonly DependencyProperty ShowMenuProperty =
+            DependencyProperty.Register("ShowMenu", typeof(bool), typeof(ImageEdit), new FrameworkPropertyMetadata(true));
 
         public ImageSource Source
         {
             get { return (ImageSource)GetValue(SourceProperty); }
             set { SetValue(SourceProperty, value); }
+        }
+
+        public bool ShowMenu
+        {
+            get { return (bool)GetValue(ShowMenuProperty); }
+            set { SetValue(ShowMenuProperty, value); }
+        }
+
+        public bool HasImage
+        {
+            get { return Source != null; }
+        }
+
+        public void Clear()
+        {
+            Source = null;
+        }
+
+        protected override void OnEditValueChanged(object oldValue, object newValue)
+        {
+            ImageSource source = newValue as ImageSource;
+            if (source != null || newValue == null)
+                Source = source;
+            base.OnEditValueChanged(oldValue, newValue);
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stands in for DevExpress WPF controls: the date navigator (a calendar whose selected dates code reads).
+// Stands in for DevExpress WPF controls: the date navigator (a calendar whose focused and selected dates code reads).
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -15,17 +15,20 @@ namespace DevExpress.Xpf.Editors.DateNavigator
         YearsRange
     }
 
+    // Focusing a date selects it, as a click on the date would.
     public class DateNavigator : Control
     {
         public static readonly DependencyProperty FocusedDateProperty =
             DependencyProperty.Register("FocusedDate", typeof(DateTime), typeof(DateNavigator),
-                new FrameworkPropertyMetadata(DateTime.Today));
+                new FrameworkPropertyMetadata(DateTime.Today, (d, e) => ((DateNavigator)d).SelectDate((DateTime)e.NewValue)));
+        public static readonly DependencyProperty CalendarViewProperty =
+            DependencyProperty.Register("CalendarView", typeof(DateNavigatorCalendarView), typeof(DateNavigator));
 
-        private readonly ObservableCollection<DateTime> selectedDates = new ObservableCollection<DateTime>();
+        private readonly List<DateTime> selectedDates = new List<DateTime>();
 
         public DateNavigator()
         {
-            selectedDates.CollectionChanged += (s, e) => SelectedDatesChanged?.Invoke(this, EventArgs.Empty);
+            Workdays = new ObservableCollection<DayOfWeek>();
         }
 
         public DateTime FocusedDate
@@ -34,11 +37,28 @@ namespace DevExpress.Xpf.Editors.DateNavigator
             set { SetValue(FocusedDateProperty, value); }
         }
 
+        public DateNavigatorCalendarView CalendarView
+        {
+            get { return (DateNavigatorCalendarView)GetValue(CalendarViewProperty); }
+            set { SetValue(CalendarViewProperty, value); }
+        }
+
+        public ObservableCollection<DayOfWeek> Workdays { get; }
+
         public IList<DateTime> SelectedDates
         {
-            get { return selectedDates; }
+            get { return selectedDates.AsReadOnly(); }
         }
 
         public event EventHandler SelectedDatesChanged;
+
+        private void SelectDate(DateTime date)
+        {
+            if (selectedDates.Count == 1 && selectedDates[0] == date.Date)
+                return;
+            selectedDates.Clear();
+            selectedDates.Add(date.Date);
+            SelectedDatesChanged?.Invoke(this, EventArgs.Empty);
+        }
     }
 }

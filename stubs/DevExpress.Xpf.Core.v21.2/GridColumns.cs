@@ -77,10 +77,20 @@ namespace DevExpress.Xpf.Grid
         }
     }
 
-    public class ColumnBase : FrameworkContentElement
+    public class BaseColumn : FrameworkContentElement
     {
         public static readonly DependencyProperty FieldNameProperty =
-            DependencyProperty.Register("FieldName", typeof(string), typeof(ColumnBase));
+            DependencyProperty.Register("FieldName", typeof(string), typeof(BaseColumn));
+
+        public string FieldName
+        {
+            get { return (string)GetValue(FieldNameProperty); }
+            set { SetValue(FieldNameProperty, value); }
+        }
+    }
+
+    public class ColumnBase : BaseColumn
+    {
         public static readonly DependencyProperty HeaderProperty =
             DependencyProperty.Register("Header", typeof(object), typeof(ColumnBase));
         public static readonly DependencyProperty WidthProperty =
@@ -103,12 +113,6 @@ namespace DevExpress.Xpf.Grid
         public static readonly DependencyProperty EditSettingsProperty =
             DependencyProperty.Register("EditSettings", typeof(BaseEditSettings), typeof(ColumnBase));
 
-        public string FieldName
-        {
-            get { return (string)GetValue(FieldNameProperty); }
-            set { SetValue(FieldNameProperty, value); }
-        }
-
         public object Header
         {
             get { return GetValue(HeaderProperty); }
@@ -120,6 +124,8 @@ namespace DevExpress.Xpf.Grid
             get { return (GridColumnWidth)GetValue(WidthProperty); }
             set { SetValue(WidthProperty, value); }
         }
+
+        public double MinWidth { get; set; }
 
         public DefaultBoolean AllowEditing
         {
@@ -174,6 +180,8 @@ namespace DevExpress.Xpf.Grid
 
     public class GridColumn : ColumnBase
     {
+        // The type of values an unbound column holds; Bound for a column of the ItemsSource.
+        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
     }
 
     public class GridColumnCollection : ObservableCollection<GridColumn>

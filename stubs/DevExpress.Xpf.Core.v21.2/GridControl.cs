@@ -100,6 +100,12 @@ namespace DevExpress.Xpf.Grid
 
         public abstract DataViewBase DataView { get; }
 
+        // The columns, those in bands included.
+        internal virtual IList<GridColumn> AllColumns
+        {
+            get { return Columns; }
+        }
+
         public ColumnBase CurrentColumn
         {
             get { return DataView == null ? null : DataView.FocusedColumn; }
@@ -229,7 +235,7 @@ namespace DevExpress.Xpf.Grid
             return rowHandle >= 0 && rowHandle < list.Count ? list[rowHandle] : null;
         }
 
-        public int FindRow(object row)
+        internal int FindRow(object row)
         {
             if (row == null)
                 return InvalidRowHandle;
@@ -239,9 +245,17 @@ namespace DevExpress.Xpf.Grid
             return index < 0 ? InvalidRowHandle : index;
         }
 
-        public int GetRowHandleByItem(object item)
+        // The first row whose field holds the value.
+        public int FindRowByValue(string fieldName, object value)
         {
-            return FindRow(item);
+            for (int i = 0; i < list.Count; i++)
+            {
+                object cell = GetCellValue(i, fieldName);
+                if (Equals(cell, value) || (cell != null && value != null && cell != DBNull.Value
+                    && string.Equals(Convert.ToString(cell, System.Globalization.CultureInfo.InvariantCulture), Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture))))
+                    return i;
+            }
+            return InvalidRowHandle;
         }
 
         internal static PropertyDescriptor FindField(object row, string fieldName)
@@ -445,6 +459,17 @@ namespace DevExpress.Xpf.Grid
                 AddLogicalChild(newView);
                 newView.DataControl = this;
                 newView.OnDataChanged(true);
+            }
+        }
+
+        internal override IList<GridColumn> AllColumns
+        {
+            get
+            {
+                List<GridColumn> columns = new List<GridColumn>(Columns);
+                foreach (GridControlBand band in Bands)
+                    columns.AddRange(band.Columns);
+                return columns;
             }
         }
 

@@ -98,14 +98,16 @@ namespace DevExpress.Xpf.Grid
 
     public class ShowingEditorEventArgs : RoutedEventArgs
     {
-        public ShowingEditorEventArgs(int rowHandle, ColumnBase column, object value)
+        public ShowingEditorEventArgs(int rowHandle, object row, ColumnBase column, object value)
         {
             RowHandle = rowHandle;
+            Row = row;
             Column = column;
             Value = value;
         }
 
         public int RowHandle { get; private set; }
+        public object Row { get; private set; }
         public ColumnBase Column { get; private set; }
         public object Value { get; private set; }
         public bool Cancel { get; set; }
@@ -203,8 +205,8 @@ namespace DevExpress.Xpf.Grid.TreeList
 
     public class TreeListShowingEditorEventArgs : ShowingEditorEventArgs
     {
-        public TreeListShowingEditorEventArgs(int rowHandle, ColumnBase column, object value)
-            : base(rowHandle, column, value)
+        public TreeListShowingEditorEventArgs(int rowHandle, object row, ColumnBase column, object value)
+            : base(rowHandle, row, column, value)
         {
         }
     }

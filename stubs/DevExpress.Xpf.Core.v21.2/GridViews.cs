@@ -169,6 +169,36 @@ namespace DevExpress.Xpf.Grid
                 FocusedRowHandle = DataControl.GetRowHandleByVisibleIndex(DataControl.VisibleRowCount - 1);
         }
 
+        public void MoveFocusedRow(int rowHandle)
+        {
+            FocusedRowHandle = rowHandle;
+        }
+
+        // Moves the focus to the next visible column, and on to the next row after the last one.
+        public void MoveNextCell()
+        {
+            if (DataControl == null)
+                return;
+            List<ColumnBase> columns = new List<ColumnBase>();
+            foreach (GridColumn column in DataControl.AllColumns)
+                if (column.Visible)
+                    columns.Add(column);
+            if (columns.Count == 0)
+                return;
+            int index = FocusedColumn == null ? -1 : columns.IndexOf(FocusedColumn);
+            if (index + 1 < columns.Count)
+                FocusedColumn = columns[index + 1];
+            else
+            {
+                int rowIndex = DataControl.GetRowVisibleIndexByHandle(FocusedRowHandle);
+                if (rowIndex + 1 < DataControl.VisibleRowCount)
+                {
+                    FocusedRowHandle = DataControl.GetRowHandleByVisibleIndex(rowIndex + 1);
+                    FocusedColumn = columns[0];
+                }
+            }
+        }
+
         public void MoveNextRow()
         {
             MoveBy(1);
