@@ -1,0 +1,442 @@
+// Stands in for DevExpress WPF controls: docking layout (DockLayoutManager, groups, panels, DockController).
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Markup;
+using System.Windows.Media;
+using DevExpress.Xpf.Docking.Base;
+using DevExpress.Xpf.Layout.Core;
+
+namespace DevExpress.Xpf.Docking
+{
+    public abstract class BaseLayoutItem : ContentControl
+    {
+        public static readonly DependencyProperty CaptionProperty =
+            DependencyProperty.Register("Caption", typeof(object), typeof(BaseLayoutItem));
+        public static readonly DependencyProperty CaptionImageProperty =
+            DependencyProperty.Register("CaptionImage", typeof(ImageSource), typeof(BaseLayoutItem));
+        public static readonly DependencyProperty ShowCaptionImageProperty =
+            DependencyProperty.Register("ShowCaptionImage", typeof(bool), typeof(BaseLayoutItem), new PropertyMetadata(true));
+
+        public object Caption
+        {
+            get { return GetValue(CaptionProperty); }
+            set { SetValue(CaptionProperty, value); }
+        }
+
+        public ImageSource CaptionImage
+        {
+            get { return (ImageSource)GetValue(CaptionImageProperty); }
+            set { SetValue(CaptionImageProperty, value); }
+        }
+
+        public bool ShowCaptionImage
+        {
+            get { return (bool)GetValue(ShowCaptionImageProperty); }
+            set { SetValue(ShowCaptionImageProperty, value); }
+        }
+
+        public bool AllowRestore { get; set; } = true;
+        public bool AllowRename { get; set; } = true;
+        public bool IsClosed { get; internal set; }
+        public bool IsActive { get; internal set; }
+
+        // The group that holds the item (null once it is closed or before it is added).
+        public new LayoutGroup Parent { get; internal set; }
+
+        internal DockLayoutManager Manager
+        {
+            get
+            {
+                BaseLayoutItem item = this;
+                while (item.Parent != null) item = item.Parent;
+                LayoutGroup root = item as LayoutGroup;
+                return root == null ? null : root.OwnerManager;
+            }
+        }
+    }
+
+    public class ContentItem : BaseLayoutItem
+    {
+        // The control the item shows.
+        public UIElement Control
+        {
+            get { return Content as UIElement; }
+        }
+
+        // A Uri given as content names a XAML page of the application; the page is loaded in its place.
+        protected override void OnContentChanged(object oldContent, object newContent)
+        {
+            Uri uri = newContent as Uri;
+            if (uri != null)
+            {
+                Content = LoadPage(uri);
+                return;
+            }
+            base.OnContentChanged(oldContent, newContent);
+        }
+
+        internal static object LoadPage(Uri uri)
+        {
+            if (!uri.IsAbsoluteUri)
+            {
+                uri = new Uri(uri.OriginalString.Replace('\\', '/'), UriKind.Relative);
+            }
+            return Application.LoadComponent(uri);
+        }
+    }
+
+    public class LayoutPanel : ContentItem
+    {
+    }
+
+    public class DocumentPanel : LayoutPanel
+    {
+    }
+
+    [ContentProperty("Items")]
+    public class LayoutGroup : BaseLayoutItem
+    {
+        private readonly Grid host = new Grid();
+
+        public LayoutGroup()
+        {
+            Items = new ObservableCollection<BaseLayoutItem>();
+            Items.CollectionChanged += Items_CollectionChanged;
+            Content = CreateHost();
+        }
+
+        public ObservableCollection<BaseLayoutItem> Items { get; private set; }
+
+        public Orientation Orientation { get; set; }
+
+        public bool DestroyOnClosingChildren { get; set; } = true;
+
+        internal DockLayoutManager OwnerManager { get; set; }
+
+        protected virtual FrameworkElement CreateHost()
+        {
+            return host;
+        }
+
+        private void Items_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (e.OldItems != null)
+            {
+                foreach (BaseLayoutItem item in e.OldItems)
+                {
+                    if (item.Parent == this) item.Parent = null;
+                }
+            }
+            if (e.NewItems != null)
+            {
+                foreach (BaseLayoutItem item in e.NewItems)
+                {
+                    item.Parent = this;
+                    item.IsClosed = false;
+                }
+            }
+            OnItemsChanged();
+        }
+
+        // Lays the items out side by side in the group's orientation.
+        protected virtual void OnItemsChanged()
+        {
+            host.Children.Clear();
+            host.RowDefinitions.Clear();
+            host.ColumnDefinitions.Clear();
+            for (int i = 0; i < Items.Count; i++)
+            {
+                UIElement item = Items[i];
+                DetachVisual(item);
+                if (Orientation == Orientation.Horizontal)
+                {
+                    host.ColumnDefinitions.Add(new ColumnDefinition());
+                    Grid.SetColumn(item, i);
+                }
+                else
+                {
+                    host.RowDefinitions.Add(new RowDefinition());
+                    Grid.SetRow(item, i);
+                }
+                host.Children.Add(item);
+            }
+        }
+
+        internal static void DetachVisual(UIElement item)
+        {
+            Panel panel = VisualTreeHelper.GetParent(item) as Panel;
+            if (panel != null) panel.Children.Remove(item);
+            ContentControl owner = LogicalTreeHelper.GetParent(item) as ContentControl;
+            if (owner != null && owner.Content == item) owner.Content = null;
+        }
+    }
+
+    public enum ClosePageButtonShowMode
+    {
+        Default,
+        InActiveTabPageHeader,
+        InAllTabPageHeaders,
+        InActiveTabPageAndTabControlHeader,
+        InAllTabPagesAndTabControlHeader,
+        InTabControlHeader,
+        NoWhere
+    }
+
+    // Shows its panels as tabs, one at a time.
+    public class DocumentGroup : LayoutGroup
+    {
+        private TabControl tabs;
+
+        public static readonly DependencyProperty SelectedTabIndexProperty =
+            DependencyProperty.Register("SelectedTabIndex", typeof(int), typeof(DocumentGroup), new PropertyMetadata(-1));
+
+        public int SelectedTabIndex
+        {
+            get { return (int)GetValue(SelectedTabIndexProperty); }
+            set { SetValue(SelectedTabIndexProperty, value); }
+        }
+
+        public BaseLayoutItem SelectedItem
+        {
+            get { return SelectedTabIndex >= 0 && SelectedTabIndex < Items.Count ? Items[SelectedTabIndex] : null; }
+        }
+
+        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
+        public VerticalAlignment CaptionVerticalAlignment { get; set; }
+        public TabHeaderLayoutType TabHeaderLayoutType { get; set; }
+        public double TabCaptionWidth { get; set; } = double.NaN;
+
+        // Tab headers wrap onto more lines, so there is never a hidden header to scroll to.
+        public bool TabHeaderCanScrollNext
+        {
+            get { return false; }
+        }
+
+        public void ScrollNext()
+        {
+        }
+
+        protected override FrameworkElement CreateHost()
+        {
+            tabs = new TabControl();
+            tabs.SetBinding(Selector.SelectedIndexProperty, new Binding("SelectedTabIndex") { Source = this, Mode = BindingMode.TwoWay });
+            return tabs;
+        }
+
+        protected override void OnItemsChanged()
+        {
+            BaseLayoutItem selected = SelectedItem;
+            tabs.Items.Clear();
+            foreach (BaseLayoutItem item in Items)
+            {
+                DetachVisual(item);
+                TabItem tab = new TabItem();
+                tab.SetBinding(HeaderedContentControl.HeaderProperty, new Binding("Caption") { Source = item });
+                if (!double.IsNaN(TabCaptionWidth)) tab.Width = TabCaptionWidth;
+                tab.SetBinding(UIElement.VisibilityProperty, new Binding("Visibility") { Source = item });
+                tab.Content = item;
+                tabs.Items.Add(tab);
+            }
+            int index = selected == null ? -1 : Items.IndexOf(selected);
+            if (index < 0 && Items.Count > 0) index = Items.Count - 1;
+            SelectedTabIndex = index;
+        }
+
+        internal void Select(BaseLayoutItem item)
+        {
+            int index = Items.IndexOf(item);
+            if (index >= 0) SelectedTabIndex = index;
+        }
+    }
+
+    [ContentProperty("LayoutRoot")]
+    public class DockLayoutManager : ContentControl
+    {
+        public DockLayoutManager()
+        {
+            DockController = new DockController(this);
+        }
+
+        public DockController DockController { get; private set; }
+
+        private LayoutGroup layoutRoot;
+
+        public LayoutGroup LayoutRoot
+        {
+            get { return layoutRoot; }
+            set
+            {
+                if (layoutRoot != null) layoutRoot.OwnerManager = null;
+                layoutRoot = value;
+                if (layoutRoot != null) layoutRoot.OwnerManager = this;
+                Content = layoutRoot;
+            }
+        }
+
+        internal BaseLayoutItem ActiveItem { get; set; }
+
+        public event DockItemClosedEventHandler DockItemClosed;
+
+        internal void RaiseClosed(BaseLayoutItem item)
+        {
+            DockItemClosed?.Invoke(this, new DockItemClosedEventArgs(item));
+        }
+
+        // Every group and panel under the root, depth first.
+        internal BaseLayoutItem[] GetAllItems()
+        {
+            List<BaseLayoutItem> list = new List<BaseLayoutItem>();
+            if (layoutRoot != null) Collect(layoutRoot, list);
+            return list.ToArray();
+        }
+
+        private static void Collect(BaseLayoutItem item, List<BaseLayoutItem> list)
+        {
+            list.Add(item);
+            LayoutGroup group = item as LayoutGroup;
+            if (group == null) return;
+            foreach (BaseLayoutItem child in group.Items) Collect(child, list);
+        }
+    }
+
+    public class DockController
+    {
+        private readonly DockLayoutManager manager;
+
+        public DockController(DockLayoutManager manager)
+        {
+            this.manager = manager;
+        }
+
+        public DockLayoutManager Container
+        {
+            get { return manager; }
+        }
+
+        public void Activate(BaseLayoutItem item)
+        {
+            if (item == null) return;
+            DocumentGroup group = item.Parent as DocumentGroup;
+            if (group != null) group.Select(item);
+            BaseLayoutItem old = manager.ActiveItem;
+            if (old != null) old.IsActive = false;
+            item.IsActive = true;
+            manager.ActiveItem = item;
+        }
+
+        public bool Close(BaseLayoutItem item)
+        {
+            if (item == null || item.IsClosed) return false;
+            LayoutGroup group = item.Parent;
+            if (group != null)
+            {
+                group.Items.Remove(item);
+                if (group.DestroyOnClosingChildren && group.Items.Count == 0 && group.Parent != null)
+                {
+                    group.Parent.Items.Remove(group);
+                }
+            }
+            item.IsClosed = true;
+            if (manager.ActiveItem == item)
+            {
+                item.IsActive = false;
+                manager.ActiveItem = null;
+            }
+            manager.RaiseClosed(item);
+            return true;
+        }
+
+        public DocumentGroup AddDocumentGroup(DockType type)
+        {
+            DocumentGroup group = new DocumentGroup();
+            if (manager.LayoutRoot == null) manager.LayoutRoot = new LayoutGroup();
+            LayoutGroup root = manager.LayoutRoot;
+            if (type == DockType.Left || type == DockType.Top) root.Items.Insert(0, group);
+            else root.Items.Add(group);
+            return group;
+        }
+
+        public DocumentPanel AddDocumentPanel(DocumentGroup group)
+        {
+            DocumentPanel panel = new DocumentPanel();
+            group.Items.Add(panel);
+            return panel;
+        }
+
+        // Loads the page at the Uri into a new panel of the group.
+        public DocumentPanel AddDocumentPanel(DocumentGroup group, Uri uri)
+        {
+            DocumentPanel panel = new DocumentPanel();
+            panel.Content = uri;
+            group.Items.Add(panel);
+            return panel;
+        }
+    }
+
+    public static class DockLayoutManagerExtension
+    {
+        public static BaseLayoutItem GetItem(this DockLayoutManager manager, string name)
+        {
+            foreach (BaseLayoutItem item in manager.GetAllItems())
+            {
+                if (item.Name == name) return item;
+            }
+            return null;
+        }
+
+        public static BaseLayoutItem[] GetItems(this DockLayoutManager manager)
+        {
+            return manager.GetAllItems();
+        }
+    }
+}
+
+namespace DevExpress.Xpf.Docking.Base
+{
+    public delegate void DockItemClosedEventHandler(object sender, DockItemClosedEventArgs e);
+
+    public class DockItemEventArgs : EventArgs
+    {
+        public DockItemEventArgs(BaseLayoutItem item)
+        {
+            Item = item;
+        }
+
+        public BaseLayoutItem Item { get; private set; }
+    }
+
+    public class DockItemClosedEventArgs : DockItemEventArgs
+    {
+        public DockItemClosedEventArgs(BaseLayoutItem item) : base(item)
+        {
+        }
+    }
+}
+
+namespace DevExpress.Xpf.Layout.Core
+{
+    public enum DockType
+    {
+        None,
+        Left,
+        Right,
+        Top,
+        Bottom,
+        Fill
+    }
+
+    public enum TabHeaderLayoutType
+    {
+        Default,
+        Trim,
+        Scroll,
+        MultiLine,
+        Stretch
+    }
+}
