@@ -42,16 +42,10 @@ namespace DevExpress.Xpf.Charts
     public class ChartHitInfo
     {
         public SeriesPoint SeriesPoint { get; internal set; }
-
-        public Series Series { get; internal set; }
     }
 
     public class SeriesPoint
     {
-        public object Argument { get; set; }
-
-        public double Value { get; set; }
-
         public object Tag { get; set; }
 
         public Series Series { get; internal set; }

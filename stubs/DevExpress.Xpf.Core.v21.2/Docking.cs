@@ -44,7 +44,12 @@ namespace DevExpress.Xpf.Docking
         public bool AllowRestore { get; set; } = true;
         public bool AllowRename { get; set; } = true;
         public bool IsClosed { get; internal set; }
-        public bool IsActive { get; internal set; }
+
+        protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
+        {
+            base.OnPropertyChanged(e);
+            if (e.Property == VisibilityProperty && Parent != null) Parent.OnItemVisibilityChanged(this);
+        }
 
         // The group that holds the item (null once it is closed or before it is added).
         public new LayoutGroup Parent { get; internal set; }
@@ -102,7 +107,7 @@ namespace DevExpress.Xpf.Docking
     [ContentProperty("Items")]
     public class LayoutGroup : BaseLayoutItem
     {
-        private readonly Grid host = new Grid();
+        private Grid host;
 
         public LayoutGroup()
         {
@@ -121,6 +126,7 @@ namespace DevExpress.Xpf.Docking
 
         protected virtual FrameworkElement CreateHost()
         {
+            host = new Grid();
             return host;
         }
 
@@ -131,7 +137,12 @@ namespace DevExpress.Xpf.Docking
                 foreach (BaseLayoutItem item in e.OldItems)
                 {
                     if (item.Parent == this) item.Parent = null;
+                    RemoveFromHost(item);
                 }
+            }
+            if (e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                ClearHost();
             }
             if (e.NewItems != null)
             {
@@ -139,21 +150,45 @@ namespace DevExpress.Xpf.Docking
                 {
                     item.Parent = this;
                     item.IsClosed = false;
+                    AddToHost(item, Items.IndexOf(item));
                 }
             }
-            OnItemsChanged();
+            else if (e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                for (int i = 0; i < Items.Count; i++)
+                {
+                    Items[i].Parent = this;
+                    AddToHost(Items[i], i);
+                }
+            }
         }
 
         // Lays the items out side by side in the group's orientation.
-        protected virtual void OnItemsChanged()
+        protected virtual void AddToHost(BaseLayoutItem item, int index)
+        {
+            host.Children.Insert(index, item);
+            ArrangeHost();
+        }
+
+        protected virtual void RemoveFromHost(BaseLayoutItem item)
+        {
+            host.Children.Remove(item);
+            ArrangeHost();
+        }
+
+        protected virtual void ClearHost()
         {
             host.Children.Clear();
+            ArrangeHost();
+        }
+
+        private void ArrangeHost()
+        {
             host.RowDefinitions.Clear();
             host.ColumnDefinitions.Clear();
-            for (int i = 0; i < Items.Count; i++)
+            for (int i = 0; i < host.Children.Count; i++)
             {
-                UIElement item = Items[i];
-                DetachVisual(item);
+                UIElement item = host.Children[i];
                 if (Orientation == Orientation.Horizontal)
                 {
                     host.ColumnDefinitions.Add(new ColumnDefinition());
@@ -164,16 +199,11 @@ namespace DevExpress.Xpf.Docking
                     host.RowDefinitions.Add(new RowDefinition());
                     Grid.SetRow(item, i);
                 }
-                host.Children.Add(item);
             }
         }
 
-        internal static void DetachVisual(UIElement item)
+        internal virtual void OnItemVisibilityChanged(BaseLayoutItem item)
         {
-            Panel panel = VisualTreeHelper.GetParent(item) as Panel;
-            if (panel != null) panel.Children.Remove(item);
-            ContentControl owner = LogicalTreeHelper.GetParent(item) as ContentControl;
-            if (owner != null && owner.Content == item) owner.Content = null;
         }
     }
 
@@ -204,7 +234,11 @@ namespace DevExpress.Xpf.Docking
 
         public BaseLayoutItem SelectedItem
         {
-            get { return SelectedTabIndex >= 0 && SelectedTabIndex < Items.Count ? Items[SelectedTabIndex] : null; }
+            get
+            {
+                TabItem tab = tabs.SelectedItem as TabItem;
+                return tab == null ? null : tab.Content as BaseLayoutItem;
+            }
         }
 
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
@@ -229,29 +263,56 @@ namespace DevExpress.Xpf.Docking
             return tabs;
         }
 
-        protected override void OnItemsChanged()
+        protected override void AddToHost(BaseLayoutItem item, int index)
         {
-            BaseLayoutItem selected = SelectedItem;
+            TabItem tab = new TabItem();
+            tab.SetBinding(HeaderedContentControl.HeaderProperty, new Binding("Caption") { Source = item });
+            if (!double.IsNaN(TabCaptionWidth)) tab.Width = TabCaptionWidth;
+            tab.Visibility = item.Visibility == Visibility.Visible ? Visibility.Visible : Visibility.Collapsed;
+            tab.Content = item;
+            tabs.Items.Insert(index, tab);
+        }
+
+        protected override void RemoveFromHost(BaseLayoutItem item)
+        {
+            TabItem tab = TabOf(item);
+            if (tab == null) return;
+            tabs.Items.Remove(tab);
+            tab.Content = null;
+        }
+
+        protected override void ClearHost()
+        {
+            foreach (TabItem tab in tabs.Items) tab.Content = null;
             tabs.Items.Clear();
-            foreach (BaseLayoutItem item in Items)
+        }
+
+        // A hidden panel loses its tab; a panel shown again takes the place of a hidden selected one.
+        internal override void OnItemVisibilityChanged(BaseLayoutItem item)
+        {
+            TabItem tab = TabOf(item);
+            if (tab == null) return;
+            tab.Visibility = item.Visibility == Visibility.Visible ? Visibility.Visible : Visibility.Collapsed;
+            BaseLayoutItem selected = SelectedItem;
+            if (item.Visibility == Visibility.Visible && (selected == null || selected.Visibility != Visibility.Visible))
             {
-                DetachVisual(item);
-                TabItem tab = new TabItem();
-                tab.SetBinding(HeaderedContentControl.HeaderProperty, new Binding("Caption") { Source = item });
-                if (!double.IsNaN(TabCaptionWidth)) tab.Width = TabCaptionWidth;
-                tab.SetBinding(UIElement.VisibilityProperty, new Binding("Visibility") { Source = item });
-                tab.Content = item;
-                tabs.Items.Add(tab);
+                Select(item);
             }
-            int index = selected == null ? -1 : Items.IndexOf(selected);
-            if (index < 0 && Items.Count > 0) index = Items.Count - 1;
-            SelectedTabIndex = index;
         }
 
         internal void Select(BaseLayoutItem item)
         {
-            int index = Items.IndexOf(item);
-            if (index >= 0) SelectedTabIndex = index;
+            TabItem tab = TabOf(item);
+            if (tab != null) tabs.SelectedItem = tab;
+        }
+
+        private TabItem TabOf(BaseLayoutItem item)
+        {
+            foreach (TabItem tab in tabs.Items)
+            {
+                if (tab.Content == item) return tab;
+            }
+            return null;
         }
     }
 
@@ -279,7 +340,8 @@ namespace DevExpress.Xpf.Docking
             }
         }
 
-        internal BaseLayoutItem ActiveItem { get; set; }
+        // Panels closed by the controller; they stay among the manager's items, marked closed.
+        internal readonly List<BaseLayoutItem> ClosedItems = new List<BaseLayoutItem>();
 
         public event DockItemClosedEventHandler DockItemClosed;
 
@@ -293,6 +355,10 @@ namespace DevExpress.Xpf.Docking
         {
             List<BaseLayoutItem> list = new List<BaseLayoutItem>();
             if (layoutRoot != null) Collect(layoutRoot, list);
+            foreach (BaseLayoutItem closed in ClosedItems)
+            {
+                if (closed.IsClosed && !list.Contains(closed)) list.Add(closed);
+            }
             return list.ToArray();
         }
 
@@ -314,20 +380,11 @@ namespace DevExpress.Xpf.Docking
             this.manager = manager;
         }
 
-        public DockLayoutManager Container
-        {
-            get { return manager; }
-        }
-
         public void Activate(BaseLayoutItem item)
         {
             if (item == null) return;
             DocumentGroup group = item.Parent as DocumentGroup;
             if (group != null) group.Select(item);
-            BaseLayoutItem old = manager.ActiveItem;
-            if (old != null) old.IsActive = false;
-            item.IsActive = true;
-            manager.ActiveItem = item;
         }
 
         public bool Close(BaseLayoutItem item)
@@ -343,11 +400,7 @@ namespace DevExpress.Xpf.Docking
                 }
             }
             item.IsClosed = true;
-            if (manager.ActiveItem == item)
-            {
-                item.IsActive = false;
-                manager.ActiveItem = null;
-            }
+            manager.ClosedItems.Add(item);
             manager.RaiseClosed(item);
             return true;
         }

@@ -13,6 +13,5 @@ namespace DevExpress.Xpf.LayoutControl
 
     public class LayoutItem : ContentControl
     {
-        public object Label { get; set; }
     }
 }

@@ -1,10 +1,36 @@
-// Stands in for DevExpress WPF controls: RichEditControl and its bar items (they keep their document and draw nothing).
+// Stands in for DevExpress WPF controls: RichEditControl, RichEditDocumentServer and their bar items (they keep their document and draw nothing).
+using System.IO;
 using System.Windows.Controls;
+using DevExpress.XtraRichEdit;
+using DevExpress.XtraRichEdit.API.Native;
 
 namespace DevExpress.Xpf.RichEdit
 {
+    // Holds a document and draws nothing of it.
     public class RichEditControl : Control
     {
+        private readonly Document document = new Document();
+
+        public Document Document
+        {
+            get { return document; }
+        }
+
+        public string RtfText
+        {
+            get { return document.GetRtfText(); }
+            set { document.SetRtfText(value); }
+        }
+
+        public void LoadDocument(string fileName)
+        {
+            document.Load(fileName);
+        }
+
+        public void SaveDocument(string fileName, DevExpress.XtraRichEdit.DocumentFormat format)
+        {
+            document.Save(fileName, format);
+        }
     }
 }
 
@@ -12,5 +38,33 @@ namespace DevExpress.Xpf.RichEdit.UI
 {
     public class PaperKindBarListItem : Control
     {
+    }
+}
+
+namespace DevExpress.XtraRichEdit
+{
+    public enum DocumentFormat
+    {
+        Undefined,
+        PlainText,
+        Rtf,
+        OpenXml
+    }
+
+    // A document without a control, which a printing link can print.
+    public class RichEditDocumentServer : DevExpress.XtraPrinting.IPrintable
+    {
+        private readonly Document document = new Document();
+
+        public Document Document
+        {
+            get { return document; }
+        }
+
+        public string RtfText
+        {
+            get { return document.GetRtfText(); }
+            set { document.SetRtfText(value); }
+        }
     }
 }
