@@ -520,8 +520,9 @@ namespace DevExpress.XtraRichEdit.API.Native
                         wordTable.Append(wordRow);
                     }
                     body.Append(wordTable);
-                    body.Append(new W.Paragraph());
                 }
+                // A document may not end in a table.
+                if (Blocks.Count > 0 && Blocks[Blocks.Count - 1] is Table) body.Append(new W.Paragraph());
                 SectionPage page = Sections[0].Page;
                 if (page.Landscape)
                 {
