@@ -77,13 +77,9 @@ namespace DevExpress.Xpf.Docking
         // A Uri given as content names a XAML page of the application; the page is loaded in its place.
         protected override void OnContentChanged(object oldContent, object newContent)
         {
-            Uri uri = newContent as Uri;
-            if (uri != null)
-            {
-                Content = LoadPage(uri);
-                return;
-            }
             base.OnContentChanged(oldContent, newContent);
+            Uri uri = newContent as Uri;
+            if (uri != null) Content = LoadPage(uri);
         }
 
         internal static object LoadPage(Uri uri)
@@ -242,7 +238,7 @@ namespace DevExpress.Xpf.Docking
         }
 
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
-        public VerticalAlignment CaptionVerticalAlignment { get; set; }
+        public VerticalAlignment CaptionVerticalAlignment { get; set; } = VerticalAlignment.Center;
         public TabHeaderLayoutType TabHeaderLayoutType { get; set; }
         public double TabCaptionWidth { get; set; } = double.NaN;
 
@@ -266,11 +262,35 @@ namespace DevExpress.Xpf.Docking
         protected override void AddToHost(BaseLayoutItem item, int index)
         {
             TabItem tab = new TabItem();
-            tab.SetBinding(HeaderedContentControl.HeaderProperty, new Binding("Caption") { Source = item });
+            tab.Header = CreateHeader(item);
             if (!double.IsNaN(TabCaptionWidth)) tab.Width = TabCaptionWidth;
             tab.Visibility = item.Visibility == Visibility.Visible ? Visibility.Visible : Visibility.Collapsed;
             tab.Content = item;
             tabs.Items.Insert(index, tab);
+        }
+
+        // The caption, and a button that closes the panel where the group shows one.
+        private FrameworkElement CreateHeader(BaseLayoutItem item)
+        {
+            DockPanel header = new DockPanel();
+            if (ClosePageButtonShowMode != ClosePageButtonShowMode.NoWhere && ClosePageButtonShowMode != ClosePageButtonShowMode.InTabControlHeader)
+            {
+                Button close = new Button { Content = "\u00D7", Margin = new Thickness(4, 0, 0, 0), Padding = new Thickness(2, 0, 2, 0) };
+                DockPanel.SetDock(close, Dock.Right);
+                close.Click += (sender, e) => CloseItem(item);
+                header.Children.Add(close);
+            }
+            TextBlock caption = new TextBlock { VerticalAlignment = CaptionVerticalAlignment };
+            caption.SetBinding(TextBlock.TextProperty, new Binding("Caption") { Source = item });
+            header.Children.Add(caption);
+            return header;
+        }
+
+        private void CloseItem(BaseLayoutItem item)
+        {
+            DockLayoutManager manager = item.Manager;
+            if (manager != null) manager.DockController.Close(item);
+            else Items.Remove(item);
         }
 
         protected override void RemoveFromHost(BaseLayoutItem item)
