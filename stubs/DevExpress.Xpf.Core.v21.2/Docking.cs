@@ -103,7 +103,7 @@ namespace DevExpress.Xpf.Docking
     [ContentProperty("Items")]
     public class LayoutGroup : BaseLayoutItem
     {
-        private Grid host;
+        private System.Windows.Controls.Grid host;
 
         public LayoutGroup()
         {
@@ -122,7 +122,7 @@ namespace DevExpress.Xpf.Docking
 
         protected virtual FrameworkElement CreateHost()
         {
-            host = new Grid();
+            host = new System.Windows.Controls.Grid();
             return host;
         }
 
@@ -188,12 +188,12 @@ namespace DevExpress.Xpf.Docking
                 if (Orientation == Orientation.Horizontal)
                 {
                     host.ColumnDefinitions.Add(new ColumnDefinition());
-                    Grid.SetColumn(item, i);
+                    System.Windows.Controls.Grid.SetColumn(item, i);
                 }
                 else
                 {
                     host.RowDefinitions.Add(new RowDefinition());
-                    Grid.SetRow(item, i);
+                    System.Windows.Controls.Grid.SetRow(item, i);
                 }
             }
         }
