@@ -11,7 +11,7 @@ namespace ChurchManager.ViewWindow.Pages.A12_Finance
         /// <summary>
         /// Cached code tree page. Null means the next m_Initialize_Class call builds a new one.
         /// </summary>
-        private ConfigCodeTreePage pageF2 = null;
+        private AccountCodeTreePage pageF2 = null;
 
         public OfferingSetupAccountPage()
         {
@@ -28,7 +28,7 @@ namespace ChurchManager.ViewWindow.Pages.A12_Finance
             this.textBlock_selectTitle.Text = "수입계정"; 
             if (pageF2 == null)
             {
-                pageF2 = new ConfigCodeTreePage();
+                pageF2 = new AccountCodeTreePage();
                 pageF2.mUser_SelectAccType("f2");
             }
 
