@@ -28,9 +28,9 @@ namespace DevExpress.Xpf.Charts
 
         public Legend Legend { get; set; }
 
-        public ObservableCollection<Legend> Legends { get; set; }
+        public ObservableCollection<Legend> Legends { get; }
 
-        public ObservableCollection<Title> Titles { get; set; }
+        public ObservableCollection<Title> Titles { get; }
 
         // Nothing is drawn, so no point of a series lies under the position.
         public ChartHitInfo CalcHitInfo(Point point)
@@ -67,7 +67,7 @@ namespace DevExpress.Xpf.Charts
             Series = new ObservableCollection<Series>();
         }
 
-        public ObservableCollection<Series> Series { get; set; }
+        public ObservableCollection<Series> Series { get; }
 
         public string SeriesDataMember { get; set; }
 

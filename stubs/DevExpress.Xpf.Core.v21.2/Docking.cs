@@ -112,7 +112,7 @@ namespace DevExpress.Xpf.Docking
             Content = CreateHost();
         }
 
-        public ObservableCollection<BaseLayoutItem> Items { get; private set; }
+        public ObservableCollection<BaseLayoutItem> Items { get; }
 
         public Orientation Orientation { get; set; }
 

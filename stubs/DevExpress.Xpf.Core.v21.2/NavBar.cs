@@ -15,7 +15,7 @@ namespace DevExpress.Xpf.NavBar
             Groups = new ObservableCollection<NavBarGroup>();
         }
 
-        public ObservableCollection<NavBarGroup> Groups { get; set; }
+        public ObservableCollection<NavBarGroup> Groups { get; }
 
         private NavBarItem selectedItem;
 
@@ -43,7 +43,7 @@ namespace DevExpress.Xpf.NavBar
 
         public object Header { get; set; }
 
-        public ObservableCollection<NavBarItem> Items { get; set; }
+        public ObservableCollection<NavBarItem> Items { get; }
     }
 
     public class NavBarItem : ContentControl

@@ -1,9 +1,9 @@
 // Stands in for DevExpress WPF controls: bar items of the office UI.
-using System.Windows.Controls;
+using DevExpress.Xpf.Bars;
 
 namespace DevExpress.Xpf.Office.UI
 {
-    public class BarSplitButtonColorEditItem : ContentControl
+    public class BarSplitButtonColorEditItem : BarItem
     {
     }
 }

@@ -2,6 +2,7 @@
 using System.Collections.ObjectModel;
 using System.Windows.Controls;
 using System.Windows.Markup;
+using DevExpress.Xpf.Bars;
 
 namespace DevExpress.Xpf.Ribbon
 {
@@ -13,7 +14,7 @@ namespace DevExpress.Xpf.Ribbon
             Categories = new ObservableCollection<RibbonPageCategoryBase>();
         }
 
-        public ObservableCollection<RibbonPageCategoryBase> Categories { get; set; }
+        public ObservableCollection<RibbonPageCategoryBase> Categories { get; }
     }
 
     [ContentProperty("Pages")]
@@ -24,7 +25,7 @@ namespace DevExpress.Xpf.Ribbon
             Pages = new ObservableCollection<RibbonPage>();
         }
 
-        public ObservableCollection<RibbonPage> Pages { get; set; }
+        public ObservableCollection<RibbonPage> Pages { get; }
     }
 
     public class RibbonDefaultPageCategory : RibbonPageCategoryBase
@@ -41,7 +42,7 @@ namespace DevExpress.Xpf.Ribbon
 
         public object Caption { get; set; }
 
-        public ObservableCollection<RibbonPageGroup> Groups { get; set; }
+        public ObservableCollection<RibbonPageGroup> Groups { get; }
     }
 
     [ContentProperty("ItemLinks")]
@@ -49,11 +50,15 @@ namespace DevExpress.Xpf.Ribbon
     {
         public RibbonPageGroup()
         {
-            ItemLinks = new ObservableCollection<object>();
+            ItemLinks = new BarItemLinkCollection();
         }
 
         public object Caption { get; set; }
 
-        public ObservableCollection<object> ItemLinks { get; set; }
+        public BarItemLinkCollection ItemLinks { get; }
+    }
+
+    public class BarButtonGroup : BarItem
+    {
     }
 }

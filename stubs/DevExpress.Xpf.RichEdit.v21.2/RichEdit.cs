@@ -36,7 +36,7 @@ namespace DevExpress.Xpf.RichEdit
 
 namespace DevExpress.Xpf.RichEdit.UI
 {
-    public class PaperKindBarListItem : Control
+    public class PaperKindBarListItem : DevExpress.Xpf.Bars.BarItem
     {
     }
 }
