@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Markup;
 using System.Windows.Media;
@@ -114,8 +113,6 @@ namespace DevExpress.Xpf.Docking
 
         public ObservableCollection<BaseLayoutItem> Items { get; }
 
-        public Orientation Orientation { get; set; }
-
         public bool DestroyOnClosingChildren { get; set; } = true;
 
         internal DockLayoutManager OwnerManager { get; set; }
@@ -159,7 +156,7 @@ namespace DevExpress.Xpf.Docking
             }
         }
 
-        // Lays the items out side by side in the group's orientation.
+        // Lays the items out side by side.
         protected virtual void AddToHost(BaseLayoutItem item, int index)
         {
             host.Children.Insert(index, item);
@@ -180,21 +177,11 @@ namespace DevExpress.Xpf.Docking
 
         private void ArrangeHost()
         {
-            host.RowDefinitions.Clear();
             host.ColumnDefinitions.Clear();
             for (int i = 0; i < host.Children.Count; i++)
             {
-                UIElement item = host.Children[i];
-                if (Orientation == Orientation.Horizontal)
-                {
-                    host.ColumnDefinitions.Add(new ColumnDefinition());
-                    System.Windows.Controls.Grid.SetColumn(item, i);
-                }
-                else
-                {
-                    host.RowDefinitions.Add(new RowDefinition());
-                    System.Windows.Controls.Grid.SetRow(item, i);
-                }
+                host.ColumnDefinitions.Add(new ColumnDefinition());
+                System.Windows.Controls.Grid.SetColumn(host.Children[i], i);
             }
         }
 
@@ -219,16 +206,7 @@ namespace DevExpress.Xpf.Docking
     {
         private TabControl tabs;
 
-        public static readonly DependencyProperty SelectedTabIndexProperty =
-            DependencyProperty.Register("SelectedTabIndex", typeof(int), typeof(DocumentGroup), new PropertyMetadata(-1));
-
-        public int SelectedTabIndex
-        {
-            get { return (int)GetValue(SelectedTabIndexProperty); }
-            set { SetValue(SelectedTabIndexProperty, value); }
-        }
-
-        public BaseLayoutItem SelectedItem
+        private BaseLayoutItem SelectedItem
         {
             get
             {
@@ -255,7 +233,6 @@ namespace DevExpress.Xpf.Docking
         protected override FrameworkElement CreateHost()
         {
             tabs = new TabControl();
-            tabs.SetBinding(Selector.SelectedIndexProperty, new Binding("SelectedTabIndex") { Source = this, Mode = BindingMode.TwoWay });
             return tabs;
         }
 

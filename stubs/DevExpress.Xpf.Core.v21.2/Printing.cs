@@ -7,12 +7,8 @@ using DevExpress.XtraPrinting;
 
 namespace DevExpress.Xpf.Printing
 {
-    public class DocumentPreviewControl : Control
-    {
-    }
-
     // Shows nothing of the document its model holds.
-    public class DocumentPreview : DocumentPreviewControl
+    public class DocumentPreview : Control
     {
         public object Model { get; set; }
     }

@@ -46,8 +46,6 @@ namespace DevExpress.XtraRichEdit
     public enum DocumentFormat
     {
         Undefined,
-        PlainText,
-        Rtf,
         OpenXml
     }
 

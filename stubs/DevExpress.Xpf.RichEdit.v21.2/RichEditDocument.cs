@@ -1,4 +1,4 @@
-// Stands in for DevExpress WPF controls: the rich edit document model (paragraphs and tables of text, read from .docx or RTF, written as .docx, RTF or text).
+// Stands in for DevExpress WPF controls: the rich edit document model (paragraphs and tables of text, read and written as .docx, passed on as RTF text).
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
@@ -12,12 +12,9 @@ using OX = DocumentFormat.OpenXml;
 
 namespace DevExpress.XtraRichEdit.API.Native
 {
-    [Flags]
     public enum SearchOptions
     {
-        None = 0,
-        CaseSensitive = 1,
-        WholeWord = 2
+        None
     }
 
     // A run of text the document is made of: one paragraph, or one table cell.
@@ -62,11 +59,6 @@ namespace DevExpress.XtraRichEdit.API.Native
         public DocumentPosition Start { get; private set; }
 
         public DocumentPosition End { get; private set; }
-
-        public int Length
-        {
-            get { return End.ToInt() - Start.ToInt(); }
-        }
     }
 
     public class CharacterProperties
@@ -267,13 +259,14 @@ namespace DevExpress.XtraRichEdit.API.Native
             return CreatePosition(lastBlock, lastBlock.Text.Length);
         }
 
+        // Finds the text, in any case, within the range; a match does not run past a paragraph or cell.
         public DocumentRange[] FindAll(string textToFind, SearchOptions options, DocumentRange range)
         {
             List<DocumentRange> found = new List<DocumentRange>();
             if (string.IsNullOrEmpty(textToFind)) return found.ToArray();
             int from = range.Start.ToInt();
             int to = range.End.ToInt();
-            StringComparison comparison = (options & SearchOptions.CaseSensitive) != 0 ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
+            StringComparison comparison = StringComparison.OrdinalIgnoreCase;
             int blockStart = 0;
             foreach (TextBlock block in TextBlocks())
             {
@@ -282,8 +275,7 @@ namespace DevExpress.XtraRichEdit.API.Native
                 while (index >= 0)
                 {
                     int start = blockStart + index;
-                    if (start >= from && start + textToFind.Length <= to &&
-                        ((options & SearchOptions.WholeWord) == 0 || IsWholeWord(text, index, textToFind.Length)))
+                    if (start >= from && start + textToFind.Length <= to)
                     {
                         found.Add(new DocumentRange(CreatePosition(block, index), CreatePosition(block, index + textToFind.Length)));
                     }
@@ -377,13 +369,6 @@ namespace DevExpress.XtraRichEdit.API.Native
             }
         }
 
-        private static bool IsWholeWord(string text, int index, int length)
-        {
-            bool before = index == 0 || !char.IsLetterOrDigit(text[index - 1]);
-            bool after = index + length >= text.Length || !char.IsLetterOrDigit(text[index + length]);
-            return before && after;
-        }
-
         private void Clear()
         {
             Blocks.Clear();
@@ -403,35 +388,13 @@ namespace DevExpress.XtraRichEdit.API.Native
 
         internal void Load(string fileName)
         {
-            string extension = Path.GetExtension(fileName).ToLowerInvariant();
-            if (extension == ".rtf")
-            {
-                SetRtfText(File.ReadAllText(fileName, Encoding.Default));
-            }
-            else if (extension == ".txt")
-            {
-                SetPlainText(File.ReadAllText(fileName));
-            }
-            else
-            {
-                LoadOpenXml(fileName);
-            }
+            LoadOpenXml(fileName);
         }
 
+        // Every format is written as .docx.
         internal void Save(string fileName, DocumentFormat format)
         {
-            switch (format)
-            {
-                case DocumentFormat.Rtf:
-                    File.WriteAllText(fileName, GetRtfText(), Encoding.ASCII);
-                    break;
-                case DocumentFormat.PlainText:
-                    File.WriteAllText(fileName, GetPlainText());
-                    break;
-                default:
-                    SaveOpenXml(fileName);
-                    break;
-            }
+            SaveOpenXml(fileName);
         }
 
         private void LoadOpenXml(string fileName)
@@ -536,23 +499,6 @@ namespace DevExpress.XtraRichEdit.API.Native
         private static W.Paragraph WordParagraph(string text)
         {
             return new W.Paragraph(new W.Run(new W.Text(text) { Space = OX.SpaceProcessingModeValues.Preserve }));
-        }
-
-        private string GetPlainText()
-        {
-            return string.Join(Environment.NewLine, TextBlocks().Select(b => b.Text.ToString()));
-        }
-
-        private void SetPlainText(string text)
-        {
-            Clear();
-            foreach (string line in text.Replace("\r\n", "\n").Split('\n'))
-            {
-                TextBlock block = new TextBlock();
-                block.Text.Append(line);
-                Blocks.Add(block);
-            }
-            EnsureParagraph();
         }
 
         #endregion
