@@ -1,4 +1,4 @@
-// Stands in for DevExpress WPF controls: RibbonControl, its page categories, pages and page groups.
+// Stands in for DevExpress WPF controls: RibbonControl, its page categories, pages and page groups, and the bar button group.
 using System.Collections.ObjectModel;
 using System.Windows.Controls;
 using System.Windows.Markup;
