@@ -469,6 +469,149 @@ namespace ChurchManager.ServiceReference_CMS_Auth_M9 {
         }
     }
     
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="ServiceReference_CMS_Auth_M9.Service_CMS_Auth_M9")]
+    public interface Service_CMS_Auth_M9 {
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Site_LoginCheck", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Site_LoginCheckResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_LoginCheck getClass_CMS_Site_LoginCheck();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Site_LoginCheck", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Site_LoginCheckResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_LoginCheck> getClass_CMS_Site_LoginCheckAsync();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_Site_LoginCheck", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_Site_LoginCheckResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_LoginCheck CMS_Site_LoginCheck(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_LoginCheck argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_Site_LoginCheck", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_Site_LoginCheckResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_LoginCheck> CMS_Site_LoginCheckAsync(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_LoginCheck argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Auth_LoginCheck", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Auth_LoginCheckResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_LoginCheck getClass_CMS_Auth_LoginCheck();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Auth_LoginCheck", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Auth_LoginCheckResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_LoginCheck> getClass_CMS_Auth_LoginCheckAsync();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_Auth_LoginCheck", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_Auth_LoginCheckResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_LoginCheck CMS_Auth_LoginCheck(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_LoginCheck argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_Auth_LoginCheck", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_Auth_LoginCheckResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_LoginCheck> CMS_Auth_LoginCheckAsync(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_LoginCheck argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Auth_Pwd_Update", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Auth_Pwd_UpdateResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_Pwd_Update getClass_CMS_Auth_Pwd_Update();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Auth_Pwd_Update", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Auth_Pwd_UpdateResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_Pwd_Update> getClass_CMS_Auth_Pwd_UpdateAsync();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_Auth_Pwd_Update", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_Auth_Pwd_UpdateResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_Pwd_Update CMS_Auth_Pwd_Update(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_Pwd_Update argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_Auth_Pwd_Update", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_Auth_Pwd_UpdateResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_Pwd_Update> CMS_Auth_Pwd_UpdateAsync(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_Pwd_Update argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Auth_NetCon_Pwd", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Auth_NetCon_PwdResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_NetCon_Pwd getClass_CMS_Auth_NetCon_Pwd();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Auth_NetCon_Pwd", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Auth_NetCon_PwdResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_NetCon_Pwd> getClass_CMS_Auth_NetCon_PwdAsync();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_Auth_NetCon_Pwd_Update", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_Auth_NetCon_Pwd_UpdateResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_NetCon_Pwd CMS_Auth_NetCon_Pwd_Update(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_NetCon_Pwd argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_Auth_NetCon_Pwd_Update", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_Auth_NetCon_Pwd_UpdateResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_NetCon_Pwd> CMS_Auth_NetCon_Pwd_UpdateAsync(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_NetCon_Pwd argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_Auth_NetCon_Pwd_Select", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_Auth_NetCon_Pwd_SelectResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_NetCon_Pwd CMS_Auth_NetCon_Pwd_Select(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_NetCon_Pwd argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_Auth_NetCon_Pwd_Select", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_Auth_NetCon_Pwd_SelectResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_NetCon_Pwd> CMS_Auth_NetCon_Pwd_SelectAsync(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_NetCon_Pwd argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_M9_Auth_Info", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_M9_Auth_InfoResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_M9_Auth_Info getClass_CMS_M9_Auth_Info();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_M9_Auth_Info", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_M9_Auth_InfoResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_M9_Auth_Info> getClass_CMS_M9_Auth_InfoAsync();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_M9_Auth_Info", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_M9_Auth_InfoResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_M9_Auth_Info CMS_M9_Auth_Info(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_M9_Auth_Info argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_M9_Auth_Info", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_M9_Auth_InfoResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_M9_Auth_Info> CMS_M9_Auth_InfoAsync(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_M9_Auth_Info argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Db_Online_Restore", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Db_Online_RestoreResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.Db_Restore getClass_CMS_Db_Online_Restore();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Db_Online_Restore", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Db_Online_RestoreResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.Db_Restore> getClass_CMS_Db_Online_RestoreAsync();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/Db_Online_Restore", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/Db_Online_RestoreResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.Db_Restore Db_Online_Restore(ChurchManager.ServiceReference_CMS_Auth_M9.Db_Restore argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/Db_Online_Restore", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/Db_Online_RestoreResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.Db_Restore> Db_Online_RestoreAsync(ChurchManager.ServiceReference_CMS_Auth_M9.Db_Restore argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/get_Version_Change_Complete", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/get_Version_Change_CompleteResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Version_Change_Complete get_Version_Change_Complete();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/get_Version_Change_Complete", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/get_Version_Change_CompleteResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Version_Change_Complete> get_Version_Change_CompleteAsync();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/Version_Change_Complete", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/Version_Change_CompleteResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Version_Change_Complete Version_Change_Complete(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Version_Change_Complete argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/Version_Change_Complete", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/Version_Change_CompleteResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Version_Change_Complete> Version_Change_CompleteAsync(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Version_Change_Complete argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Site_Check_Value", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Site_Check_ValueResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_Check_Valide getClass_CMS_Site_Check_Value();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Site_Check_Value", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/getClass_CMS_Site_Check_ValueResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_Check_Valide> getClass_CMS_Site_Check_ValueAsync();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_Site_ID_Check", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_Site_ID_CheckResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_Check_Valide CMS_Site_ID_Check(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_Check_Valide argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_Site_ID_Check", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_Site_ID_CheckResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_Check_Valide> CMS_Site_ID_CheckAsync(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_Check_Valide argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_Site_Nickname_Check", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_Site_Nickname_CheckResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_Check_Valide CMS_Site_Nickname_Check(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_Check_Valide argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_Site_Nickname_Check", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_Site_Nickname_CheckResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_Check_Valide> CMS_Site_Nickname_CheckAsync(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_Check_Valide argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_Site_Email_Check", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_Site_Email_CheckResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_Check_Valide CMS_Site_Email_Check(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_Check_Valide argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_Site_Email_Check", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_Site_Email_CheckResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_Check_Valide> CMS_Site_Email_CheckAsync(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_Check_Valide argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/NewClass_CMS_Site_Regist_M9", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/NewClass_CMS_Site_Regist_M9Response")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_Regist_M9 NewClass_CMS_Site_Regist_M9();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/NewClass_CMS_Site_Regist_M9", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/NewClass_CMS_Site_Regist_M9Response")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_Regist_M9> NewClass_CMS_Site_Regist_M9Async();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_Site_Member_Regist", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_Site_Member_RegistResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_Regist_M9 CMS_Site_Member_Regist(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_Regist_M9 argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_Site_Member_Regist", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_Site_Member_RegistResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_Regist_M9> CMS_Site_Member_RegistAsync(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Site_Regist_M9 argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/NewClass_CMS_Auth_Regist_M9", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/NewClass_CMS_Auth_Regist_M9Response")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_Regist_M9 NewClass_CMS_Auth_Regist_M9();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/NewClass_CMS_Auth_Regist_M9", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/NewClass_CMS_Auth_Regist_M9Response")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_Regist_M9> NewClass_CMS_Auth_Regist_M9Async();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_Auth_Regist", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_Auth_RegistResponse")]
+        ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_Regist_M9 CMS_Auth_Regist(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_Regist_M9 argInfo);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/Service_CMS_Auth_M9/CMS_Auth_Regist", ReplyAction="http://tempuri.org/Service_CMS_Auth_M9/CMS_Auth_RegistResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_Regist_M9> CMS_Auth_RegistAsync(ChurchManager.ServiceReference_CMS_Auth_M9.CMS_Auth_Regist_M9 argInfo);
+    }
+    
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public class Service_CMS_Auth_M9Client : System.ServiceModel.ClientBase<Service_CMS_Auth_M9>, Service_CMS_Auth_M9 {

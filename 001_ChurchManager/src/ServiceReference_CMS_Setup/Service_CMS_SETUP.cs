@@ -67,6 +67,23 @@ namespace ChurchManager.ServiceReference_CMS_Setup {
         }
     }
     
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://noname.com/CMS_SETUP/CMS", ConfigurationName="ServiceReference_CMS_Setup.IService_CMS_Setup")]
+    public interface IService_CMS_Setup {
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://noname.com/CMS_SETUP/CMS/IService_CMS_Setup/Db_Upload", ReplyAction="http://noname.com/CMS_SETUP/CMS/IService_CMS_Setup/Db_UploadResponse")]
+        ChurchManager.ServiceReference_CMS_Setup.CMS_Setup_Result Db_Upload(ChurchManager.ServiceReference_CMS_Setup.FileData request);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://noname.com/CMS_SETUP/CMS/IService_CMS_Setup/Db_Upload", ReplyAction="http://noname.com/CMS_SETUP/CMS/IService_CMS_Setup/Db_UploadResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Setup.CMS_Setup_Result> Db_UploadAsync(ChurchManager.ServiceReference_CMS_Setup.FileData request);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://noname.com/CMS_SETUP/CMS/IService_CMS_Setup/Db_Download", ReplyAction="http://noname.com/CMS_SETUP/CMS/IService_CMS_Setup/Db_DownloadResponse")]
+        ChurchManager.ServiceReference_CMS_Setup.FileData Db_Download(ChurchManager.ServiceReference_CMS_Setup.FileRequest request);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://noname.com/CMS_SETUP/CMS/IService_CMS_Setup/Db_Download", ReplyAction="http://noname.com/CMS_SETUP/CMS/IService_CMS_Setup/Db_DownloadResponse")]
+        System.Threading.Tasks.Task<ChurchManager.ServiceReference_CMS_Setup.FileData> Db_DownloadAsync(ChurchManager.ServiceReference_CMS_Setup.FileRequest request);
+    }
+    
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public class Service_CMS_SetupClient : System.ServiceModel.ClientBase<ChurchManager.ServiceReference_CMS_Setup.IService_CMS_Setup>, ChurchManager.ServiceReference_CMS_Setup.IService_CMS_Setup {
