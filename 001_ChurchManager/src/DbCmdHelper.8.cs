@@ -5,9 +5,8 @@ using System.Data;
 
 namespace ChurchManager
 {
-    public class DbCmdHelper
+    public partial class DbCmdHelper
     {
-        private DbConnectorHelper dbConDataHelper;
 
         /// <summary>
         /// Records one month's averages for one worship service in its yearly row, then recomputes
@@ -246,7 +245,7 @@ arg_year.ToString(), arg_month.ToString());
         /// Lists stored yearly attendance rows with the service name. A null year or an empty
         /// service sequence drops that filter, so passing neither returns every row.
         /// </summary>
-        protected internal DataTable fAttend_StaticDataTo_Worship_Month_Select(Nullable<int> arg_year, string arg_cws_seq)
+        protected internal DataTable fAttend_StaticDataTo_Worship_Month_Select(Nullable<int> arg_year, string arg_cws_seq = null)
         {
             DataTable result = null;
 
