@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using FirebirdSql.Data.FirebirdClient;
 using System.Linq;
 using System.Text;
 using System.Windows;
@@ -29,7 +30,7 @@ namespace ChurchManager
         /// <summary>
         /// 직분 변동
         /// </summary>
-        protected internal int fChristMember_Duty_Multi_Update(bool Arg_Is_History_Insert, List<string> arg_CmSeq_List, DateTime? arg_Appointee_Date, string arg_CM_DUTY, string arg_CM_DUTY_TXT, string arg_Appointee, object arg_AppointeeID, string arg_Appointee_Church, object arg_Appointee_Church_ID, string arg_Position, object arg_Position_Txt)
+        protected internal int fChristMember_Duty_Multi_Update(bool Arg_Is_History_Insert, List<string> arg_CmSeq_List, DateTime? arg_Appointee_Date, string arg_CM_DUTY, string arg_CM_DUTY_TXT, string arg_Appointee, object arg_AppointeeID, string arg_Appointee_Church, object arg_Appointee_Church_ID = null, string arg_Position = null, object arg_Position_Txt = null)
         {
             // Updates the duty of every listed member in one UPDATE and, when
             // Arg_Is_History_Insert is set, adds one christ_duty_history row per member, all in
@@ -144,7 +145,7 @@ namespace ChurchManager
 
             // The history commands below are created on this same connection so they can join the
             // transaction started later.
-            DbConnection conn = dbConDataHelper.fGetSqlConnion() as DbConnection;
+            FbConnection conn = dbConDataHelper.fGetSqlConnion() as FbConnection;
             DbCommand cmd = conn.CreateCommand();
             cmd.CommandType = CommandType.Text;
             cmd.CommandText = string.Format("{0} {1} {2} ", strText0, strTextSb1.ToString(), strTextSb2.ToString());
@@ -446,7 +447,7 @@ namespace ChurchManager
 
             }
 
-            DbConnection conn = dbConDataHelper.fGetSqlConnion() as DbConnection;
+            FbConnection conn = dbConDataHelper.fGetSqlConnion() as FbConnection;
             DbCommand cmd = conn.CreateCommand();
             cmd.CommandType = CommandType.Text;
             cmd.CommandText = string.Format("{0} {1} {2} ", strTextI, strTextSb1.ToString(), strTextSb2.ToString());
@@ -717,7 +718,7 @@ namespace ChurchManager
 
 
 
-            DbConnection conn = dbConDataHelper.fGetSqlConnion() as DbConnection;
+            FbConnection conn = dbConDataHelper.fGetSqlConnion() as FbConnection;
             DbCommand cmd = conn.CreateCommand();
             cmd.CommandType = CommandType.Text;
 
@@ -832,7 +833,7 @@ namespace ChurchManager
             // so only its own row changes. That runs in its own transaction and returns here.
             if (argCmSEQ != argCmFamilyKey)
             {
-                DbConnection conn = dbConDataHelper.fGetSqlConnion() as DbConnection;
+                FbConnection conn = dbConDataHelper.fGetSqlConnion() as FbConnection;
                 DbCommand cmd = conn.CreateCommand();
                 cmd.CommandType = CommandType.Text;
                 cmd.CommandText = strTextI;
@@ -918,7 +919,7 @@ namespace ChurchManager
             lstQueryParam.Insert(0, dicMemberParam);
 
             {
-                DbConnection conn = dbConDataHelper.fGetSqlConnion() as DbConnection;
+                FbConnection conn = dbConDataHelper.fGetSqlConnion() as FbConnection;
                 DbCommand cmd = conn.CreateCommand();
                 cmd.CommandType = CommandType.Text;
 
@@ -1021,7 +1022,7 @@ namespace ChurchManager
 
 
 
-            DbConnection conn = dbConDataHelper.fGetSqlConnion() as DbConnection;
+            FbConnection conn = dbConDataHelper.fGetSqlConnion() as FbConnection;
             DbCommand cmd = conn.CreateCommand();
             cmd.CommandType = CommandType.Text;
             cmd.CommandText = sbQuery.ToString();

@@ -11,14 +11,12 @@ using System.Windows;
 
 using DevExpress.Xpf.Core;
 
-using DevExpress.XtraPrinting.BarCode;
 using System.Media;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 
 using ChurchManager.Library;
-using ChurchManager.Library.Cms;
 
 namespace ChurchManager.Library.SimpleBook
 {
