@@ -428,9 +428,6 @@ CREATE TABLE CHRIST_ATTEND_HISTORY (
     CAH_CHECK_USER                     VARCHAR(50),
     CAH_CHK_ATTEND_0                   SMALLINT,
     CAH_CHK_ATTEND_1                   SMALLINT,
-    CAH_CHK_ATTEND_10                  SMALLINT,
-    CAH_CHK_ATTEND_11                  SMALLINT,
-    CAH_CHK_ATTEND_12                  SMALLINT,
     CAH_CHK_ATTEND_2                   SMALLINT,
     CAH_CHK_ATTEND_3                   SMALLINT,
     CAH_CHK_ATTEND_4                   SMALLINT,
@@ -439,6 +436,9 @@ CREATE TABLE CHRIST_ATTEND_HISTORY (
     CAH_CHK_ATTEND_7                   SMALLINT,
     CAH_CHK_ATTEND_8                   SMALLINT,
     CAH_CHK_ATTEND_9                   SMALLINT,
+    CAH_CHK_ATTEND_10                  SMALLINT,
+    CAH_CHK_ATTEND_11                  SMALLINT,
+    CAH_CHK_ATTEND_12                  SMALLINT,
     CAH_CM_CODE                        VARCHAR(50),
     CAH_CM_NAME                        VARCHAR(100),
     CAH_CM_SEQ                         BIGINT,
@@ -1210,6 +1210,7 @@ CREATE TABLE DV_A22B0902_CODE_DATA (
     CD_D4                              INTEGER,
     CD_D5                              INTEGER,
     CD_SYSTEM                          SMALLINT DEFAULT 0,
+    CD_DONATE                          SMALLINT DEFAULT 0,
     CONSTRAINT PK_DV_A22B0902_CODE_DATA PRIMARY KEY (CD_SEQ)
 );
 
