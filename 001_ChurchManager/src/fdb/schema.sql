@@ -303,10 +303,6 @@ CREATE TABLE CHRIST_MEMBER (
     CM_TYPE_SUB                        VARCHAR(100),
     CM_TYPE_SUB_TXT                    VARCHAR(100),
     CM_TYPE_TXT                        VARCHAR(100),
-    CM_IMG_URL                         VARCHAR(500),
-    CM_CHRIST_FAMILY_RELATION_SORT     INTEGER,
-    CM_PREV_DUTY                       VARCHAR(100),
-    CM_PREV_DUTY_TXT                   VARCHAR(100),
     CONSTRAINT PK_CHRIST_MEMBER PRIMARY KEY (CM_SEQ)
 );
 
@@ -439,7 +435,6 @@ CREATE TABLE CHRIST_ATTEND_HISTORY (
     CAH_CHK_ATTEND_10                  SMALLINT,
     CAH_CHK_ATTEND_11                  SMALLINT,
     CAH_CHK_ATTEND_12                  SMALLINT,
-    CAH_CM_CODE                        VARCHAR(50),
     CAH_CM_NAME                        VARCHAR(100),
     CAH_CM_SEQ                         BIGINT,
     CAH_COMMENT                        VARCHAR(1000),
@@ -448,10 +443,6 @@ CREATE TABLE CHRIST_ATTEND_HISTORY (
     CAH_MODY_DATETIME                  TIMESTAMP,
     CAH_MOD_ADMIN_SEQ                  INTEGER,
     CAH_MOD_CM_SEQ                     BIGINT,
-    CAH_ORG_ID                         INTEGER,
-    CAH_ORG_NAME                       VARCHAR(100),
-    CAH_POSITION_ID                    INTEGER,
-    CAH_POSITION_NAME                  VARCHAR(100),
     CAH_REGISTER_DATETIME              TIMESTAMP DEFAULT CURRENT_TIMESTAMP,
     CAH_REG_ADMIN_SEQ                  INTEGER,
     CAH_REG_CM_SEQ                     BIGINT,
@@ -499,7 +490,6 @@ CREATE TABLE CHRIST_WORSHIP_SYS (
     CWS_CT                             INTEGER,
     CWS_DATE_FROM                      DATE,
     CWS_DATE_TO                        DATE,
-    CWS_DUSED                          SMALLINT,
     CWS_MODY_DATE                      TIMESTAMP,
     CWS_NAME                           VARCHAR(100),
     CWS_PLACE                          VARCHAR(100),
@@ -819,29 +809,6 @@ CREATE TABLE ORGANIZATION_MASTER (
     OM_SORT_NO                         INTEGER,
     OM_TREE_DEPTH                      INTEGER,
     OM_YEAR                            INTEGER,
-    OM_ADD_INT1                        INTEGER,
-    OM_ADD_INT2                        INTEGER,
-    OM_ADD_INT3                        INTEGER,
-    OM_ADD_INT4                        INTEGER,
-    OM_ADD_INT5                        INTEGER,
-    OM_ADD_BIG1                        BIGINT,
-    OM_ADD_BIG2                        BIGINT,
-    OM_ADD_BIG3                        BIGINT,
-    OM_ADD_VAR1                        VARCHAR(100),
-    OM_ADD_VAR2                        VARCHAR(100),
-    OM_ADD_VAR3                        VARCHAR(100),
-    OM_ADD_VAR4                        VARCHAR(100),
-    OM_ADD_VAR5                        VARCHAR(100),
-    OM_ADD_VAR6                        VARCHAR(100),
-    OM_ADD_VAR7                        VARCHAR(100),
-    OM_ADD_VAR8                        VARCHAR(100),
-    OM_ADD_VAR9                        VARCHAR(100),
-    OM_ADD_VAR10                       VARCHAR(100),
-    OM_ADD_BOL1                        SMALLINT,
-    OM_ADD_BOL2                        SMALLINT,
-    OM_ADD_BOL3                        SMALLINT,
-    OM_ADD_BOL4                        SMALLINT,
-    OM_ADD_BOL5                        SMALLINT,
     CONSTRAINT PK_ORGANIZATION_MASTER PRIMARY KEY (OM_SEQ)
 );
 
@@ -1491,17 +1458,6 @@ CREATE TABLE ADMIN_MEMBER (
     AM_REGISTER_DATETIME               TIMESTAMP DEFAULT CURRENT_TIMESTAMP,
     AM_SORT_NO                         INTEGER,
     AM_TEL                             VARCHAR(100),
-    AM_REG_ADMIN                       INTEGER,
-    AM_MOD_ADMIN                       INTEGER,
-    AM_P100_H                          VARCHAR(100),
-    AM_P200_H                          VARCHAR(100),
-    AM_P300_H                          VARCHAR(100),
-    AM_P400_H                          VARCHAR(100),
-    AM_P500_H                          VARCHAR(100),
-    AM_P600_H                          VARCHAR(100),
-    AM_P700_H                          VARCHAR(100),
-    AM_P800_H                          VARCHAR(100),
-    AM_P900_H                          VARCHAR(100),
     CONSTRAINT PK_ADMIN_MEMBER PRIMARY KEY (AM_ID)
 );
 
@@ -1565,7 +1521,7 @@ CREATE TABLE CUSTOMER_MEMBER_SYSTEM (
 );
 
 CREATE TABLE CODE_UTIL_LEF (
-    CUL_CODE                           INTEGER NOT NULL,
+    CUL_CODE                           INTEGER,
     CUL_VAL1                           VARCHAR(500),
     CUL_VAL2                           VARCHAR(500),
     CUL_VAL3                           VARCHAR(500),
@@ -1578,8 +1534,7 @@ CREATE TABLE CODE_UTIL_LEF (
     CUL_BIG2                           BIGINT,
     CUL_BOL1                           SMALLINT,
     CUL_BOL2                           SMALLINT,
-    CUL_BOL3                           SMALLINT,
-    CONSTRAINT PK_CODE_UTIL_LEF PRIMARY KEY (CUL_CODE)
+    CUL_BOL3                           SMALLINT
 );
 
 CREATE TABLE ZIPCODE_KOR (
