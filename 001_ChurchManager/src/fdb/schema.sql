@@ -30,6 +30,7 @@ CREATE GENERATOR DV_SEQ_A22B08_BIZCOMPANY_INFO;
 
 /* ==== Code tables: code groups, codes, settings codes ==== */
 
+/* Code groups; CHRIST_CODE.CD_CDD_FK refers to CDD_SEQ. */
 CREATE TABLE CHRIST_CODE_DEFINE (
     CDD_SEQ                            INTEGER NOT NULL,
     CDD_CODE                           VARCHAR(50),
@@ -63,6 +64,7 @@ CREATE TABLE CHRIST_CODE_DEFINE (
     CONSTRAINT PK_CHRIST_CODE_DEFINE PRIMARY KEY (CDD_SEQ)
 );
 
+/* Codes in up to three levels (CD_D1..CD_D3 hold the seq of each level). */
 CREATE TABLE CHRIST_CODE (
     CD_SEQ                             INTEGER NOT NULL,
     CD_CODE                            VARCHAR(100),
@@ -97,6 +99,7 @@ CREATE TABLE CHRIST_CODE (
     CONSTRAINT PK_CHRIST_CODE PRIMARY KEY (CD_SEQ)
 );
 
+/* Education codes, same shape as CHRIST_CODE. */
 CREATE TABLE EDU_CODE (
     CD_SEQ                             INTEGER NOT NULL,
     CD_CODE                            VARCHAR(100),
@@ -130,6 +133,7 @@ CREATE TABLE EDU_CODE (
     CONSTRAINT PK_EDU_CODE PRIMARY KEY (CD_SEQ)
 );
 
+/* Settings by code (CD_CODE), e.g. notices and stored certification data. */
 CREATE TABLE CODE_DEFINE (
     CD_CODE                            VARCHAR(100) NOT NULL,
     CD_TEXT                            VARCHAR(200),
@@ -451,6 +455,7 @@ CREATE TABLE CHRIST_ATTEND_HISTORY (
     CAH_WORWHIP_TYPE_NAME              VARCHAR(100)
 );
 
+/* As the program defines it in DbCmdHelper_DB_INIT (BOOLEAN there: a 0/1 SMALLINT). */
 CREATE TABLE CHRIST_DUTY (
     CD_SORT                            INTEGER,
     CD_CM_FK                           BIGINT,
@@ -467,6 +472,7 @@ CREATE TABLE CHRIST_DUTY (
     CD_MOD_ADMIN                       VARCHAR(50)
 );
 
+/* As the program defines it in DbCmdHelper_DB_INIT (BOOLEAN there: a 0/1 SMALLINT). */
 CREATE TABLE CHRIST_GRADE (
     CG_SORT                            INTEGER,
     CG_CM_FK                           BIGINT,
@@ -574,6 +580,7 @@ CREATE TABLE LOCALWORSHIP (
     CONSTRAINT PK_LOCALWORSHIP PRIMARY KEY (LW_NO)
 );
 
+/* Count of each weekday per month, filled by the program. */
 CREATE TABLE SYS_WEEKCOUNT_MONTH (
     S_UID                              VARCHAR(20) NOT NULL,
     S_YEAR                             INTEGER,
@@ -589,6 +596,7 @@ CREATE TABLE SYS_WEEKCOUNT_MONTH (
     CONSTRAINT PK_SYS_WEEKCOUNT_MONTH PRIMARY KEY (S_UID)
 );
 
+/* Count of each weekday per year, filled by the program. */
 CREATE TABLE SYS_WEEKCOUNT_YEAR (
     U_YEAR                             INTEGER NOT NULL,
     W_SUM                              INTEGER,
@@ -602,6 +610,7 @@ CREATE TABLE SYS_WEEKCOUNT_YEAR (
     CONSTRAINT PK_SYS_WEEKCOUNT_YEAR PRIMARY KEY (U_YEAR)
 );
 
+/* Attendance statistics per member and service, rebuilt by the program. */
 CREATE TABLE DVC_LV1_ATTMON (
     C_UID                              VARCHAR(50) NOT NULL,
     CM_SEQ                             BIGINT,
@@ -625,6 +634,7 @@ CREATE TABLE DVC_LV1_ATTMON (
     CONSTRAINT PK_DVC_LV1_ATTMON PRIMARY KEY (C_UID)
 );
 
+/* Attendance statistics per service and day, rebuilt by the program. */
 CREATE TABLE DVC_LV1_ATT_WORSHIP (
     AT_DAY                             DATE NOT NULL,
     AT_CWS_SEQ                         INTEGER NOT NULL,
@@ -638,6 +648,7 @@ CREATE TABLE DVC_LV1_ATT_WORSHIP (
     CONSTRAINT PK_DVC_LV1_ATT_WORSHIP PRIMARY KEY (AT_DAY, AT_CWS_SEQ)
 );
 
+/* Attendance statistics per service and year, rebuilt by the program. */
 CREATE TABLE DVC_LV2_ATT_WORSHIP (
     AT_YEAR                            INTEGER NOT NULL,
     AT_CWS_SEQ                         INTEGER NOT NULL,
@@ -698,6 +709,7 @@ CREATE TABLE DVC_LV2_ATT_WORSHIP (
 
 /* ==== Members and member history ==== */
 
+/* New-member counts per year, rebuilt by the program. */
 CREATE TABLE DVC_LV1_CM_NEW_YEAR (
     C_YY                               INTEGER NOT NULL,
     C_DAYS                             INTEGER,
@@ -717,6 +729,7 @@ CREATE TABLE DVC_LV1_CM_NEW_YEAR (
     CONSTRAINT PK_DVC_LV1_CM_NEW_YEAR PRIMARY KEY (C_YY)
 );
 
+/* New-member counts per month and day, rebuilt by the program. */
 CREATE TABLE DVC_LV1_CM_NEW_MONTH (
     C_UID                              VARCHAR(10) NOT NULL,
     C_YY                               INTEGER,
@@ -812,6 +825,7 @@ CREATE TABLE ORGANIZATION_MASTER (
     CONSTRAINT PK_ORGANIZATION_MASTER PRIMARY KEY (OM_SEQ)
 );
 
+/* OM_MOD_ADM_SEQ is the name the program selects and reads. */
 CREATE TABLE ORGANIZATION_POSITION (
     OMP_SEQ                            INTEGER NOT NULL,
     OMP_CM_FK                          INTEGER,
@@ -856,6 +870,7 @@ CREATE TABLE ORG_MEMBER (
     CONSTRAINT PK_ORG_MEMBER PRIMARY KEY (OM_UID)
 );
 
+/* Template of the yearly organization tables T<year>_ORG_<type> (mCodeYear_Create), which also indexes this table. */
 CREATE TABLE ORG_DEPART (
     CD_SEQ                             INTEGER NOT NULL,
     CD_CODE                            VARCHAR(100),
@@ -1109,6 +1124,7 @@ CREATE TABLE BUDGET_ACCOUNT (
 
 /* ==== Simple book: templates of the per-year ledger and account tables, organization budgets, business partners ==== */
 
+/* Ledger template: the columns of DV_A22_<year>_SIMPLEBOOK; read when no year table applies. */
 CREATE TABLE DV_A22B01_SIMPLEBOOK (
     SB_UID                             VARCHAR(50) NOT NULL,
     SB_REG_DATETIME                    TIMESTAMP DEFAULT CURRENT_TIMESTAMP NOT NULL,
@@ -1156,6 +1172,7 @@ CREATE TABLE DV_A22B01_SIMPLEBOOK (
     CONSTRAINT PK_DV_A22B01_SIMPLEBOOK PRIMARY KEY (SB_UID)
 );
 
+/* Account codes: the columns of DV_A22_<year>_CODE_DATA plus the levels and flag the queries use. */
 CREATE TABLE DV_A22B0902_CODE_DATA (
     CD_SEQ                             INTEGER NOT NULL,
     CD_CODE                            VARCHAR(100),
@@ -1181,6 +1198,7 @@ CREATE TABLE DV_A22B0902_CODE_DATA (
     CONSTRAINT PK_DV_A22B0902_CODE_DATA PRIMARY KEY (CD_SEQ)
 );
 
+/* Simple-book code groups (CDD_ columns) and settings by code (CD_ columns). */
 CREATE TABLE DV_A22B0901_CODE_DEFINE (
     CDD_SEQ                            INTEGER,
     CDD_CODE                           VARCHAR(50),
@@ -1235,6 +1253,7 @@ CREATE TABLE DV_A22B0901_CODE_DEFINE (
     CD_ADD_BOB3                        BLOB SUB_TYPE BINARY
 );
 
+/* Years whose ledger tables exist. */
 CREATE TABLE DV_A22_SBOOK_YEAR (
     SBY_YEAR                           SMALLINT NOT NULL,
     SBY_CREATE                         SMALLINT,
@@ -1461,6 +1480,7 @@ CREATE TABLE ADMIN_MEMBER (
     CONSTRAINT PK_ADMIN_MEMBER PRIMARY KEY (AM_ID)
 );
 
+/* Only cleared by the data reset. */
 CREATE TABLE ADMIN_PERMISSION (
     AP_AM_ID                           VARCHAR(50),
     AP_CODE                            VARCHAR(50),
@@ -1520,6 +1540,7 @@ CREATE TABLE CUSTOMER_MEMBER_SYSTEM (
     CONSTRAINT PK_CUSTOMER_MEMBER_SYSTEM PRIMARY KEY (CSS_SEQ)
 );
 
+/* Network settings (FBLOCALDATA); the program adds the rows it needs. */
 CREATE TABLE CODE_UTIL_LEF (
     CUL_CODE                           INTEGER,
     CUL_VAL1                           VARCHAR(500),
@@ -1537,6 +1558,7 @@ CREATE TABLE CODE_UTIL_LEF (
     CUL_BOL3                           SMALLINT
 );
 
+/* Address search; no address data ships. */
 CREATE TABLE ZIPCODE_KOR (
     ZIPCODE                            VARCHAR(10),
     SIDO                               VARCHAR(50),
