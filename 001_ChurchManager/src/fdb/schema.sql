@@ -938,7 +938,7 @@ CREATE TABLE ORG_DEPART (
 
 CREATE TABLE FINANCE_IMPORT (
     FI_SEQ                             INTEGER NOT NULL,
-    FI_ACCOUNT                         INTEGER,
+    FI_ACCOUNT                         VARCHAR(20),
     FI_ACCOUNT_DSUB_NAME               VARCHAR(100),
     FI_ACCOUNT_NAME                    VARCHAR(100),
     FI_ACCOUNT_SUB_NAME                VARCHAR(100),
@@ -974,7 +974,7 @@ CREATE TABLE FINANCE_IMPORT (
 
 CREATE TABLE FINANCE_EXPENSE (
     FO_SEQ                             INTEGER NOT NULL,
-    FO_ACCOUNT                         INTEGER,
+    FO_ACCOUNT                         VARCHAR(20),
     FO_ACCOUNT_DSUB                    INTEGER,
     FO_ACCOUNT_DSUB_NAME               VARCHAR(100),
     FO_ACCOUNT_NAME                    VARCHAR(100),
