@@ -36,7 +36,7 @@ namespace DevExpress.Xpf.RichEdit
 
 namespace DevExpress.Xpf.RichEdit.UI
 {
-    public class PaperKindBarListItem : Control
+    public class PaperKindBarListItem : DevExpress.Xpf.Bars.BarItem
     {
     }
 }
@@ -46,8 +46,6 @@ namespace DevExpress.XtraRichEdit
     public enum DocumentFormat
     {
         Undefined,
-        PlainText,
-        Rtf,
         OpenXml
     }
 
