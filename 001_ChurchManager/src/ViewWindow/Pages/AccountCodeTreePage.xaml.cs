@@ -8,8 +8,6 @@ using System.Windows.Input;
 using System.Windows.Interop;
 using System.Windows.Threading;
 using ChurchManager.Library;
-using DevExpress.Xpf.Core.Serialization;
-using DevExpress.Xpf.Core.Serialization.Registrator;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Grid.TreeList;
 using Microsoft.Win32;

@@ -1,4 +1,3 @@
-using ChurchWebService;
 using DevExpress.Xpf.Grid;
 using DevExpress.XtraPrinting;
 using Microsoft.Win32;

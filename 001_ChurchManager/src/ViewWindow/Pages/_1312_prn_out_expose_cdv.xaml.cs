@@ -1,4 +1,3 @@
-using ChurchManager.Class;
 using ChurchManager.ViewWindow.PrintTemplate;
 using DevExpress.Xpf.LayoutControl;
 using Microsoft.Web.WebView2.Wpf;

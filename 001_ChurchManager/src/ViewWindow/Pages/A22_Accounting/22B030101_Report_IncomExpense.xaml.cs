@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
 using ChurchManager.Library;
-using ChurchManager.Library.Budget;
 using ChurchManager.Library.SimpleBook;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;

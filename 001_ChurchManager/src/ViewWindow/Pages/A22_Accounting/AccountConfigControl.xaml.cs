@@ -1,4 +1,3 @@
-using ChurchClassLibrary.Define;
 using ChurchManager.Library.SimpleBook;
 
 using System;

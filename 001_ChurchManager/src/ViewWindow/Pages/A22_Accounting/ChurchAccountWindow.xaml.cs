@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using ChurchManager.Library;
 using System.Windows.Input;
-using DevExpress.Xpf.Editors.Validation;
 
 namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 {

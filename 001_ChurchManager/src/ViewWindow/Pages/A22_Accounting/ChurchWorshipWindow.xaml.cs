@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using DevExpress.Xpf.Editors.Validation;
 using ChurchManager.Library;
 
 namespace ChurchManager.ViewWindow.Pages.A22_Accounting

@@ -10,7 +10,6 @@ using System.Windows.Media.Animation;
 using System.Windows.Threading;
 
 using DevExpress.Data;
-using DevExpress.Data.Filtering;
 using DevExpress.Xpf.Grid;
 using DevExpress.XtraPrinting;
 

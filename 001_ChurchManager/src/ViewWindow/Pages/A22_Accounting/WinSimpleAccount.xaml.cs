@@ -5,7 +5,6 @@ using System.Windows.Input;
 using System.Windows.Controls;
 using System.Data;
 using DevExpress.Xpf.Grid;
-using ChurchManager.Library.Comm;
 using ChurchManager.Library.SimpleBook;
 
 namespace ChurchManager.ViewWindow.Pages.A22_Accounting

@@ -6,7 +6,6 @@ using System.Windows.Input;
 using System.Windows.Media.Effects;
 using System.Data;
 using System.Collections;
-using ChurchCommonUtility;
 using ChurchManager.Library.SimpleBook;
 
 namespace ChurchManager.ViewWindow.Pages.A22_Accounting

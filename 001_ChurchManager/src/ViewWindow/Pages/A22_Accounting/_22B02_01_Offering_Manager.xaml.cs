@@ -1,6 +1,5 @@
 using ChurchManager.Library;
 using ChurchManager.Library.SimpleBook;
-using ChurchManager.Properties;
 using DevExpress.XtraPrinting;
 using Microsoft.Win32;
 using System;

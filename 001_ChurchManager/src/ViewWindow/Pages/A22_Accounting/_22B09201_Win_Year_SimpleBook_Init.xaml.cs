@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using ChurchManager.Library.Comm;
 using ChurchManager.Library.SimpleBook;
 
 namespace ChurchManager.ViewWindow.Pages.A22_Accounting

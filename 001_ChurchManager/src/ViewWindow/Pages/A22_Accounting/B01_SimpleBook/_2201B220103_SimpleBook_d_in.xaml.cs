@@ -1,7 +1,6 @@
 using ChurchManager.ViewWindow.Pages.A17_Org;
 using ChurchWebServiceOldLibary;
 using DevExpress.XtraPrinting;
-using Popbill.HomeTax.Responsecode;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,6 +1,3 @@
-using ChurchManager.Script;
-using ChurchManager.ValueClass;
-using ChurchManager.ViewWindow.a22_Acct.accounting;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraPrinting;
 using Microsoft.Win32;

@@ -11,7 +11,6 @@ using FirebirdSql.Data.FirebirdClient;
 using DevExpress.Xpf.Editors;
 using DevExpress.Data;
 using DevExpress.Xpf.Grid;
-using DevExpress.Data.Filtering;
 using DevExpress.Xpf.Printing;
 using DevExpress.XtraPrinting;
 using DevExpress.Spreadsheet;

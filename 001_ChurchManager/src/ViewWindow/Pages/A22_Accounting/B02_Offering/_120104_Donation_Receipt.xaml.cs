@@ -1,8 +1,3 @@
-using ChurchManager.Control;
-using ChurchManager.Manager;
-using ChurchManager.Utility;
-using ChurchManager.ViewWindow._Common;
-using ChurchManager.ViewWindow.Pages._Common;
 using DevExpress.Xpf.Ribbon;
 using Popbill;
 using System.Drawing.Imaging;

@@ -3,10 +3,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using System.Threading;
-using ChurchManager.Window_Manager;
 using ChurchManager.ViewWindow.Pages.A22_Accounting;
 using ChurchManager;
-using ChurchManager.Library.Comm;
 using ChurchManager.Library.SimpleBook;
 
 namespace ChurchManager.ViewWindow.Pages.A22_Accounting

@@ -4,17 +4,10 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using ChurchManager.ValueClass;
-using ChurchManager.Script;
 using System.Data.SqlClient;
-using ChurchManager.ViewWindow.Pages.A20_Addrs;
 using System.Threading;
-using ChurchManager.ViewWindow.Pages.A16_subAccount;
-using ChurchManager.ViewWindow.Pages.A24_Statistics;
 using DevExpress.Spreadsheet;
-using ChurchManager.ViewWindow.Pages.A09_Contribution;
 using DevExpress.XtraPrinting;
-using ChurchManager.ViewWindow.a22_Acct.accounting;
 
 namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 {

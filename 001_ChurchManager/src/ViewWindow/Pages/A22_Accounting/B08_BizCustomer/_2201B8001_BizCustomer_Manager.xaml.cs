@@ -3,8 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Windows;
 using System.Windows.Input;
-using ChurchManager.Library.Channel;
-using ChurchManager.Library.BSModule;
 using ChurchManager.Library.SimpleBook;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Editors;
