@@ -911,12 +911,26 @@ namespace ChurchManager.ViewWindow.Pages.A12_Finance
 
 		private void lookUpEdit_Search_KeyDown(object sender, KeyEventArgs e)
 		{
-
+			if (e.Key == Key.Escape)
+			{
+				if (lookUpEdit_Search.IsPopupOpen == false) lookUpEdit_Search.EditValue = null;
+			}
+			else if (e.Key == Key.Return)
+			{
+				if (lookUpEdit_Search.IsPopupOpen == false) button_Search_List_Click(null, null);
+			}
 		}
 
 		private void lookUpEdit_Search_Worship_KeyDown(object sender, KeyEventArgs e)
 		{
-
+			if (e.Key == Key.Escape)
+			{
+				if (lookUpEdit_Search_Worship.IsPopupOpen == false) lookUpEdit_Search_Worship.EditValue = null;
+			}
+			else if (e.Key == Key.Return)
+			{
+				if (lookUpEdit_Search_Worship.IsPopupOpen == false) button_Search_List_Click(null, null);
+			}
 		}
 	}
 }

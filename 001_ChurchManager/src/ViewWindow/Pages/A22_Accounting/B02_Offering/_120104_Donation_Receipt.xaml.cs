@@ -79,6 +79,7 @@ namespace ChurchManager.ViewWindow.Pages.A12_Finance
 
         private void border_Dash_MouseLeave(object sender, MouseEventArgs e)
         {
+            m_DashBoard_Hidden();
         }
 
 
