@@ -633,10 +633,54 @@ namespace ChurchManager.ViewWindow.Pages
 
         private void image_Account_MoveUp_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
+            mUser_Account_Move(-1);
         }
 
         private void image_Account_MoveDown_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
+            mUser_Account_Move(1);
+        }
+
+        /// <summary>
+        /// Swaps the sort number of the focused account with its previous (-1) or next (+1)
+        /// sibling under the same parent.
+        /// </summary>
+        private void mUser_Account_Move(int arg_step)
+        {
+            DataRowView focusRow = CodegridControl.GetFocusedRow() as DataRowView;
+            if (focusRow == null || dvGrid == null)
+            {
+                MessageBox.Show("이동할 항목을 선택하여 주세요");
+                return;
+            }
+
+            DataRow focusDr = focusRow.Row;
+            int focusSort = (int)focusDr["CD_SORT_NO"];
+            string parentSeq = focusDr["CD_PARENT_CD_SEQ"].ToString();
+
+            DataRow changeDr = null;
+            foreach (DataRowView r in dvGrid)
+            {
+                if (r.Row == focusDr || r["CD_PARENT_CD_SEQ"].ToString() != parentSeq || r["CD_SORT_NO"] == DBNull.Value) continue;
+                int sortNo = (int)r["CD_SORT_NO"];
+                if (arg_step < 0 && sortNo < focusSort && (changeDr == null || sortNo > (int)changeDr["CD_SORT_NO"])) changeDr = r.Row;
+                if (arg_step > 0 && sortNo > focusSort && (changeDr == null || sortNo < (int)changeDr["CD_SORT_NO"])) changeDr = r.Row;
+            }
+            if (changeDr == null) return;
+
+            try
+            {
+                dbCmdHelper.mChristCode_SortUpdate(focusDr, changeDr);
+                object changeSort = changeDr["CD_SORT_NO"];
+                changeDr["CD_SORT_NO"] = focusSort;
+                focusDr["CD_SORT_NO"] = changeSort;
+                focusDr.AcceptChanges();
+                changeDr.AcceptChanges();
+            }
+            catch (Exception cCmd)
+            {
+                MessageBox.Show(cCmd.Message);
+            }
         }
 
         private void button_Account_Del_Click(object sender, RoutedEventArgs e)
@@ -1085,8 +1129,12 @@ namespace ChurchManager.ViewWindow.Pages
         {
         }
 
+        /// <summary>
+        /// Both the up and the down button call this; the sender tells the direction.
+        /// </summary>
         private void buttonModyMovUp_Click(object sender, RoutedEventArgs e)
         {
+            mUser_Account_Move(sender == buttonModyMovDown ? 1 : -1);
         }
     }
 }

@@ -135,6 +135,8 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
         }
         private void button_c_reflash_Click(object sender, RoutedEventArgs e)
         {
+            // Reloads the report now shown.
+            if (!string.IsNullOrEmpty(str_excel_type)) getExcelDocument(str_excel_type);
         }
 
         #endregion
