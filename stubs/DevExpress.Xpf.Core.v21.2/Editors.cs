@@ -106,6 +106,8 @@ namespace DevExpress.Xpf.Editors
             DependencyProperty.Register("CommandParameter", typeof(object), typeof(ButtonInfo));
         public static readonly DependencyProperty ContentProperty =
             DependencyProperty.Register("Content", typeof(object), typeof(ButtonInfo));
+        public static readonly DependencyProperty IsEnabledProperty =
+            DependencyProperty.Register("IsEnabled", typeof(bool), typeof(ButtonInfo), new FrameworkPropertyMetadata(true));
 
         public GlyphKind GlyphKind
         {
@@ -131,11 +133,19 @@ namespace DevExpress.Xpf.Editors
             set { SetValue(ContentProperty, value); }
         }
 
+        public bool IsEnabled
+        {
+            get { return (bool)GetValue(IsEnabledProperty); }
+            set { SetValue(IsEnabledProperty, value); }
+        }
+
         public event RoutedEventHandler Click;
 
-        // A press of the button: raises Click and runs the command.
+        // A press of the button: raises Click and runs the command; a disabled button does nothing.
         public void RaiseClick()
         {
+            if (!IsEnabled)
+                return;
             Click?.Invoke(this, new RoutedEventArgs());
             if (Command != null && Command.CanExecute(CommandParameter))
                 Command.Execute(CommandParameter);
@@ -670,13 +680,15 @@ namespace DevExpress.Xpf.Editors
         }
     }
 
-    // EditValue holds a DateTime (or null); DateTime gives it typed.
+    // EditValue holds a DateTime (or null); DateTime gives it typed, DateTime.MinValue for none.
     public class DateEdit : PopupBaseEdit
     {
         public static readonly DependencyProperty DateTimeProperty =
             DependencyProperty.Register("DateTime", typeof(DateTime), typeof(DateEdit),
                 new FrameworkPropertyMetadata(DateTime.MinValue, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
-                    (d, e) => ((DateEdit)d).EditValue = e.NewValue));
+                    (d, e) => ((DateEdit)d).OnDateTimeChanged((DateTime)e.NewValue)));
+
+        private bool dateSync;
 
         public DateEdit()
         {
@@ -694,19 +706,27 @@ namespace DevExpress.Xpf.Editors
             get { return string.IsNullOrEmpty(base.EffectiveDisplayFormat) ? "d" : base.EffectiveDisplayFormat; }
         }
 
+        private void OnDateTimeChanged(DateTime value)
+        {
+            if (!dateSync)
+                EditValue = value;
+        }
+
         protected override void OnEditValueChanged(object oldValue, object newValue)
         {
-            if (newValue is DateTime)
-                DateTime = (DateTime)newValue;
-            else if (newValue is string)
+            string text = newValue as string;
+            if (text != null)
             {
-                object parsed = ParseText((string)newValue);
+                object parsed = ParseText(text);
                 if (parsed is DateTime)
                 {
                     EditValue = parsed;
                     return;
                 }
             }
+            dateSync = true;
+            try { DateTime = newValue is DateTime ? (DateTime)newValue : DateTime.MinValue; }
+            finally { dateSync = false; }
             base.OnEditValueChanged(oldValue, newValue);
         }
     }

@@ -183,11 +183,18 @@ namespace DevExpress.Xpf.Grid
         }
 
         // Row handles in the order the rows are shown.
+        // A row being added stands in the list already; it is shown only as the new item row.
+        internal bool IsPendingNewRow(int listIndex)
+        {
+            return newRow != null && ReferenceEquals(list[listIndex], newRow);
+        }
+
         internal virtual IList<int> GetVisibleRowHandles()
         {
-            int[] handles = new int[list.Count];
-            for (int i = 0; i < handles.Length; i++)
-                handles[i] = i;
+            List<int> handles = new List<int>(list.Count);
+            for (int i = 0; i < list.Count; i++)
+                if (!IsPendingNewRow(i))
+                    handles.Add(i);
             return handles;
         }
 

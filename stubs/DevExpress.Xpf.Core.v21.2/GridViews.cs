@@ -45,6 +45,7 @@ namespace DevExpress.Xpf.Grid
             DependencyProperty.Register("RowStyle", typeof(Style), typeof(DataViewBase));
 
         private object focusedRow;
+        private bool keepingFocus;
 
         public DataControlBase DataControl { get; internal set; }
 
@@ -105,12 +106,19 @@ namespace DevExpress.Xpf.Grid
 
         private void OnFocusedRowHandleChanged(int oldHandle, int newHandle)
         {
+            if (keepingFocus)
+                return;
             if (oldHandle == DataControlBase.NewItemRowHandle && DataControl != null && DataControl.PendingNewRow != null)
             {
-                // Leaving the new item row puts the new row into the list.
+                // Leaving the new item row puts the new row into the list; an invalid row keeps the focus.
                 object row = DataControl.PendingNewRow;
                 if (!CommitNewRow())
+                {
+                    keepingFocus = true;
+                    try { FocusedRowHandle = oldHandle; }
+                    finally { keepingFocus = false; }
                     return;
+                }
                 if (newHandle == DataControlBase.NewItemRowHandle)
                     newHandle = DataControl.FindRow(row);
             }
@@ -438,7 +446,8 @@ namespace DevExpress.Xpf.Grid
             if (string.IsNullOrEmpty(KeyFieldName) || string.IsNullOrEmpty(ParentFieldName))
             {
                 for (int i = 0; i < count; i++)
-                    result.Add(i);
+                    if (!data.IsPendingNewRow(i))
+                        result.Add(i);
                 return result;
             }
             HashSet<string> keys = new HashSet<string>();
@@ -452,6 +461,8 @@ namespace DevExpress.Xpf.Grid
             List<int> roots = new List<int>();
             for (int i = 0; i < count; i++)
             {
+                if (data.IsPendingNewRow(i))
+                    continue;
                 string parent = KeyText(data.GetCellValue(i, ParentFieldName));
                 if (parent == null || !keys.Contains(parent) || parent == KeyText(data.GetCellValue(i, KeyFieldName)))
                     roots.Add(i);
