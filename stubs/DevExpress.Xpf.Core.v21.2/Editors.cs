@@ -625,24 +625,26 @@ namespace DevExpress.Xpf.Editors
                         index = i;
                         break;
                     }
-            Select(index, items);
+            Select(index, items, false);
         }
 
         private void OnSelectedIndexChanged(int index)
         {
             if (selecting)
                 return;
-            Select(index, GetItems());
+            Select(index, GetItems(), true);
         }
 
         private void OnSelectedItemChanged(object item)
         {
             if (selecting)
                 return;
-            Select(item == null ? -1 : GetItems().IndexOf(item), GetItems());
+            IList items = GetItems();
+            Select(item == null ? -1 : items.IndexOf(item), items, true);
         }
 
-        private void Select(int index, IList items)
+        // Selects the item at index; a selection made by index or item sets EditValue to its value.
+        private void Select(int index, IList items, bool setValue)
         {
             int oldIndex = SelectedIndex;
             object item = index >= 0 && index < items.Count ? items[index] : null;
@@ -653,10 +655,8 @@ namespace DevExpress.Xpf.Editors
             {
                 SelectedIndex = index;
                 SelectedItem = item;
-                if (item != null)
-                    EditValue = GetValueFromItem(item);
-                else if (oldIndex != -1 && EditValue != null && GetItems().Count > 0)
-                    EditValue = null;
+                if (setValue)
+                    EditValue = item == null ? null : GetValueFromItem(item);
                 SyncText();
             }
             finally
