@@ -1,4 +1,3 @@
-using ChurchAccount.DbModel;
 using ChurchManager;
 using FirebirdSql.Data.FirebirdClient;
 using System;
@@ -11,9 +10,8 @@ using System.Windows;
 
 namespace ChurchManager
 {
-    public class DbCmdHelper
+    public partial class DbCmdHelper
     {
-        private DbConnectorHelper dbConDataHelper;
 
         private static bool fRelationExists(FbConnection conn, FbTransaction tx, string tableName)
         {
@@ -38,7 +36,7 @@ namespace ChurchManager
         /// 수입지출계정 리스트
         /// </summary>
         /// <param name="argRow">데이터 열</param>
-        protected internal bool mCodeYear_Select(string arg_Table, DataTable argDt, DataRow argRow, string argSeq = null, bool? argUsed = null)
+        protected internal bool mCodeYear_Select(string arg_Table, DataTable argDt, DataRow argRow = null, string argSeq = null, bool? argUsed = null)
         {
             string Tablename = arg_Table.Trim();
 
