@@ -339,7 +339,7 @@ namespace DevExpress.Xpf.Grid
         }
     }
 
-    public class TableView : GridViewBase
+    public partial class TableView : GridViewBase
     {
         public static readonly DependencyProperty AutoWidthProperty =
             DependencyProperty.Register("AutoWidth", typeof(bool), typeof(TableView));
