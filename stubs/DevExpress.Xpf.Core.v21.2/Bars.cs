@@ -12,14 +12,12 @@ namespace DevExpress.Xpf.Bars
 
     public class ItemClickEventArgs : RoutedEventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link)
+        public ItemClickEventArgs(BarItem item)
         {
             Item = item;
-            Link = link;
         }
 
         public BarItem Item { get; private set; }
-        public BarItemLink Link { get; private set; }
     }
 
     public class BarItemCollection : ObservableCollection<BarItem>
@@ -44,12 +42,6 @@ namespace DevExpress.Xpf.Bars
     {
         public static readonly DependencyProperty ContentProperty =
             DependencyProperty.Register("Content", typeof(object), typeof(BarItem));
-        public static readonly DependencyProperty GlyphProperty =
-            DependencyProperty.Register("Glyph", typeof(System.Windows.Media.ImageSource), typeof(BarItem));
-        public static readonly DependencyProperty CommandProperty =
-            DependencyProperty.Register("Command", typeof(ICommand), typeof(BarItem));
-        public static readonly DependencyProperty CommandParameterProperty =
-            DependencyProperty.Register("CommandParameter", typeof(object), typeof(BarItem));
 
         public object Content
         {
@@ -57,39 +49,13 @@ namespace DevExpress.Xpf.Bars
             set { SetValue(ContentProperty, value); }
         }
 
-        public System.Windows.Media.ImageSource Glyph
-        {
-            get { return (System.Windows.Media.ImageSource)GetValue(GlyphProperty); }
-            set { SetValue(GlyphProperty, value); }
-        }
-
-        public ICommand Command
-        {
-            get { return (ICommand)GetValue(CommandProperty); }
-            set { SetValue(CommandProperty, value); }
-        }
-
-        public object CommandParameter
-        {
-            get { return GetValue(CommandParameterProperty); }
-            set { SetValue(CommandParameterProperty, value); }
-        }
-
         public event ItemClickEventHandler ItemClick;
 
-        // A click on the item (or one of its links): raises ItemClick and runs the command.
-        public virtual void PerformClick(BarItemLink link = null)
+        // A click on the item raises ItemClick; a disabled item does nothing.
+        public void PerformClick()
         {
-            if (!IsEnabled)
-                return;
-            OnClick();
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
-            if (Command != null && Command.CanExecute(CommandParameter))
-                Command.Execute(CommandParameter);
-        }
-
-        protected virtual void OnClick()
-        {
+            if (IsEnabled)
+                ItemClick?.Invoke(this, new ItemClickEventArgs(this));
         }
     }
 
@@ -103,22 +69,6 @@ namespace DevExpress.Xpf.Bars
 
     public class BarCheckItem : BarItem
     {
-        public static readonly DependencyProperty IsCheckedProperty =
-            DependencyProperty.Register("IsChecked", typeof(bool?), typeof(BarCheckItem),
-                new FrameworkPropertyMetadata(false, (d, e) => ((BarCheckItem)d).CheckedChanged?.Invoke(d, new ItemClickEventArgs((BarItem)d, null))));
-
-        public bool? IsChecked
-        {
-            get { return (bool?)GetValue(IsCheckedProperty); }
-            set { SetValue(IsCheckedProperty, value); }
-        }
-
-        public event ItemClickEventHandler CheckedChanged;
-
-        protected override void OnClick()
-        {
-            IsChecked = IsChecked != true;
-        }
     }
 
     [ContentProperty("ItemLinks")]
@@ -134,25 +84,6 @@ namespace DevExpress.Xpf.Bars
 
     public class BarEditItem : BarItem
     {
-        public static readonly DependencyProperty EditValueProperty =
-            DependencyProperty.Register("EditValue", typeof(object), typeof(BarEditItem),
-                new FrameworkPropertyMetadata(null, (d, e) => ((BarEditItem)d).EditValueChanged?.Invoke(d, new RoutedEventArgs())));
-        public static readonly DependencyProperty EditSettingsProperty =
-            DependencyProperty.Register("EditSettings", typeof(DevExpress.Xpf.Editors.Settings.BaseEditSettings), typeof(BarEditItem));
-
-        public object EditValue
-        {
-            get { return GetValue(EditValueProperty); }
-            set { SetValue(EditValueProperty, value); }
-        }
-
-        public DevExpress.Xpf.Editors.Settings.BaseEditSettings EditSettings
-        {
-            get { return (DevExpress.Xpf.Editors.Settings.BaseEditSettings)GetValue(EditSettingsProperty); }
-            set { SetValue(EditSettingsProperty, value); }
-        }
-
-        public event RoutedEventHandler EditValueChanged;
     }
 
     public class BarItemLink : FrameworkContentElement

@@ -41,25 +41,16 @@ namespace DevExpress.Xpf.Editors
 
     public class ValidationEventArgs : RoutedEventArgs
     {
-        public ValidationEventArgs(object value, CultureInfo culture)
+        public ValidationEventArgs(object value)
         {
             Value = value;
-            Culture = culture;
             IsValid = true;
         }
 
         public object Value { get; private set; }
-        public CultureInfo Culture { get; private set; }
         public bool IsValid { get; set; }
         public object ErrorContent { get; set; }
         public DevExpress.XtraEditors.DXErrorProvider.ErrorType ErrorType { get; set; }
-
-        public void SetError(object errorContent)
-        {
-            IsValid = false;
-            ErrorContent = errorContent;
-            ErrorType = DevExpress.XtraEditors.DXErrorProvider.ErrorType.Default;
-        }
     }
 
     public enum MaskType
@@ -100,12 +91,8 @@ namespace DevExpress.Xpf.Editors
     {
         public static readonly DependencyProperty GlyphKindProperty =
             DependencyProperty.Register("GlyphKind", typeof(GlyphKind), typeof(ButtonInfo));
-        public static readonly DependencyProperty CommandProperty =
-            DependencyProperty.Register("Command", typeof(ICommand), typeof(ButtonInfo));
         public static readonly DependencyProperty CommandParameterProperty =
             DependencyProperty.Register("CommandParameter", typeof(object), typeof(ButtonInfo));
-        public static readonly DependencyProperty ContentProperty =
-            DependencyProperty.Register("Content", typeof(object), typeof(ButtonInfo));
         public static readonly DependencyProperty IsEnabledProperty =
             DependencyProperty.Register("IsEnabled", typeof(bool), typeof(ButtonInfo), new FrameworkPropertyMetadata(true));
 
@@ -115,22 +102,10 @@ namespace DevExpress.Xpf.Editors
             set { SetValue(GlyphKindProperty, value); }
         }
 
-        public ICommand Command
-        {
-            get { return (ICommand)GetValue(CommandProperty); }
-            set { SetValue(CommandProperty, value); }
-        }
-
         public object CommandParameter
         {
             get { return GetValue(CommandParameterProperty); }
             set { SetValue(CommandParameterProperty, value); }
-        }
-
-        public object Content
-        {
-            get { return GetValue(ContentProperty); }
-            set { SetValue(ContentProperty, value); }
         }
 
         public bool IsEnabled
@@ -141,14 +116,11 @@ namespace DevExpress.Xpf.Editors
 
         public event RoutedEventHandler Click;
 
-        // A press of the button: raises Click and runs the command; a disabled button does nothing.
+        // A press of the button raises Click; a disabled button does nothing.
         public void RaiseClick()
         {
-            if (!IsEnabled)
-                return;
-            Click?.Invoke(this, new RoutedEventArgs());
-            if (Command != null && Command.CanExecute(CommandParameter))
-                Command.Execute(CommandParameter);
+            if (IsEnabled)
+                Click?.Invoke(this, new RoutedEventArgs());
         }
     }
 
@@ -203,7 +175,7 @@ namespace DevExpress.Xpf.Editors
         public event ValidationEventHandler Validate;
 
         // The text the editor shows for its value.
-        public virtual string DisplayText
+        protected virtual string DisplayText
         {
             get { return FormatValue(EditValue); }
         }
@@ -247,10 +219,17 @@ namespace DevExpress.Xpf.Editors
         {
         }
 
-        // Runs the Validate handlers on the current value; false when one of them finds it invalid.
-        public bool DoValidate()
+        // Leaving the editor validates its value.
+        protected override void OnLostKeyboardFocus(KeyboardFocusChangedEventArgs e)
         {
-            ValidationEventArgs args = new ValidationEventArgs(EditValue, CultureInfo.CurrentCulture);
+            base.OnLostKeyboardFocus(e);
+            DoValidate();
+        }
+
+        // Runs the Validate handlers on the current value; false when one of them finds it invalid.
+        protected bool DoValidate()
+        {
+            ValidationEventArgs args = new ValidationEventArgs(EditValue);
             Validate?.Invoke(this, args);
             HasValidationError = !args.IsValid;
             ValidationError = args.IsValid ? null : args.ErrorContent;
@@ -460,11 +439,6 @@ namespace DevExpress.Xpf.Editors
         {
             IsPopupOpen = true;
         }
-
-        public void ClosePopup()
-        {
-            IsPopupOpen = false;
-        }
     }
 
     public class ListItemCollection : ObservableCollection<object>
@@ -536,7 +510,7 @@ namespace DevExpress.Xpf.Editors
         public event RoutedEventHandler SelectedIndexChanged;
 
         // The items the editor offers, in order.
-        public IList GetItems()
+        internal IList GetItems()
         {
             object source = ItemsSource;
             if (source == null)
@@ -566,17 +540,17 @@ namespace DevExpress.Xpf.Editors
             return property == null ? null : property.GetValue(item);
         }
 
-        public object GetValueFromItem(object item)
+        private object GetValueFromItem(object item)
         {
             return GetMember(item, ValueMember);
         }
 
-        public object GetDisplayValueFromItem(object item)
+        private object GetDisplayValueFromItem(object item)
         {
             return GetMember(item, DisplayMember);
         }
 
-        public override string DisplayText
+        protected override string DisplayText
         {
             get
             {

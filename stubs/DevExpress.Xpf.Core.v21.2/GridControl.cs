@@ -53,7 +53,6 @@ namespace DevExpress.Xpf.Grid
 
         private IList list = new object[0];
         private IBindingList boundList;
-        private readonly ObservableCollection<object> selectedItems = new ObservableCollection<object>();
         private object newRow;
 
         protected DataControlBase()
@@ -79,11 +78,6 @@ namespace DevExpress.Xpf.Grid
         {
             get { return GetValue(SelectedItemProperty); }
             set { SetValue(SelectedItemProperty, value); }
-        }
-
-        public IList SelectedItems
-        {
-            get { return selectedItems; }
         }
 
         public MultiSelectMode SelectionMode
@@ -152,7 +146,6 @@ namespace DevExpress.Xpf.Grid
                 boundList.ListChanged += OnListChanged;
             if (AutoGenerateColumns != AutoGenerateColumnsMode.None)
                 GenerateColumns();
-            selectedItems.Clear();
             if (DataView != null)
                 DataView.OnDataChanged(true);
         }
@@ -209,19 +202,9 @@ namespace DevExpress.Xpf.Grid
             return visibleIndex >= 0 && visibleIndex < handles.Count ? handles[visibleIndex] : InvalidRowHandle;
         }
 
-        public int GetRowVisibleIndexByHandle(int rowHandle)
+        internal int GetRowVisibleIndexByHandle(int rowHandle)
         {
             return GetVisibleRowHandles().IndexOf(rowHandle);
-        }
-
-        public int GetRowHandleByListIndex(int listIndex)
-        {
-            return listIndex >= 0 && listIndex < list.Count ? listIndex : InvalidRowHandle;
-        }
-
-        public int GetListIndexByRowHandle(int rowHandle)
-        {
-            return rowHandle >= 0 && rowHandle < list.Count ? rowHandle : -1;
         }
 
         public bool IsValidRowHandle(int rowHandle)
@@ -279,12 +262,12 @@ namespace DevExpress.Xpf.Grid
             return field == null ? null : field.GetValue(row);
         }
 
-        public object GetCellValue(int rowHandle, ColumnBase column)
+        internal object GetCellValue(int rowHandle, ColumnBase column)
         {
             return column == null ? null : GetCellValue(rowHandle, column.FieldName);
         }
 
-        public void SetCellValue(int rowHandle, string fieldName, object value)
+        private void SetCellValue(int rowHandle, string fieldName, object value)
         {
             object row = GetRow(rowHandle);
             PropertyDescriptor field = FindField(row, fieldName);
@@ -316,17 +299,6 @@ namespace DevExpress.Xpf.Grid
             return DataView == null ? null : GetCellValue(DataView.FocusedRowHandle, fieldName);
         }
 
-        public object GetFocusedRowCellValue(ColumnBase column)
-        {
-            return DataView == null ? null : GetCellValue(DataView.FocusedRowHandle, column);
-        }
-
-        public void SetFocusedRowCellValue(string fieldName, object value)
-        {
-            if (DataView != null)
-                SetCellValue(DataView.FocusedRowHandle, fieldName, value);
-        }
-
         public void SetFocusedRowCellValue(ColumnBase column, object value)
         {
             if (DataView != null)
@@ -338,35 +310,6 @@ namespace DevExpress.Xpf.Grid
         {
             if (DataView != null)
                 DataView.OnDataChanged(false);
-        }
-
-        public void SelectItem(int rowHandle)
-        {
-            object row = GetRow(rowHandle);
-            if (row != null && !selectedItems.Contains(row))
-                selectedItems.Add(row);
-        }
-
-        public void UnselectItem(int rowHandle)
-        {
-            selectedItems.Remove(GetRow(rowHandle));
-        }
-
-        public void UnselectAll()
-        {
-            selectedItems.Clear();
-        }
-
-        public int[] GetSelectedRowHandles()
-        {
-            List<int> handles = new List<int>();
-            foreach (object item in selectedItems)
-            {
-                int handle = FindRow(item);
-                if (handle != InvalidRowHandle)
-                    handles.Add(handle);
-            }
-            return handles.ToArray();
         }
 
         // Starts a new row in the list (the new item row) and focuses it.
@@ -417,12 +360,6 @@ namespace DevExpress.Xpf.Grid
 
         private void OnSelectedItemChanged(object oldItem, object newItem)
         {
-            if (SelectionMode == MultiSelectMode.None || SelectionMode == MultiSelectMode.Row)
-            {
-                selectedItems.Clear();
-                if (newItem != null)
-                    selectedItems.Add(newItem);
-            }
             FocusItem(newItem);
             SelectedItemChanged?.Invoke(this, new SelectedItemChangedEventArgs(oldItem, newItem));
         }

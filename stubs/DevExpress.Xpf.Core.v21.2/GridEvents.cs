@@ -126,7 +126,7 @@ namespace DevExpress.Xpf.Grid
     public class GridRowValidationEventArgs : ValidationEventArgs
     {
         public GridRowValidationEventArgs(object value, int rowHandle, object row)
-            : base(value, CultureInfo.CurrentCulture)
+            : base(value)
         {
             RowHandle = rowHandle;
             Row = row;

@@ -60,14 +60,9 @@ namespace DevExpress.Xpf.Grid
             set { SetValue(FocusedRowHandleProperty, value); }
         }
 
-        public object FocusedRow
+        internal object FocusedRow
         {
             get { return DataControl == null ? null : DataControl.GetRow(FocusedRowHandle); }
-            set
-            {
-                if (DataControl != null)
-                    FocusedRowHandle = DataControl.FindRow(value);
-            }
         }
 
         public ColumnBase FocusedColumn
@@ -244,10 +239,6 @@ namespace DevExpress.Xpf.Grid
         }
 
         public void ShowEditor()
-        {
-        }
-
-        public void HideEditor()
         {
         }
 
