@@ -2,7 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Data;
 using System.Windows;
@@ -14,17 +14,13 @@ namespace DevExpress.Xpf.Grid
     public enum AutoGenerateColumnsMode
     {
         None,
-        AddNew,
-        KeepOld,
-        RemoveOld
+        AddNew
     }
 
     public enum MultiSelectMode
     {
         None,
-        Row,
-        Cell,
-        MultipleRow
+        Row
     }
 
     // Rows are the items of the ItemsSource's list (a DataTable's DefaultView, a DataView or a list),
@@ -33,7 +29,6 @@ namespace DevExpress.Xpf.Grid
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int NewItemRowHandle = int.MinValue + 1;
-        public const int AutoFilterRowHandle = int.MinValue + 2;
 
         public static readonly DependencyProperty ItemsSourceProperty =
             DependencyProperty.Register("ItemsSource", typeof(object), typeof(DataControlBase),
@@ -53,7 +48,9 @@ namespace DevExpress.Xpf.Grid
 
         private IList list = new object[0];
         private IBindingList boundList;
+        private INotifyCollectionChanged observedList;
         private object newRow;
+        private IList<int> visibleRows;
 
         protected DataControlBase()
         {
@@ -92,7 +89,7 @@ namespace DevExpress.Xpf.Grid
             set { SetValue(AutoGenerateColumnsProperty, value); }
         }
 
-        public abstract DataViewBase DataView { get; }
+        internal abstract DataViewBase ActiveView { get; }
 
         // The columns, those in bands included.
         internal virtual IList<GridColumn> AllColumns
@@ -102,8 +99,8 @@ namespace DevExpress.Xpf.Grid
 
         public ColumnBase CurrentColumn
         {
-            get { return DataView == null ? null : DataView.FocusedColumn; }
-            set { if (DataView != null) DataView.FocusedColumn = value; }
+            get { return ActiveView == null ? null : ActiveView.FocusedColumn; }
+            set { if (ActiveView != null) ActiveView.FocusedColumn = value; }
         }
 
         public event SelectedItemChangedEventHandler SelectedItemChanged;
@@ -137,25 +134,37 @@ namespace DevExpress.Xpf.Grid
 
         private void OnItemsSourceChanged()
         {
+            visibleRows = null;
             if (boundList != null)
                 boundList.ListChanged -= OnListChanged;
+            if (observedList != null)
+                observedList.CollectionChanged -= OnCollectionChanged;
             newRow = null;
             list = ToList(ItemsSource);
             boundList = list as IBindingList;
+            observedList = boundList == null ? list as INotifyCollectionChanged : null;
             if (boundList != null)
                 boundList.ListChanged += OnListChanged;
+            if (observedList != null)
+                observedList.CollectionChanged += OnCollectionChanged;
             if (AutoGenerateColumns != AutoGenerateColumnsMode.None)
                 GenerateColumns();
-            if (DataView != null)
-                DataView.OnDataChanged(true);
+            if (ActiveView != null)
+                ActiveView.OnDataChanged(true);
         }
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
+            visibleRows = null;
             if (e.ListChangedType == ListChangedType.ItemAdded && newRow != null && e.NewIndex < list.Count && ReferenceEquals(list[e.NewIndex], newRow))
                 return;
-            if (DataView != null)
-                DataView.OnDataChanged(false);
+            if (ActiveView != null)
+                ActiveView.OnDataChanged(false);
+        }
+
+        private void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            RefreshData();
         }
 
         private void GenerateColumns()
@@ -168,21 +177,31 @@ namespace DevExpress.Xpf.Grid
                 properties = TypeDescriptor.GetProperties(list[0]);
             if (properties == null)
                 return;
-            if (AutoGenerateColumns == AutoGenerateColumnsMode.RemoveOld)
-                Columns.Clear();
             foreach (PropertyDescriptor property in properties)
                 if (Columns[property.Name] == null)
                     Columns.Add(new GridColumn { FieldName = property.Name, Header = property.DisplayName });
         }
 
-        // Row handles in the order the rows are shown.
         // A row being added stands in the list already; it is shown only as the new item row.
         internal bool IsPendingNewRow(int listIndex)
         {
             return newRow != null && ReferenceEquals(list[listIndex], newRow);
         }
 
-        internal virtual IList<int> GetVisibleRowHandles()
+        // Row handles in the order the rows are shown, kept until the rows or their order change.
+        internal IList<int> GetVisibleRowHandles()
+        {
+            if (visibleRows == null)
+                visibleRows = ActiveView == null ? ListRowHandles() : ActiveView.OrderRowHandles();
+            return visibleRows;
+        }
+
+        internal void InvalidateRows()
+        {
+            visibleRows = null;
+        }
+
+        internal IList<int> ListRowHandles()
         {
             List<int> handles = new List<int>(list.Count);
             for (int i = 0; i < list.Count; i++)
@@ -286,33 +305,39 @@ namespace DevExpress.Xpf.Grid
 
         public object GetFocusedRow()
         {
-            return DataView == null ? null : GetRow(DataView.FocusedRowHandle);
+            return ActiveView == null ? null : GetRow(ActiveView.FocusedRowHandle);
         }
 
         public object GetFocusedValue()
         {
-            return DataView == null ? null : GetCellValue(DataView.FocusedRowHandle, DataView.FocusedColumn);
+            return ActiveView == null ? null : GetCellValue(ActiveView.FocusedRowHandle, ActiveView.FocusedColumn);
         }
 
         public object GetFocusedRowCellValue(string fieldName)
         {
-            return DataView == null ? null : GetCellValue(DataView.FocusedRowHandle, fieldName);
+            return ActiveView == null ? null : GetCellValue(ActiveView.FocusedRowHandle, fieldName);
         }
 
         public void SetFocusedRowCellValue(ColumnBase column, object value)
         {
-            if (DataView != null)
-                SetCellValue(DataView.FocusedRowHandle, column, value);
+            if (ActiveView != null)
+                SetCellValue(ActiveView.FocusedRowHandle, column, value);
         }
 
         // Re-reads the rows of the ItemsSource.
         public void RefreshData()
         {
-            if (DataView != null)
-                DataView.OnDataChanged(false);
+            visibleRows = null;
+            if (ActiveView != null)
+                ActiveView.OnDataChanged(false);
         }
 
-        // Starts a new row in the list (the new item row) and focuses it.
+        public void UnselectAll()
+        {
+            SelectedItem = null;
+        }
+
+        // Starts a new row in the list, shown as the new item row until it is committed or cancelled.
         internal bool BeginNewRow()
         {
             if (newRow != null)
@@ -321,6 +346,7 @@ namespace DevExpress.Xpf.Grid
             if (bindingList == null || !bindingList.AllowNew)
                 return false;
             newRow = bindingList.AddNew();
+            visibleRows = null;
             return newRow != null;
         }
 
@@ -328,6 +354,7 @@ namespace DevExpress.Xpf.Grid
         {
             object row = newRow;
             newRow = null;
+            visibleRows = null;
             if (row == null)
                 return;
             IEditableObject editable = row as IEditableObject;
@@ -345,17 +372,16 @@ namespace DevExpress.Xpf.Grid
         internal void OnFocusedRowChanged(object row)
         {
             CurrentItem = row;
-            if (SelectionMode == MultiSelectMode.None || SelectionMode == MultiSelectMode.Row)
-                SelectedItem = row;
+            SelectedItem = row;
         }
 
         private void FocusItem(object item)
         {
-            if (DataView == null || item == null)
+            if (ActiveView == null || item == null)
                 return;
             int handle = FindRow(item);
             if (handle != InvalidRowHandle)
-                DataView.FocusedRowHandle = handle;
+                ActiveView.FocusedRowHandle = handle;
         }
 
         private void OnSelectedItemChanged(object oldItem, object newItem)
@@ -386,7 +412,7 @@ namespace DevExpress.Xpf.Grid
             set { SetValue(ViewProperty, value); }
         }
 
-        public override DataViewBase DataView
+        internal override DataViewBase ActiveView
         {
             get { return View; }
         }
@@ -398,6 +424,7 @@ namespace DevExpress.Xpf.Grid
                 oldView.DataControl = null;
                 RemoveLogicalChild(oldView);
             }
+            InvalidateRows();
             if (newView != null)
             {
                 AddLogicalChild(newView);
@@ -417,11 +444,6 @@ namespace DevExpress.Xpf.Grid
             }
         }
 
-        internal override IList<int> GetVisibleRowHandles()
-        {
-            TreeListView treeView = View as TreeListView;
-            return treeView != null ? treeView.GetVisibleRowHandles() : base.GetVisibleRowHandles();
-        }
     }
 
     public class RowControl : Control

@@ -22,8 +22,7 @@ namespace DevExpress.Xpf.Grid
     {
         DisplayError,
         ThrowException,
-        NoAction,
-        Ignore
+        NoAction
     }
 
     public class RowEventArgs : RoutedEventArgs

@@ -47,12 +47,7 @@ namespace DevExpress.Xpf.Grid
         private object focusedRow;
         private bool keepingFocus;
 
-        public DataControlBase DataControl { get; internal set; }
-
-        public GridControl Grid
-        {
-            get { return DataControl as GridControl; }
-        }
+        internal DataControlBase DataControl { get; set; }
 
         public int FocusedRowHandle
         {
@@ -106,7 +101,6 @@ namespace DevExpress.Xpf.Grid
             if (oldHandle == DataControlBase.NewItemRowHandle && DataControl != null && DataControl.PendingNewRow != null)
             {
                 // Leaving the new item row puts the new row into the list; an invalid row keeps the focus.
-                object row = DataControl.PendingNewRow;
                 if (!CommitNewRow())
                 {
                     keepingFocus = true;
@@ -114,8 +108,6 @@ namespace DevExpress.Xpf.Grid
                     finally { keepingFocus = false; }
                     return;
                 }
-                if (newHandle == DataControlBase.NewItemRowHandle)
-                    newHandle = DataControl.FindRow(row);
             }
             FocusedRowHandleChanged?.Invoke(this, new FocusedRowHandleChangedEventArgs(newHandle));
             UpdateFocusedRow();
@@ -287,6 +279,12 @@ namespace DevExpress.Xpf.Grid
         {
             return true;
         }
+
+        // The shown rows' handles, in order.
+        internal virtual IList<int> OrderRowHandles()
+        {
+            return DataControl.ListRowHandles();
+        }
     }
 
     public abstract class GridViewBase : DataViewBase
@@ -326,7 +324,7 @@ namespace DevExpress.Xpf.Grid
                 throw new InvalidOperationException(invalid.ErrorText);
             if (invalid.ExceptionMode == ExceptionMode.DisplayError)
                 MessageBox.Show(invalid.ErrorText, invalid.WindowCaption ?? string.Empty);
-            return invalid.ExceptionMode == ExceptionMode.Ignore;
+            return false;
         }
     }
 
@@ -380,11 +378,14 @@ namespace DevExpress.Xpf.Grid
     public class TreeListView : DataViewBase
     {
         public static readonly DependencyProperty KeyFieldNameProperty =
-            DependencyProperty.Register("KeyFieldName", typeof(string), typeof(TreeListView));
+            DependencyProperty.Register("KeyFieldName", typeof(string), typeof(TreeListView),
+                new FrameworkPropertyMetadata(null, (d, e) => ((TreeListView)d).OnTreeChanged()));
         public static readonly DependencyProperty ParentFieldNameProperty =
-            DependencyProperty.Register("ParentFieldName", typeof(string), typeof(TreeListView));
+            DependencyProperty.Register("ParentFieldName", typeof(string), typeof(TreeListView),
+                new FrameworkPropertyMetadata(null, (d, e) => ((TreeListView)d).OnTreeChanged()));
         public static readonly DependencyProperty AutoExpandAllNodesProperty =
-            DependencyProperty.Register("AutoExpandAllNodes", typeof(bool), typeof(TreeListView));
+            DependencyProperty.Register("AutoExpandAllNodes", typeof(bool), typeof(TreeListView),
+                new FrameworkPropertyMetadata(false, (d, e) => ((TreeListView)d).OnTreeChanged()));
 
         private bool expanded;
 
@@ -413,12 +414,20 @@ namespace DevExpress.Xpf.Grid
         public void ExpandAllNodes()
         {
             expanded = true;
-            OnDataChanged(false);
+            OnTreeChanged();
         }
 
         public void CollapseAllNodes()
         {
             expanded = false;
+            OnTreeChanged();
+        }
+
+        private void OnTreeChanged()
+        {
+            if (DataControl == null)
+                return;
+            DataControl.InvalidateRows();
             OnDataChanged(false);
         }
 
@@ -427,20 +436,13 @@ namespace DevExpress.Xpf.Grid
             return value == null || value == DBNull.Value ? null : Convert.ToString(value, CultureInfo.InvariantCulture);
         }
 
-        internal IList<int> GetVisibleRowHandles()
+        internal override IList<int> OrderRowHandles()
         {
             List<int> result = new List<int>();
             DataControlBase data = DataControl;
-            if (data == null)
-                return result;
             int count = data.DataList.Count;
             if (string.IsNullOrEmpty(KeyFieldName) || string.IsNullOrEmpty(ParentFieldName))
-            {
-                for (int i = 0; i < count; i++)
-                    if (!data.IsPendingNewRow(i))
-                        result.Add(i);
-                return result;
-            }
+                return data.ListRowHandles();
             HashSet<string> keys = new HashSet<string>();
             for (int i = 0; i < count; i++)
             {
