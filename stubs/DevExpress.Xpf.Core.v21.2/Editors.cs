@@ -35,8 +35,6 @@ namespace DevExpress.Xpf.Editors
             : base(oldValue, newValue)
         {
         }
-
-        public bool IsCancel { get; set; }
     }
 
     public class ValidationEventArgs : RoutedEventArgs
@@ -133,8 +131,7 @@ namespace DevExpress.Xpf.Editors
         public static readonly DependencyProperty EditValueProperty =
             DependencyProperty.Register("EditValue", typeof(object), typeof(BaseEdit),
                 new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
-                    (d, e) => ((BaseEdit)d).OnEditValueChanged(e.OldValue, e.NewValue),
-                    (d, v) => ((BaseEdit)d).CoerceEditValue(v)));
+                    (d, e) => ((BaseEdit)d).OnEditValueChanged(e.OldValue, e.NewValue)));
         public static readonly DependencyProperty IsReadOnlyProperty =
             DependencyProperty.Register("IsReadOnly", typeof(bool), typeof(BaseEdit));
         public static readonly DependencyProperty NullTextProperty =
@@ -201,13 +198,14 @@ namespace DevExpress.Xpf.Editors
             return Convert.ToString(value, CultureInfo.CurrentCulture);
         }
 
-        private object CoerceEditValue(object value)
+        // A value the user enters is offered to EditValueChanging first; a handler that sets Handled refuses it.
+        protected bool AcceptEditValue(object value)
         {
             if (EditValueChanging == null || Equals(value, EditValue))
-                return value;
+                return true;
             EditValueChangingEventArgs args = new EditValueChangingEventArgs(EditValue, value);
             EditValueChanging(this, args);
-            return args.IsCancel ? EditValue : value;
+            return !args.Handled;
         }
 
         protected virtual void OnEditValueChanged(object oldValue, object newValue)
@@ -255,11 +253,13 @@ namespace DevExpress.Xpf.Editors
             DependencyProperty.Register("TextWrapping", typeof(TextWrapping), typeof(TextEditBase));
         public static readonly DependencyProperty MaskProperty =
             DependencyProperty.Register("Mask", typeof(string), typeof(TextEditBase),
-                new FrameworkPropertyMetadata(null, (d, e) => ((BaseEdit)d).ClearError()));
+                new FrameworkPropertyMetadata(null, (d, e) => ((TextEditBase)d).OnFormatChanged()));
         public static readonly DependencyProperty MaskTypeProperty =
-            DependencyProperty.Register("MaskType", typeof(MaskType), typeof(TextEditBase));
+            DependencyProperty.Register("MaskType", typeof(MaskType), typeof(TextEditBase),
+                new FrameworkPropertyMetadata(MaskType.None, (d, e) => ((TextEditBase)d).OnFormatChanged()));
         public static readonly DependencyProperty MaskUseAsDisplayFormatProperty =
-            DependencyProperty.Register("MaskUseAsDisplayFormat", typeof(bool), typeof(TextEditBase));
+            DependencyProperty.Register("MaskUseAsDisplayFormat", typeof(bool), typeof(TextEditBase),
+                new FrameworkPropertyMetadata(false, (d, e) => ((TextEditBase)d).OnFormatChanged()));
 
         private bool syncing;
 
@@ -330,12 +330,19 @@ namespace DevExpress.Xpf.Editors
             finally { syncing = false; }
         }
 
+        // Text entered into the editor becomes its value, unless EditValueChanging refuses it.
         private void OnTextChanged(string text)
         {
             if (syncing)
                 return;
+            object value = ParseText(text);
+            if (!AcceptEditValue(value))
+            {
+                SyncText();
+                return;
+            }
             syncing = true;
-            try { EditValue = ParseText(text); }
+            try { EditValue = value; }
             finally { syncing = false; }
         }
 
