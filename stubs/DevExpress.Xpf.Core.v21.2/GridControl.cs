@@ -51,6 +51,7 @@ namespace DevExpress.Xpf.Grid
         private INotifyCollectionChanged observedList;
         private object newRow;
         private IList<int> visibleRows;
+        private bool followingFocus;
 
         protected DataControlBase()
         {
@@ -371,22 +372,32 @@ namespace DevExpress.Xpf.Grid
 
         internal void OnFocusedRowChanged(object row)
         {
-            CurrentItem = row;
-            SelectedItem = row;
+            followingFocus = true;
+            try
+            {
+                CurrentItem = row;
+                SelectedItem = row;
+            }
+            finally
+            {
+                followingFocus = false;
+            }
         }
 
+        // Setting CurrentItem focuses its row; null takes the focus off every row.
         private void FocusItem(object item)
         {
-            if (ActiveView == null || item == null)
+            if (ActiveView == null || followingFocus)
                 return;
-            int handle = FindRow(item);
-            if (handle != InvalidRowHandle)
+            int handle = item == null ? InvalidRowHandle : FindRow(item);
+            if (handle != InvalidRowHandle || item == null)
                 ActiveView.FocusedRowHandle = handle;
         }
 
         private void OnSelectedItemChanged(object oldItem, object newItem)
         {
-            FocusItem(newItem);
+            if (newItem != null)
+                FocusItem(newItem);
             SelectedItemChanged?.Invoke(this, new SelectedItemChangedEventArgs(oldItem, newItem));
         }
     }
