@@ -338,11 +338,12 @@ namespace DevExpress.Xpf.Grid
             SelectedItem = null;
         }
 
-        // Starts a new row in the list, shown as the new item row until it is committed or cancelled.
+        // Starts a new row in the list, shown as the new item row until it is committed or cancelled;
+        // false when a new row is pending already or the list takes none.
         internal bool BeginNewRow()
         {
             if (newRow != null)
-                return true;
+                return false;
             IBindingList bindingList = list as IBindingList;
             if (bindingList == null || !bindingList.AllowNew)
                 return false;

@@ -352,7 +352,8 @@ namespace DevExpress.Xpf.Grid
             AddNewRow(true);
         }
 
-        // Starts a new row in the new item row and raises InitNewRow for it; focusNewRow moves the focus there.
+        // Starts a new row in the new item row and raises InitNewRow for it; focusNewRow moves the focus
+        // there. While a new row is pending, there is nothing to start.
         public void AddNewRow(bool focusNewRow)
         {
             if (DataControl == null || !DataControl.BeginNewRow())
