@@ -14,7 +14,7 @@ using ChurchManager.popupWindow.Pages.Popup;
 
 namespace ChurchManager.ViewWindow.Pages
 {
-    public partial class ChristDetailPage : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector
+    public partial class ChristDetailPage : System.Windows.Controls.UserControl
     {
 
         #region - 교인 정보 등록 함수 : private bool mUsr_Insert_Christian() -
