@@ -2,9 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using ChurchManager.Library;
-using ChurchManager.Report;
 using System.Windows.Threading;
-using ChurchManager.ViewWindow.Pages.Search;
 using ChurchWebServiceOldLibary;
 
 namespace ChurchManager.ViewWindow.Pages

@@ -1,4 +1,3 @@
-using ChurchManager.Base;
 using System;
 using System.Windows;
 

@@ -7,13 +7,11 @@ using System.Windows.Controls;
 using System.Windows.Threading;
 using ChurchManager.ViewWindow.PrintTemplate;
 using ChurchManager.ViewWindow.WinLite.notice;
-using ChurchManager.ViewFrameOpen;
 using ChurchManager.Library;
 using DevExpress.Xpf.Editors;
 using System.Data;
 using System.Windows.Media.Imaging;
 using System.Windows.Media;
-using CM.Library.ChristianInfoSite;
 using ChurchManager.Library.SimpleBook;
 
 namespace ChurchManager.ViewWindow.Pages {

@@ -13,7 +13,6 @@ using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.WindowsUI;
 using DevExpress.Xpf.WindowsUI.Navigation;
 using DevExpress.Xpf.Printing;
-using ChurchManager.ViewWindow.Pages.A25_dutySet;
 
 namespace ChurchManager.ViewWindow.Pages
 {

@@ -1,5 +1,4 @@
 using ChurchManager.Library;
-using ChurchManager.Properties;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.RichEdit;
 using DevExpress.Xpf.Spreadsheet;

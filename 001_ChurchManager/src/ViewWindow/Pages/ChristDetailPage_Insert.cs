@@ -7,9 +7,6 @@ using ChurchManager.Library;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Printing;
-using ChurchManager.WebService;
-using ChurchManager.com.serviceWs;
-using ChurchManager.popupWindow.Pages.Popup;
 
 
 namespace ChurchManager.ViewWindow.Pages
