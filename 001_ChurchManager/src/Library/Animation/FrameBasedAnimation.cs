@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
@@ -14,6 +16,66 @@ namespace ChurchManager.Library.Animation
     public class FrameCollection : System.Collections.ObjectModel.ObservableCollection<Frame>
     {
 
+    }
+    /// <summary>
+    /// Plays its frames in turn on the named elements beside it: at each frame's KeyTime the
+    /// frame's setters take effect, and the whole runs again after Duration.
+    /// </summary>
+    public class FrameBasedAnimation : FrameworkElement
+    {
+        private Storyboard storyboard;
+
+        public FrameBasedAnimation()
+        {
+            Frames = new FrameCollection();
+            Visibility = Visibility.Collapsed;
+        }
+
+        public FrameCollection Frames { get; set; }
+
+        public Duration Duration { get; set; }
+
+        /// <summary>
+        /// Builds one discrete key-frame animation per target name and property from the frames
+        /// and starts it.
+        /// </summary>
+        public void Render()
+        {
+            if (storyboard != null)
+            {
+                storyboard.Stop(this);
+            }
+            storyboard = new Storyboard();
+            storyboard.Duration = Duration;
+            storyboard.RepeatBehavior = RepeatBehavior.Forever;
+
+            Dictionary<ObjectPropertyPair, ObjectAnimationUsingKeyFrames> animations = new Dictionary<ObjectPropertyPair, ObjectAnimationUsingKeyFrames>();
+            foreach (Frame frame in Frames)
+            {
+                foreach (Setter setter in frame)
+                {
+                    ObjectPropertyPair key = new ObjectPropertyPair(setter.TargetName, setter.Property);
+                    ObjectAnimationUsingKeyFrames animation;
+                    if (!animations.TryGetValue(key, out animation))
+                    {
+                        animation = new ObjectAnimationUsingKeyFrames();
+                        Storyboard.SetTargetName(animation, setter.TargetName);
+                        Storyboard.SetTargetProperty(animation, new PropertyPath(setter.Property));
+                        animations.Add(key, animation);
+                        storyboard.Children.Add(animation);
+                    }
+
+                    object value = setter.Value;
+                    string text = value as string;
+                    if (text != null && setter.Property.PropertyType != typeof(string))
+                    {
+                        value = TypeDescriptor.GetConverter(setter.Property.PropertyType).ConvertFromInvariantString(text);
+                    }
+                    animation.KeyFrames.Add(new DiscreteObjectKeyFrame(value, frame.KeyTime));
+                }
+            }
+            storyboard.Begin(this, true);
+        }
     }
     /// <summary>
     /// Internal helper class to encapsulate the pair of target name and property
