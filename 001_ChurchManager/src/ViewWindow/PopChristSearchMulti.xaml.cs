@@ -1,5 +1,4 @@
 using ChurchManager.Library;
-using DevExpress.Xpf.Core.HandleDecorator;
 using DevExpress.Xpf.NavBar;
 using System;
 using System.Collections;

@@ -33,6 +33,14 @@ namespace ChurchManager.ViewWindow
     }
 
     /// <summary>
+    /// The window that receives the address chosen on the postcode page.
+    /// </summary>
+    public interface i_ScriptingHelper_DaumPost_CallBack
+    {
+        void activePost(ScriptingHelper_DaumPost_Address _CallBAck_Data);
+    }
+
+    /// <summary>
     /// COM-visible so that script in the hosted WebBrowser page can call Callback_DaumPost.
     /// </summary>
     [System.Runtime.InteropServices.ComVisibleAttribute(true)]
@@ -77,6 +85,18 @@ namespace ChurchManager.ViewWindow
         public PopZipCodeSearch()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Opens the postcode page; the address chosen there is copied into argAddress.
+        /// </summary>
+        public PopZipCodeSearch(ref ScriptingHelper_DaumPost_Address argAddress) : this()
+        {
+            daumPost_Address = argAddress;
+            script_DaumPost = new ScriptingHelper_DaumPost(this);
+
+            wpost.ObjectForScripting = script_DaumPost;
+            wpost.Navigate(new Uri(App.Post_DaumAddress_URL));
         }
 
         private void axBrowser_NavigateError(object pDisp, ref object URL, ref object Frame, ref object StatusCode, ref bool Cancel)

@@ -11,7 +11,6 @@ using DevExpress.Xpf.Charts;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.WindowsUI;
-using DevExpress.Xpf.WindowsUI.Navigation;
 using DevExpress.Xpf.Printing;
 
 namespace ChurchManager.ViewWindow.Pages

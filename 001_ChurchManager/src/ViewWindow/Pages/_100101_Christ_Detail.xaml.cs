@@ -4,7 +4,7 @@ using System;
 using System.Data;
 using System.Windows;
 using System.Windows.Controls;
-using static ChurchManager.Library.CommUtility;
+using static ChurchManager.CommUtility;
 
 namespace ChurchManager.ViewWindow.Pages
 {

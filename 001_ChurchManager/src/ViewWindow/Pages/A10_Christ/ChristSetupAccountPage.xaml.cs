@@ -16,8 +16,8 @@ namespace ChurchManager.ViewWindow.Pages.A10_Christ
         /// Pages are cached once they are created, so switching between tabs keeps their state
         /// until a refresh clears the cache.
         /// </summary>
-        private ConfigCodePage pageC1;
-        private ConfigCodePage pageC2;
+        private CodeConfigPage pageC1;
+        private CodeConfigPage pageC2;
         private ConfigWorshipPage pageC3;
 
         /// <summary>
@@ -108,8 +108,8 @@ namespace ChurchManager.ViewWindow.Pages.A10_Christ
                             radio_1101.IsChecked = true;
                             if (pageC1 == null)
                             {
-                                pageC1 = new ConfigCodePage();
-                                // "c1" and "c3" select which code list a ConfigCodePage instance
+                                pageC1 = new CodeConfigPage();
+                                // "c1" and "c3" select which code list a CodeConfigPage instance
                                 // shows.
                                 pageC1.mUser_SelectAccType("c1");
                             }
@@ -120,7 +120,7 @@ namespace ChurchManager.ViewWindow.Pages.A10_Christ
                             radio_1102.IsChecked = true;
                             if (pageC2 == null)
                             {
-                                pageC2 = new ConfigCodePage();
+                                pageC2 = new CodeConfigPage();
                                 pageC2.mUser_SelectAccType("c3");
                             }
                             nav_frame.Navigate(pageC2);

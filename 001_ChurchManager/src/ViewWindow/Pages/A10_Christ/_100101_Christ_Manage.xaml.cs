@@ -1,10 +1,4 @@
-using ChurchManager.Component;
 using ChurchManager.Library;
-using ChurchManager.UCMS_SYSTEM;
-using ChurchManager.UCMS_SYSTEM._Common;
-using ChurchManager.UCMS_SYSTEM._Helper;
-using ChurchManager.UCMS_SYSTEM._Manager;
-using DevExpress.CodeParser;
 using DevExpress.Spreadsheet;
 using DevExpress.Xpf.Charts;
 using DevExpress.Xpf.Editors;
