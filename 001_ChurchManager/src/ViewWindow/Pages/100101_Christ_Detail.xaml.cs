@@ -59,13 +59,13 @@ namespace ChurchManager.ViewWindow.Pages
       {
         drChrist["CM_PW"] = textEdit_CM_PW.Text.Trim();
       }
-      if (drChrist["CM_LEVEL"] == null || string.IsNullOrWhiteSpace(drChrist["CM_LEVEL"].ToString()))
+      if (comboBoxEdit_CM_LV.EditValue == null)
       {
-        comboBoxEdit_CM_LV.EditValue = 2;
+        drChrist["CM_LEVEL"] = 2;
       }
       else
       {
-        comboBoxEdit_CM_LV.EditValue = drChrist["CM_LEVEL"];
+        drChrist["CM_LEVEL"] = comboBoxEdit_CM_LV.EditValue;
       }
       if (string.IsNullOrWhiteSpace(dateEdit_CM_REGISTER_DATETIME.Text))
       {

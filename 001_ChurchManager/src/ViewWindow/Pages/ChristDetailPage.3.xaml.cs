@@ -202,7 +202,7 @@ namespace ChurchManager.ViewWindow.Pages {
             try {
                 // "C01" is passed through as given. The year is narrowed to Int16, which holds any
                 // four-digit year.
-                App.dbCmdHelper.fAttend_StaticDataTo_Month_Select(dtChristAttend, "C01", (Int16)dateEdit_Add_Attendance_Year.DateTime.Year, argCmSeq);
+                App.dbCmdHelper.fAttend_StaticDataTo_Month_Select(dtChristAttend, "C01", (Int16)dateEdit_Add_Attendance_Year.DateTime.Year, argCmSeq, null);
             } catch (Exception e) {
                 MessageBox.Show("출석내역 불로오기가 실패하였습니다.\n\n" + e.Message, "[ERROR]", MessageBoxButton.OK, MessageBoxImage.Hand);
             }
@@ -750,7 +750,7 @@ namespace ChurchManager.ViewWindow.Pages {
             this.dateEdit_Add_Attendance_Year.Text = App.appDateTimeNowInit.ToShortDateString();
         }
 
-        private void dateEdit_BtnInfo_Reflash_Offering_Year_Click(object sender, RoutedEventArgs e) {
+        private void dateEdit_Add_Offering_Year_EditValueChanged(object sender, EditValueChangedEventArgs e) {
             if (drParentChrist == null)
                 return;
 
@@ -762,11 +762,7 @@ namespace ChurchManager.ViewWindow.Pages {
             }
         }
 
-        /// <summary>
-        /// This handler overwrites the offering year with today on every edit, so a year the user
-        /// picks is replaced. Setting Text here may raise this same event again.
-        /// </summary>
-        private void dateEdit_Add_Offering_Year_EditValueChanged(object sender, EditValueChangedEventArgs e) {
+        private void dateEdit_BtnInfo_Reflash_Offering_Year_Click(object sender, RoutedEventArgs e) {
             App.appDateTimeNowInit = DateTime.Now;
             dateEdit_Add_Offering_Year.Text = App.appDateTimeNowInit.ToShortDateString();
         }

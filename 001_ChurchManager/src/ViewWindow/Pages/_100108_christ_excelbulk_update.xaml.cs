@@ -130,27 +130,27 @@ namespace ChurchManager.ViewWindow.Pages
 
             // Each call fills one table with the children of the given parent code. The table
             // names and the messages in the checks decide which sheet column uses which table.
-            App.dbCmdHelper.mChristCode_Select(gm_dtSelect: c_SA1, bl_get_tree: false, CD_UP_SEQ: 1497);
-            App.dbCmdHelper.mChristCode_Select(gm_dtSelect: c_SA2, bl_get_tree: false, CD_UP_SEQ: 1498);
-            App.dbCmdHelper.mChristCode_Select(gm_dtSelect: c_SA3, bl_get_tree: false, CD_UP_SEQ: 1499);
-            App.dbCmdHelper.mChristCode_Select(gm_dtSelect: c_SA4, bl_get_tree: false, CD_UP_SEQ: 1496);
+            App.dbCmdHelper.mChristCode_Select(c_SA1, false, true, null, 1497);
+            App.dbCmdHelper.mChristCode_Select(c_SA2, false, true, null, 1498);
+            App.dbCmdHelper.mChristCode_Select(c_SA3, false, true, null, 1499);
+            App.dbCmdHelper.mChristCode_Select(c_SA4, false, true, null, 1496);
 
-            App.dbCmdHelper.mChristCode_Select(gm_dtSelect: c_A01, bl_get_tree: false, CD_UP_SEQ: 1476);
-            App.dbCmdHelper.mChristCode_Select(gm_dtSelect: c_A02, bl_get_tree: false, CD_UP_SEQ: 1477);
-            App.dbCmdHelper.mChristCode_Select(gm_dtSelect: c_A03, bl_get_tree: false, CD_UP_SEQ: 1478);
-            App.dbCmdHelper.mChristCode_Select(gm_dtSelect: c_A04, bl_get_tree: false, CD_UP_SEQ: 1479);
-            App.dbCmdHelper.mChristCode_Select(gm_dtSelect: c_A05, bl_get_tree: false, CD_UP_SEQ: 1480);
-            App.dbCmdHelper.mChristCode_Select(gm_dtSelect: c_A06, bl_get_tree: false, CD_UP_SEQ: 1481);
-            App.dbCmdHelper.mChristCode_Select(gm_dtSelect: c_A07, bl_get_tree: false, CD_UP_SEQ: 1482);
-            App.dbCmdHelper.mChristCode_Select(gm_dtSelect: c_A08, bl_get_tree: false, CD_UP_SEQ: 1483);
-            App.dbCmdHelper.mChristCode_Select(gm_dtSelect: c_A09, bl_get_tree: false, CD_UP_SEQ: 1484);
-            App.dbCmdHelper.mChristCode_Select(gm_dtSelect: c_A10, bl_get_tree: false, CD_UP_SEQ: 1485);
+            App.dbCmdHelper.mChristCode_Select(c_A01, false, true, null, 1476);
+            App.dbCmdHelper.mChristCode_Select(c_A02, false, true, null, 1477);
+            App.dbCmdHelper.mChristCode_Select(c_A03, false, true, null, 1478);
+            App.dbCmdHelper.mChristCode_Select(c_A04, false, true, null, 1479);
+            App.dbCmdHelper.mChristCode_Select(c_A05, false, true, null, 1480);
+            App.dbCmdHelper.mChristCode_Select(c_A06, false, true, null, 1481);
+            App.dbCmdHelper.mChristCode_Select(c_A07, false, true, null, 1482);
+            App.dbCmdHelper.mChristCode_Select(c_A08, false, true, null, 1483);
+            App.dbCmdHelper.mChristCode_Select(c_A09, false, true, null, 1484);
+            App.dbCmdHelper.mChristCode_Select(c_A10, false, true, null, 1485);
 
-            App.dbCmdHelper.mChristCode_Select(gm_dtSelect: c_A11, bl_get_tree: false, CD_UP_SEQ: 1486);
-            App.dbCmdHelper.mChristCode_Select(gm_dtSelect: c_A12, bl_get_tree: false, CD_UP_SEQ: 1501);
-            App.dbCmdHelper.mChristCode_Select(gm_dtSelect: c_A13, bl_get_tree: false, CD_UP_SEQ: 1487);
-            App.dbCmdHelper.mChristCode_Select(gm_dtSelect: c_A14, bl_get_tree: false, CD_UP_SEQ: 1488);
-            App.dbCmdHelper.mChristCode_Select(gm_dtSelect: c_A15, bl_get_tree: false, CD_UP_SEQ: 1489);
+            App.dbCmdHelper.mChristCode_Select(c_A11, false, true, null, 1486);
+            App.dbCmdHelper.mChristCode_Select(c_A12, false, true, null, 1501);
+            App.dbCmdHelper.mChristCode_Select(c_A13, false, true, null, 1487);
+            App.dbCmdHelper.mChristCode_Select(c_A14, false, true, null, 1488);
+            App.dbCmdHelper.mChristCode_Select(c_A15, false, true, null, 1489);
 
             workbook = null;
             // Replace whatever the grid held before taking its document, so the workbook starts
