@@ -95,6 +95,7 @@ namespace ChurchManager.ViewWindow.PrintTemplate
                 // The list is cleared first so only this one family key is in the search.
                 searchKeys.ar_CM_FAMILY.Clear();
                 searchKeys.ar_CM_FAMILY.Add(argFamilyMasterKey);
+                App.dbCmdHelper.fChristMemberSelect(gl_dtFamily, null, searchKeys, true);
 
                 foreach (DataRowView arDrView in gl_dtFamily.DefaultView)
                 {
