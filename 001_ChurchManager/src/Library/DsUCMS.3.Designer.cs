@@ -358,5 +358,532 @@ namespace ChurchManager.Library
                 get { return this.columnBMD_ALLOCATED_BUDGET; }
             }
         }
+
+        public partial class BUDGET_DAYSDataTable : global::System.Data.TypedTableBase<BUDGET_DAYSRow> {
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn BMD_REG_TIMESTAMPColumn {
+                get {
+                    return this.columnBMD_REG_TIMESTAMP;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn BMD_MOD_TIMESTAMPColumn {
+                get {
+                    return this.columnBMD_MOD_TIMESTAMP;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn BMD_REG_CM_SEQColumn {
+                get {
+                    return this.columnBMD_REG_CM_SEQ;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn BMD_REG_ADM_SEQColumn {
+                get {
+                    return this.columnBMD_REG_ADM_SEQ;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn BMD_MOD_CM_SEQColumn {
+                get {
+                    return this.columnBMD_MOD_CM_SEQ;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn BMD_MOD_ADM_SEQColumn {
+                get {
+                    return this.columnBMD_MOD_ADM_SEQ;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn BMD_USEDColumn {
+                get {
+                    return this.columnBMD_USED;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn BMD_DELETEDColumn {
+                get {
+                    return this.columnBMD_DELETED;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn BMD_COMMENTColumn {
+                get {
+                    return this.columnBMD_COMMENT;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public BUDGET_DAYSRow this[int index] {
+                get {
+                    return ((BUDGET_DAYSRow)(this.Rows[index]));
+                }
+            }
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event BUDGET_DAYSRowChangeEventHandler BUDGET_DAYSRowChanging;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event BUDGET_DAYSRowChangeEventHandler BUDGET_DAYSRowChanged;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event BUDGET_DAYSRowChangeEventHandler BUDGET_DAYSRowDeleting;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event BUDGET_DAYSRowChangeEventHandler BUDGET_DAYSRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddBUDGET_DAYSRow(BUDGET_DAYSRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                BUDGET_DAYSDataTable cln = ((BUDGET_DAYSDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new BUDGET_DAYSDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnBMD_BM_SEQ = base.Columns["BMD_BM_SEQ"];
+                this.columnBMD_OM_SEQ = base.Columns["BMD_OM_SEQ"];
+                this.columnBMD_YEAR = base.Columns["BMD_YEAR"];
+                this.columnBMD_MONTH = base.Columns["BMD_MONTH"];
+                this.columnBMD_DAY = base.Columns["BMD_DAY"];
+                this.columnBMD_ALLOCATED_BUDGET = base.Columns["BMD_ALLOCATED_BUDGET"];
+                this.columnBMD_REG_TIMESTAMP = base.Columns["BMD_REG_TIMESTAMP"];
+                this.columnBMD_MOD_TIMESTAMP = base.Columns["BMD_MOD_TIMESTAMP"];
+                this.columnBMD_REG_CM_SEQ = base.Columns["BMD_REG_CM_SEQ"];
+                this.columnBMD_REG_ADM_SEQ = base.Columns["BMD_REG_ADM_SEQ"];
+                this.columnBMD_MOD_CM_SEQ = base.Columns["BMD_MOD_CM_SEQ"];
+                this.columnBMD_MOD_ADM_SEQ = base.Columns["BMD_MOD_ADM_SEQ"];
+                this.columnBMD_USED = base.Columns["BMD_USED"];
+                this.columnBMD_DELETED = base.Columns["BMD_DELETED"];
+                this.columnBMD_COMMENT = base.Columns["BMD_COMMENT"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnBMD_BM_SEQ = new global::System.Data.DataColumn("BMD_BM_SEQ", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBMD_BM_SEQ);
+                this.columnBMD_OM_SEQ = new global::System.Data.DataColumn("BMD_OM_SEQ", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBMD_OM_SEQ);
+                this.columnBMD_YEAR = new global::System.Data.DataColumn("BMD_YEAR", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBMD_YEAR);
+                this.columnBMD_MONTH = new global::System.Data.DataColumn("BMD_MONTH", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBMD_MONTH);
+                this.columnBMD_DAY = new global::System.Data.DataColumn("BMD_DAY", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBMD_DAY);
+                this.columnBMD_ALLOCATED_BUDGET = new global::System.Data.DataColumn("BMD_ALLOCATED_BUDGET", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBMD_ALLOCATED_BUDGET);
+                this.columnBMD_REG_TIMESTAMP = new global::System.Data.DataColumn("BMD_REG_TIMESTAMP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBMD_REG_TIMESTAMP);
+                this.columnBMD_MOD_TIMESTAMP = new global::System.Data.DataColumn("BMD_MOD_TIMESTAMP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBMD_MOD_TIMESTAMP);
+                this.columnBMD_REG_CM_SEQ = new global::System.Data.DataColumn("BMD_REG_CM_SEQ", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBMD_REG_CM_SEQ);
+                this.columnBMD_REG_ADM_SEQ = new global::System.Data.DataColumn("BMD_REG_ADM_SEQ", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBMD_REG_ADM_SEQ);
+                this.columnBMD_MOD_CM_SEQ = new global::System.Data.DataColumn("BMD_MOD_CM_SEQ", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBMD_MOD_CM_SEQ);
+                this.columnBMD_MOD_ADM_SEQ = new global::System.Data.DataColumn("BMD_MOD_ADM_SEQ", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBMD_MOD_ADM_SEQ);
+                this.columnBMD_USED = new global::System.Data.DataColumn("BMD_USED", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBMD_USED);
+                this.columnBMD_DELETED = new global::System.Data.DataColumn("BMD_DELETED", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBMD_DELETED);
+                this.columnBMD_COMMENT = new global::System.Data.DataColumn("BMD_COMMENT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBMD_COMMENT);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public BUDGET_DAYSRow NewBUDGET_DAYSRow() {
+                return ((BUDGET_DAYSRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new BUDGET_DAYSRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(BUDGET_DAYSRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.BUDGET_DAYSRowChanged != null)) {
+                    this.BUDGET_DAYSRowChanged(this, new BUDGET_DAYSRowChangeEvent(((BUDGET_DAYSRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.BUDGET_DAYSRowChanging != null)) {
+                    this.BUDGET_DAYSRowChanging(this, new BUDGET_DAYSRowChangeEvent(((BUDGET_DAYSRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.BUDGET_DAYSRowDeleted != null)) {
+                    this.BUDGET_DAYSRowDeleted(this, new BUDGET_DAYSRowChangeEvent(((BUDGET_DAYSRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.BUDGET_DAYSRowDeleting != null)) {
+                    this.BUDGET_DAYSRowDeleting(this, new BUDGET_DAYSRowChangeEvent(((BUDGET_DAYSRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveBUDGET_DAYSRow(BUDGET_DAYSRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class BUDGET_DAYSRow : global::System.Data.DataRow {
+
+            private BUDGET_DAYSDataTable tableBUDGET_DAYS;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal BUDGET_DAYSRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableBUDGET_DAYS = ((BUDGET_DAYSDataTable)(this.Table));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int BMD_BM_SEQ {
+                get {
+                    try {
+                        return ((int)(this[this.tableBUDGET_DAYS.BMD_BM_SEQColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'BMD_BM_SEQ\' in table \'BUDGET_DAYS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBUDGET_DAYS.BMD_BM_SEQColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int BMD_OM_SEQ {
+                get {
+                    try {
+                        return ((int)(this[this.tableBUDGET_DAYS.BMD_OM_SEQColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'BMD_OM_SEQ\' in table \'BUDGET_DAYS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBUDGET_DAYS.BMD_OM_SEQColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int BMD_YEAR {
+                get {
+                    try {
+                        return ((int)(this[this.tableBUDGET_DAYS.BMD_YEARColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'BMD_YEAR\' in table \'BUDGET_DAYS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBUDGET_DAYS.BMD_YEARColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int BMD_MONTH {
+                get {
+                    try {
+                        return ((int)(this[this.tableBUDGET_DAYS.BMD_MONTHColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'BMD_MONTH\' in table \'BUDGET_DAYS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBUDGET_DAYS.BMD_MONTHColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int BMD_DAY {
+                get {
+                    try {
+                        return ((int)(this[this.tableBUDGET_DAYS.BMD_DAYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'BMD_DAY\' in table \'BUDGET_DAYS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBUDGET_DAYS.BMD_DAYColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public decimal BMD_ALLOCATED_BUDGET {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableBUDGET_DAYS.BMD_ALLOCATED_BUDGETColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'BMD_ALLOCATED_BUDGET\' in table \'BUDGET_DAYS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBUDGET_DAYS.BMD_ALLOCATED_BUDGETColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.DateTime BMD_REG_TIMESTAMP {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableBUDGET_DAYS.BMD_REG_TIMESTAMPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'BMD_REG_TIMESTAMP\' in table \'BUDGET_DAYS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBUDGET_DAYS.BMD_REG_TIMESTAMPColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.DateTime BMD_MOD_TIMESTAMP {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableBUDGET_DAYS.BMD_MOD_TIMESTAMPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'BMD_MOD_TIMESTAMP\' in table \'BUDGET_DAYS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBUDGET_DAYS.BMD_MOD_TIMESTAMPColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public long BMD_REG_CM_SEQ {
+                get {
+                    try {
+                        return ((long)(this[this.tableBUDGET_DAYS.BMD_REG_CM_SEQColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'BMD_REG_CM_SEQ\' in table \'BUDGET_DAYS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBUDGET_DAYS.BMD_REG_CM_SEQColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int BMD_REG_ADM_SEQ {
+                get {
+                    try {
+                        return ((int)(this[this.tableBUDGET_DAYS.BMD_REG_ADM_SEQColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'BMD_REG_ADM_SEQ\' in table \'BUDGET_DAYS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBUDGET_DAYS.BMD_REG_ADM_SEQColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public long BMD_MOD_CM_SEQ {
+                get {
+                    try {
+                        return ((long)(this[this.tableBUDGET_DAYS.BMD_MOD_CM_SEQColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'BMD_MOD_CM_SEQ\' in table \'BUDGET_DAYS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBUDGET_DAYS.BMD_MOD_CM_SEQColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int BMD_MOD_ADM_SEQ {
+                get {
+                    try {
+                        return ((int)(this[this.tableBUDGET_DAYS.BMD_MOD_ADM_SEQColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'BMD_MOD_ADM_SEQ\' in table \'BUDGET_DAYS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBUDGET_DAYS.BMD_MOD_ADM_SEQColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool BMD_USED {
+                get {
+                    try {
+                        return ((bool)(this[this.tableBUDGET_DAYS.BMD_USEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'BMD_USED\' in table \'BUDGET_DAYS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBUDGET_DAYS.BMD_USEDColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool BMD_DELETED {
+                get {
+                    try {
+                        return ((bool)(this[this.tableBUDGET_DAYS.BMD_DELETEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'BMD_DELETED\' in table \'BUDGET_DAYS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBUDGET_DAYS.BMD_DELETEDColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string BMD_COMMENT {
+                get {
+                    try {
+                        return ((string)(this[this.tableBUDGET_DAYS.BMD_COMMENTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'BMD_COMMENT\' in table \'BUDGET_DAYS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBUDGET_DAYS.BMD_COMMENTColumn] = value;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public class BUDGET_DAYSRowChangeEvent : global::System.EventArgs {
+
+            private BUDGET_DAYSRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public BUDGET_DAYSRowChangeEvent(BUDGET_DAYSRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public BUDGET_DAYSRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
     }
 }

@@ -6,18 +6,10 @@ namespace ChurchManager.Library {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("DsUCMS")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     public partial class DsUCMS : global::System.Data.DataSet {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class BUDGET_MASTERDataTable : global::System.Data.TypedTableBase<BUDGET_MASTERRow> {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -398,6 +390,679 @@ namespace ChurchManager.Library {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
+            }
+        }
+
+        public partial class ORGANIZATION_POSITIONDataTable : global::System.Data.TypedTableBase<ORGANIZATION_POSITIONRow> {
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal ORGANIZATION_POSITIONDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn OMP_GRID_CHECKEDColumn {
+                get {
+                    return this.columnOMP_GRID_CHECKED;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn OMP_SEQColumn {
+                get {
+                    return this.columnOMP_SEQ;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn OMP_CM_FKColumn {
+                get {
+                    return this.columnOMP_CM_FK;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn OMP_CODEColumn {
+                get {
+                    return this.columnOMP_CODE;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn OMP_TEXTColumn {
+                get {
+                    return this.columnOMP_TEXT;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn OMP_VALUEColumn {
+                get {
+                    return this.columnOMP_VALUE;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn OMP_SORT_NOColumn {
+                get {
+                    return this.columnOMP_SORT_NO;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn OMP_USEDColumn {
+                get {
+                    return this.columnOMP_USED;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn OMP_DELETEDColumn {
+                get {
+                    return this.columnOMP_DELETED;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn OMP_REG_DATETIMEColumn {
+                get {
+                    return this.columnOMP_REG_DATETIME;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn OMP_MODY_DATETIMEColumn {
+                get {
+                    return this.columnOMP_MODY_DATETIME;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn OMP_PARENT_CD_SEQColumn {
+                get {
+                    return this.columnOMP_PARENT_CD_SEQ;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn OMP_TREE_DEPTHColumn {
+                get {
+                    return this.columnOMP_TREE_DEPTH;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn OMP_TREE_DEPTH_SORT_NOColumn {
+                get {
+                    return this.columnOMP_TREE_DEPTH_SORT_NO;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn OMP_REG_CM_SEQColumn {
+                get {
+                    return this.columnOMP_REG_CM_SEQ;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn OMP_REG_ADM_SEQColumn {
+                get {
+                    return this.columnOMP_REG_ADM_SEQ;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn OMP_MOD_CM_SEQColumn {
+                get {
+                    return this.columnOMP_MOD_CM_SEQ;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn OM_MOD_ADM_SEQColumn {
+                get {
+                    return this.columnOM_MOD_ADM_SEQ;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public ORGANIZATION_POSITIONRow this[int index] {
+                get {
+                    return ((ORGANIZATION_POSITIONRow)(this.Rows[index]));
+                }
+            }
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event ORGANIZATION_POSITIONRowChangeEventHandler ORGANIZATION_POSITIONRowChanging;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event ORGANIZATION_POSITIONRowChangeEventHandler ORGANIZATION_POSITIONRowChanged;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event ORGANIZATION_POSITIONRowChangeEventHandler ORGANIZATION_POSITIONRowDeleting;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event ORGANIZATION_POSITIONRowChangeEventHandler ORGANIZATION_POSITIONRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddORGANIZATION_POSITIONRow(ORGANIZATION_POSITIONRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                ORGANIZATION_POSITIONDataTable cln = ((ORGANIZATION_POSITIONDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new ORGANIZATION_POSITIONDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnOMP_GRID_CHECKED = base.Columns["OMP_GRID_CHECKED"];
+                this.columnOMP_SEQ = base.Columns["OMP_SEQ"];
+                this.columnOMP_CM_FK = base.Columns["OMP_CM_FK"];
+                this.columnOMP_CODE = base.Columns["OMP_CODE"];
+                this.columnOMP_TEXT = base.Columns["OMP_TEXT"];
+                this.columnOMP_VALUE = base.Columns["OMP_VALUE"];
+                this.columnOMP_SORT_NO = base.Columns["OMP_SORT_NO"];
+                this.columnOMP_USED = base.Columns["OMP_USED"];
+                this.columnOMP_DELETED = base.Columns["OMP_DELETED"];
+                this.columnOMP_REG_DATETIME = base.Columns["OMP_REG_DATETIME"];
+                this.columnOMP_MODY_DATETIME = base.Columns["OMP_MODY_DATETIME"];
+                this.columnOMP_PARENT_CD_SEQ = base.Columns["OMP_PARENT_CD_SEQ"];
+                this.columnOMP_TREE_DEPTH = base.Columns["OMP_TREE_DEPTH"];
+                this.columnOMP_TREE_DEPTH_SORT_NO = base.Columns["OMP_TREE_DEPTH_SORT_NO"];
+                this.columnOMP_REG_CM_SEQ = base.Columns["OMP_REG_CM_SEQ"];
+                this.columnOMP_REG_ADM_SEQ = base.Columns["OMP_REG_ADM_SEQ"];
+                this.columnOMP_MOD_CM_SEQ = base.Columns["OMP_MOD_CM_SEQ"];
+                this.columnOM_MOD_ADM_SEQ = base.Columns["OM_MOD_ADM_SEQ"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnOMP_GRID_CHECKED = new global::System.Data.DataColumn("OMP_GRID_CHECKED", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOMP_GRID_CHECKED);
+                this.columnOMP_SEQ = new global::System.Data.DataColumn("OMP_SEQ", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOMP_SEQ);
+                this.columnOMP_CM_FK = new global::System.Data.DataColumn("OMP_CM_FK", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOMP_CM_FK);
+                this.columnOMP_CODE = new global::System.Data.DataColumn("OMP_CODE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOMP_CODE);
+                this.columnOMP_TEXT = new global::System.Data.DataColumn("OMP_TEXT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOMP_TEXT);
+                this.columnOMP_VALUE = new global::System.Data.DataColumn("OMP_VALUE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOMP_VALUE);
+                this.columnOMP_SORT_NO = new global::System.Data.DataColumn("OMP_SORT_NO", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOMP_SORT_NO);
+                this.columnOMP_USED = new global::System.Data.DataColumn("OMP_USED", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOMP_USED);
+                this.columnOMP_DELETED = new global::System.Data.DataColumn("OMP_DELETED", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOMP_DELETED);
+                this.columnOMP_REG_DATETIME = new global::System.Data.DataColumn("OMP_REG_DATETIME", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOMP_REG_DATETIME);
+                this.columnOMP_MODY_DATETIME = new global::System.Data.DataColumn("OMP_MODY_DATETIME", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOMP_MODY_DATETIME);
+                this.columnOMP_PARENT_CD_SEQ = new global::System.Data.DataColumn("OMP_PARENT_CD_SEQ", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOMP_PARENT_CD_SEQ);
+                this.columnOMP_TREE_DEPTH = new global::System.Data.DataColumn("OMP_TREE_DEPTH", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOMP_TREE_DEPTH);
+                this.columnOMP_TREE_DEPTH_SORT_NO = new global::System.Data.DataColumn("OMP_TREE_DEPTH_SORT_NO", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOMP_TREE_DEPTH_SORT_NO);
+                this.columnOMP_REG_CM_SEQ = new global::System.Data.DataColumn("OMP_REG_CM_SEQ", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOMP_REG_CM_SEQ);
+                this.columnOMP_REG_ADM_SEQ = new global::System.Data.DataColumn("OMP_REG_ADM_SEQ", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOMP_REG_ADM_SEQ);
+                this.columnOMP_MOD_CM_SEQ = new global::System.Data.DataColumn("OMP_MOD_CM_SEQ", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOMP_MOD_CM_SEQ);
+                this.columnOM_MOD_ADM_SEQ = new global::System.Data.DataColumn("OM_MOD_ADM_SEQ", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOM_MOD_ADM_SEQ);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public ORGANIZATION_POSITIONRow NewORGANIZATION_POSITIONRow() {
+                return ((ORGANIZATION_POSITIONRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new ORGANIZATION_POSITIONRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(ORGANIZATION_POSITIONRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.ORGANIZATION_POSITIONRowChanged != null)) {
+                    this.ORGANIZATION_POSITIONRowChanged(this, new ORGANIZATION_POSITIONRowChangeEvent(((ORGANIZATION_POSITIONRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.ORGANIZATION_POSITIONRowChanging != null)) {
+                    this.ORGANIZATION_POSITIONRowChanging(this, new ORGANIZATION_POSITIONRowChangeEvent(((ORGANIZATION_POSITIONRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.ORGANIZATION_POSITIONRowDeleted != null)) {
+                    this.ORGANIZATION_POSITIONRowDeleted(this, new ORGANIZATION_POSITIONRowChangeEvent(((ORGANIZATION_POSITIONRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.ORGANIZATION_POSITIONRowDeleting != null)) {
+                    this.ORGANIZATION_POSITIONRowDeleting(this, new ORGANIZATION_POSITIONRowChangeEvent(((ORGANIZATION_POSITIONRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveORGANIZATION_POSITIONRow(ORGANIZATION_POSITIONRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class ORGANIZATION_POSITIONRow : global::System.Data.DataRow {
+
+            private ORGANIZATION_POSITIONDataTable tableORGANIZATION_POSITION;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal ORGANIZATION_POSITIONRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableORGANIZATION_POSITION = ((ORGANIZATION_POSITIONDataTable)(this.Table));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool OMP_GRID_CHECKED {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORGANIZATION_POSITION.OMP_GRID_CHECKEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OMP_GRID_CHECKED\' in table \'ORGANIZATION_POSITION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGANIZATION_POSITION.OMP_GRID_CHECKEDColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int OMP_SEQ {
+                get {
+                    try {
+                        return ((int)(this[this.tableORGANIZATION_POSITION.OMP_SEQColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OMP_SEQ\' in table \'ORGANIZATION_POSITION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGANIZATION_POSITION.OMP_SEQColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int OMP_CM_FK {
+                get {
+                    try {
+                        return ((int)(this[this.tableORGANIZATION_POSITION.OMP_CM_FKColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OMP_CM_FK\' in table \'ORGANIZATION_POSITION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGANIZATION_POSITION.OMP_CM_FKColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string OMP_CODE {
+                get {
+                    try {
+                        return ((string)(this[this.tableORGANIZATION_POSITION.OMP_CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OMP_CODE\' in table \'ORGANIZATION_POSITION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGANIZATION_POSITION.OMP_CODEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string OMP_TEXT {
+                get {
+                    try {
+                        return ((string)(this[this.tableORGANIZATION_POSITION.OMP_TEXTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OMP_TEXT\' in table \'ORGANIZATION_POSITION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGANIZATION_POSITION.OMP_TEXTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string OMP_VALUE {
+                get {
+                    try {
+                        return ((string)(this[this.tableORGANIZATION_POSITION.OMP_VALUEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OMP_VALUE\' in table \'ORGANIZATION_POSITION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGANIZATION_POSITION.OMP_VALUEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int OMP_SORT_NO {
+                get {
+                    try {
+                        return ((int)(this[this.tableORGANIZATION_POSITION.OMP_SORT_NOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OMP_SORT_NO\' in table \'ORGANIZATION_POSITION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGANIZATION_POSITION.OMP_SORT_NOColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool OMP_USED {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORGANIZATION_POSITION.OMP_USEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OMP_USED\' in table \'ORGANIZATION_POSITION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGANIZATION_POSITION.OMP_USEDColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool OMP_DELETED {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORGANIZATION_POSITION.OMP_DELETEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OMP_DELETED\' in table \'ORGANIZATION_POSITION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGANIZATION_POSITION.OMP_DELETEDColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.DateTime OMP_REG_DATETIME {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableORGANIZATION_POSITION.OMP_REG_DATETIMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OMP_REG_DATETIME\' in table \'ORGANIZATION_POSITION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGANIZATION_POSITION.OMP_REG_DATETIMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.DateTime OMP_MODY_DATETIME {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableORGANIZATION_POSITION.OMP_MODY_DATETIMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OMP_MODY_DATETIME\' in table \'ORGANIZATION_POSITION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGANIZATION_POSITION.OMP_MODY_DATETIMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int OMP_PARENT_CD_SEQ {
+                get {
+                    try {
+                        return ((int)(this[this.tableORGANIZATION_POSITION.OMP_PARENT_CD_SEQColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OMP_PARENT_CD_SEQ\' in table \'ORGANIZATION_POSITION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGANIZATION_POSITION.OMP_PARENT_CD_SEQColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int OMP_TREE_DEPTH {
+                get {
+                    try {
+                        return ((int)(this[this.tableORGANIZATION_POSITION.OMP_TREE_DEPTHColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OMP_TREE_DEPTH\' in table \'ORGANIZATION_POSITION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGANIZATION_POSITION.OMP_TREE_DEPTHColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int OMP_TREE_DEPTH_SORT_NO {
+                get {
+                    try {
+                        return ((int)(this[this.tableORGANIZATION_POSITION.OMP_TREE_DEPTH_SORT_NOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OMP_TREE_DEPTH_SORT_NO\' in table \'ORGANIZATION_POSITION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGANIZATION_POSITION.OMP_TREE_DEPTH_SORT_NOColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public long OMP_REG_CM_SEQ {
+                get {
+                    try {
+                        return ((long)(this[this.tableORGANIZATION_POSITION.OMP_REG_CM_SEQColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OMP_REG_CM_SEQ\' in table \'ORGANIZATION_POSITION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGANIZATION_POSITION.OMP_REG_CM_SEQColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int OMP_REG_ADM_SEQ {
+                get {
+                    try {
+                        return ((int)(this[this.tableORGANIZATION_POSITION.OMP_REG_ADM_SEQColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OMP_REG_ADM_SEQ\' in table \'ORGANIZATION_POSITION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGANIZATION_POSITION.OMP_REG_ADM_SEQColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public long OMP_MOD_CM_SEQ {
+                get {
+                    try {
+                        return ((long)(this[this.tableORGANIZATION_POSITION.OMP_MOD_CM_SEQColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OMP_MOD_CM_SEQ\' in table \'ORGANIZATION_POSITION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGANIZATION_POSITION.OMP_MOD_CM_SEQColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int OM_MOD_ADM_SEQ {
+                get {
+                    try {
+                        return ((int)(this[this.tableORGANIZATION_POSITION.OM_MOD_ADM_SEQColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OM_MOD_ADM_SEQ\' in table \'ORGANIZATION_POSITION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGANIZATION_POSITION.OM_MOD_ADM_SEQColumn] = value;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public class ORGANIZATION_POSITIONRowChangeEvent : global::System.EventArgs {
+
+            private ORGANIZATION_POSITIONRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public ORGANIZATION_POSITIONRowChangeEvent(ORGANIZATION_POSITIONRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public ORGANIZATION_POSITIONRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
             }
         }
     }

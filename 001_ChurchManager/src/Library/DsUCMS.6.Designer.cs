@@ -554,6 +554,1873 @@ namespace ChurchManager.Library {
                 this.Rows.Remove(row);
             }
         }
+
+        public partial class ORG_DEPARTDataTable : global::System.Data.TypedTableBase<ORG_DEPARTRow> {
+            private global::System.Data.DataColumn columnCD_GRID_CHECKED;
+
+            private global::System.Data.DataColumn columnCD_SEQ;
+
+            private global::System.Data.DataColumn columnCD_CODE;
+
+            private global::System.Data.DataColumn columnCD_CDD_FK;
+
+            private global::System.Data.DataColumn columnCD_TEXT;
+
+            private global::System.Data.DataColumn columnCD_VALUE;
+
+            private global::System.Data.DataColumn columnCD_SORT_NO;
+
+            private global::System.Data.DataColumn columnCD_USED;
+
+            private global::System.Data.DataColumn columnCD_DELETED;
+
+            private global::System.Data.DataColumn columnCD_REG_TIMESTAMP;
+
+            private global::System.Data.DataColumn columnCD_MODY_TIMESTAMP;
+
+            private global::System.Data.DataColumn columnCD_PARENT_CD_SEQ;
+
+            private global::System.Data.DataColumn columnCD_TREE_DEPTH;
+
+            private global::System.Data.DataColumn columnCD_USING_YEAR;
+
+            private global::System.Data.DataColumn columnCD_CAN_DELETE;
+
+            private global::System.Data.DataColumn columnCD_CAN_MODY;
+
+            private global::System.Data.DataColumn columnCD_D1;
+
+            private global::System.Data.DataColumn columnCD_D2;
+
+            private global::System.Data.DataColumn columnCD_D3;
+
+            private global::System.Data.DataColumn columnEXT_CHILD_COUNT;
+
+            private global::System.Data.DataColumn columnEXT_TREE_USED;
+
+            private global::System.Data.DataColumn columnEXT_CD_TEXT;
+
+            private global::System.Data.DataColumn columnEXT_CD_D1_TEXT;
+
+            private global::System.Data.DataColumn columnEXT_CD_D2_TEXT;
+
+            private global::System.Data.DataColumn columnEXT_CD_D3_TEXT;
+
+            private global::System.Data.DataColumn columnEXT_CD_D1_SORT;
+
+            private global::System.Data.DataColumn columnEXT_CD_D2_SORT;
+
+            private global::System.Data.DataColumn columnEXT_CD_D3_SORT;
+
+            private global::System.Data.DataColumn columnCD_SYSTEM;
+
+            private global::System.Data.DataColumn columnCD_DONATE;
+
+            private global::System.Data.DataColumn columnCD_TYPE;
+
+            private global::System.Data.DataColumn columnDISORGANIZED;
+
+            private global::System.Data.DataColumn columnDMEMBERCNT;
+
+            private global::System.Data.DataColumn columnDUSED;
+
+            private global::System.Data.DataColumn columnDID;
+
+            private global::System.Data.DataColumn columnDPASSWD;
+
+            private global::System.Data.DataColumn columnD01;
+
+            private global::System.Data.DataColumn columnD02;
+
+            private global::System.Data.DataColumn columnD03;
+
+            private global::System.Data.DataColumn columnD04;
+
+            private global::System.Data.DataColumn columnD05;
+
+            private global::System.Data.DataColumn columnD06;
+
+            private global::System.Data.DataColumn columnD07;
+
+            private global::System.Data.DataColumn columnD08;
+
+            private global::System.Data.DataColumn columnD09;
+
+            private global::System.Data.DataColumn columnD10;
+
+            private global::System.Data.DataColumn columnD11;
+
+            private global::System.Data.DataColumn columnD12;
+
+            private global::System.Data.DataColumn columnD13;
+
+            private global::System.Data.DataColumn columnD14;
+
+            private global::System.Data.DataColumn columnD15;
+
+            private global::System.Data.DataColumn columnD16;
+
+            private global::System.Data.DataColumn columnD17;
+
+            private global::System.Data.DataColumn columnD18;
+
+            private global::System.Data.DataColumn columnD19;
+
+            private global::System.Data.DataColumn columnDNOTE;
+
+            private global::System.Data.DataColumn columnDGROUP1;
+
+            private global::System.Data.DataColumn columnDGROUP2;
+
+            private global::System.Data.DataColumn columnDGROUP3;
+
+            private global::System.Data.DataColumn columnDGROUP1_TEXT;
+
+            private global::System.Data.DataColumn columnDGROUP2_TEXT;
+
+            private global::System.Data.DataColumn columnDGROUP3_TEXT;
+
+            private global::System.Data.DataColumn columnDOPT1;
+
+            private global::System.Data.DataColumn columnDOPT2;
+
+            private global::System.Data.DataColumn columnDOPT3;
+
+            private global::System.Data.DataColumn columnDOPT4;
+
+            private global::System.Data.DataColumn columnDOPT5;
+
+            private global::System.Data.DataColumn columnDOPT6;
+
+            private global::System.Data.DataColumn columnDOPT7;
+
+            private global::System.Data.DataColumn columnDOPT8;
+
+            private global::System.Data.DataColumn columnDOPT9;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public ORG_DEPARTDataTable() {
+                this.TableName = "ORG_DEPART";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal ORG_DEPARTDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_GRID_CHECKEDColumn {
+                get {
+                    return this.columnCD_GRID_CHECKED;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_SEQColumn {
+                get {
+                    return this.columnCD_SEQ;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_CODEColumn {
+                get {
+                    return this.columnCD_CODE;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_CDD_FKColumn {
+                get {
+                    return this.columnCD_CDD_FK;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_TEXTColumn {
+                get {
+                    return this.columnCD_TEXT;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_VALUEColumn {
+                get {
+                    return this.columnCD_VALUE;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_SORT_NOColumn {
+                get {
+                    return this.columnCD_SORT_NO;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_USEDColumn {
+                get {
+                    return this.columnCD_USED;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_DELETEDColumn {
+                get {
+                    return this.columnCD_DELETED;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_REG_TIMESTAMPColumn {
+                get {
+                    return this.columnCD_REG_TIMESTAMP;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_MODY_TIMESTAMPColumn {
+                get {
+                    return this.columnCD_MODY_TIMESTAMP;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_PARENT_CD_SEQColumn {
+                get {
+                    return this.columnCD_PARENT_CD_SEQ;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_TREE_DEPTHColumn {
+                get {
+                    return this.columnCD_TREE_DEPTH;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_USING_YEARColumn {
+                get {
+                    return this.columnCD_USING_YEAR;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_CAN_DELETEColumn {
+                get {
+                    return this.columnCD_CAN_DELETE;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_CAN_MODYColumn {
+                get {
+                    return this.columnCD_CAN_MODY;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_D1Column {
+                get {
+                    return this.columnCD_D1;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_D2Column {
+                get {
+                    return this.columnCD_D2;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_D3Column {
+                get {
+                    return this.columnCD_D3;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn EXT_CHILD_COUNTColumn {
+                get {
+                    return this.columnEXT_CHILD_COUNT;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn EXT_TREE_USEDColumn {
+                get {
+                    return this.columnEXT_TREE_USED;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn EXT_CD_TEXTColumn {
+                get {
+                    return this.columnEXT_CD_TEXT;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn EXT_CD_D1_TEXTColumn {
+                get {
+                    return this.columnEXT_CD_D1_TEXT;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn EXT_CD_D2_TEXTColumn {
+                get {
+                    return this.columnEXT_CD_D2_TEXT;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn EXT_CD_D3_TEXTColumn {
+                get {
+                    return this.columnEXT_CD_D3_TEXT;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn EXT_CD_D1_SORTColumn {
+                get {
+                    return this.columnEXT_CD_D1_SORT;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn EXT_CD_D2_SORTColumn {
+                get {
+                    return this.columnEXT_CD_D2_SORT;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn EXT_CD_D3_SORTColumn {
+                get {
+                    return this.columnEXT_CD_D3_SORT;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_SYSTEMColumn {
+                get {
+                    return this.columnCD_SYSTEM;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_DONATEColumn {
+                get {
+                    return this.columnCD_DONATE;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CD_TYPEColumn {
+                get {
+                    return this.columnCD_TYPE;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn DISORGANIZEDColumn {
+                get {
+                    return this.columnDISORGANIZED;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn DMEMBERCNTColumn {
+                get {
+                    return this.columnDMEMBERCNT;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn DUSEDColumn {
+                get {
+                    return this.columnDUSED;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn DIDColumn {
+                get {
+                    return this.columnDID;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn DPASSWDColumn {
+                get {
+                    return this.columnDPASSWD;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn D01Column {
+                get {
+                    return this.columnD01;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn D02Column {
+                get {
+                    return this.columnD02;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn D03Column {
+                get {
+                    return this.columnD03;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn D04Column {
+                get {
+                    return this.columnD04;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn D05Column {
+                get {
+                    return this.columnD05;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn D06Column {
+                get {
+                    return this.columnD06;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn D07Column {
+                get {
+                    return this.columnD07;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn D08Column {
+                get {
+                    return this.columnD08;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn D09Column {
+                get {
+                    return this.columnD09;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn D10Column {
+                get {
+                    return this.columnD10;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn D11Column {
+                get {
+                    return this.columnD11;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn D12Column {
+                get {
+                    return this.columnD12;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn D13Column {
+                get {
+                    return this.columnD13;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn D14Column {
+                get {
+                    return this.columnD14;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn D15Column {
+                get {
+                    return this.columnD15;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn D16Column {
+                get {
+                    return this.columnD16;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn D17Column {
+                get {
+                    return this.columnD17;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn D18Column {
+                get {
+                    return this.columnD18;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn D19Column {
+                get {
+                    return this.columnD19;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn DNOTEColumn {
+                get {
+                    return this.columnDNOTE;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn DGROUP1Column {
+                get {
+                    return this.columnDGROUP1;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn DGROUP2Column {
+                get {
+                    return this.columnDGROUP2;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn DGROUP3Column {
+                get {
+                    return this.columnDGROUP3;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn DGROUP1_TEXTColumn {
+                get {
+                    return this.columnDGROUP1_TEXT;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn DGROUP2_TEXTColumn {
+                get {
+                    return this.columnDGROUP2_TEXT;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn DGROUP3_TEXTColumn {
+                get {
+                    return this.columnDGROUP3_TEXT;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn DOPT1Column {
+                get {
+                    return this.columnDOPT1;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn DOPT2Column {
+                get {
+                    return this.columnDOPT2;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class ORG_DEPARTRow : global::System.Data.DataRow {
+
+            private ORG_DEPARTDataTable tableORG_DEPART;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal ORG_DEPARTRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableORG_DEPART = ((ORG_DEPARTDataTable)(this.Table));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool CD_GRID_CHECKED {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.CD_GRID_CHECKEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_GRID_CHECKED\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_GRID_CHECKEDColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int CD_SEQ {
+                get {
+                    try {
+                        return ((int)(this[this.tableORG_DEPART.CD_SEQColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_SEQ\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_SEQColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string CD_CODE {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.CD_CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_CODE\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_CODEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int CD_CDD_FK {
+                get {
+                    try {
+                        return ((int)(this[this.tableORG_DEPART.CD_CDD_FKColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_CDD_FK\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_CDD_FKColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string CD_TEXT {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.CD_TEXTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_TEXT\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_TEXTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string CD_VALUE {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.CD_VALUEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_VALUE\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_VALUEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int CD_SORT_NO {
+                get {
+                    try {
+                        return ((int)(this[this.tableORG_DEPART.CD_SORT_NOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_SORT_NO\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_SORT_NOColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool CD_USED {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.CD_USEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_USED\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_USEDColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool CD_DELETED {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.CD_DELETEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_DELETED\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_DELETEDColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.DateTime CD_REG_TIMESTAMP {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableORG_DEPART.CD_REG_TIMESTAMPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_REG_TIMESTAMP\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_REG_TIMESTAMPColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.DateTime CD_MODY_TIMESTAMP {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableORG_DEPART.CD_MODY_TIMESTAMPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_MODY_TIMESTAMP\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_MODY_TIMESTAMPColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int CD_PARENT_CD_SEQ {
+                get {
+                    try {
+                        return ((int)(this[this.tableORG_DEPART.CD_PARENT_CD_SEQColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_PARENT_CD_SEQ\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_PARENT_CD_SEQColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int CD_TREE_DEPTH {
+                get {
+                    try {
+                        return ((int)(this[this.tableORG_DEPART.CD_TREE_DEPTHColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_TREE_DEPTH\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_TREE_DEPTHColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int CD_USING_YEAR {
+                get {
+                    try {
+                        return ((int)(this[this.tableORG_DEPART.CD_USING_YEARColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_USING_YEAR\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_USING_YEARColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool CD_CAN_DELETE {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.CD_CAN_DELETEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_CAN_DELETE\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_CAN_DELETEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool CD_CAN_MODY {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.CD_CAN_MODYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_CAN_MODY\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_CAN_MODYColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int CD_D1 {
+                get {
+                    try {
+                        return ((int)(this[this.tableORG_DEPART.CD_D1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_D1\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_D1Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int CD_D2 {
+                get {
+                    try {
+                        return ((int)(this[this.tableORG_DEPART.CD_D2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_D2\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_D2Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int CD_D3 {
+                get {
+                    try {
+                        return ((int)(this[this.tableORG_DEPART.CD_D3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_D3\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_D3Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int EXT_CHILD_COUNT {
+                get {
+                    try {
+                        return ((int)(this[this.tableORG_DEPART.EXT_CHILD_COUNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'EXT_CHILD_COUNT\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.EXT_CHILD_COUNTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool EXT_TREE_USED {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.EXT_TREE_USEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'EXT_TREE_USED\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.EXT_TREE_USEDColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string EXT_CD_TEXT {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.EXT_CD_TEXTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'EXT_CD_TEXT\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.EXT_CD_TEXTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string EXT_CD_D1_TEXT {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.EXT_CD_D1_TEXTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'EXT_CD_D1_TEXT\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.EXT_CD_D1_TEXTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string EXT_CD_D2_TEXT {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.EXT_CD_D2_TEXTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'EXT_CD_D2_TEXT\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.EXT_CD_D2_TEXTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string EXT_CD_D3_TEXT {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.EXT_CD_D3_TEXTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'EXT_CD_D3_TEXT\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.EXT_CD_D3_TEXTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int EXT_CD_D1_SORT {
+                get {
+                    try {
+                        return ((int)(this[this.tableORG_DEPART.EXT_CD_D1_SORTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'EXT_CD_D1_SORT\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.EXT_CD_D1_SORTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int EXT_CD_D2_SORT {
+                get {
+                    try {
+                        return ((int)(this[this.tableORG_DEPART.EXT_CD_D2_SORTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'EXT_CD_D2_SORT\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.EXT_CD_D2_SORTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int EXT_CD_D3_SORT {
+                get {
+                    try {
+                        return ((int)(this[this.tableORG_DEPART.EXT_CD_D3_SORTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'EXT_CD_D3_SORT\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.EXT_CD_D3_SORTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool CD_SYSTEM {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.CD_SYSTEMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_SYSTEM\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_SYSTEMColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool CD_DONATE {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.CD_DONATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_DONATE\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_DONATEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string CD_TYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.CD_TYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CD_TYPE\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.CD_TYPEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool DISORGANIZED {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.DISORGANIZEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DISORGANIZED\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DISORGANIZEDColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int DMEMBERCNT {
+                get {
+                    try {
+                        return ((int)(this[this.tableORG_DEPART.DMEMBERCNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DMEMBERCNT\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DMEMBERCNTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool DUSED {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.DUSEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DUSED\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DUSEDColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string DID {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.DIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DID\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DIDColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string DPASSWD {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.DPASSWDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DPASSWD\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DPASSWDColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool D01 {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.D01Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'D01\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.D01Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool D02 {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.D02Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'D02\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.D02Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool D03 {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.D03Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'D03\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.D03Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool D04 {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.D04Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'D04\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.D04Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool D05 {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.D05Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'D05\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.D05Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool D06 {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.D06Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'D06\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.D06Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool D07 {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.D07Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'D07\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.D07Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool D08 {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.D08Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'D08\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.D08Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool D09 {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.D09Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'D09\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.D09Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool D10 {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.D10Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'D10\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.D10Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool D11 {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.D11Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'D11\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.D11Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool D12 {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.D12Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'D12\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.D12Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool D13 {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.D13Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'D13\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.D13Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool D14 {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.D14Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'D14\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.D14Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool D15 {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.D15Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'D15\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.D15Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool D16 {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.D16Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'D16\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.D16Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool D17 {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.D17Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'D17\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.D17Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool D18 {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.D18Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'D18\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.D18Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool D19 {
+                get {
+                    try {
+                        return ((bool)(this[this.tableORG_DEPART.D19Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'D19\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.D19Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string DNOTE {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.DNOTEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DNOTE\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DNOTEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string DGROUP1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.DGROUP1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DGROUP1\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DGROUP1Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string DGROUP2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.DGROUP2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DGROUP2\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DGROUP2Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string DGROUP3 {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.DGROUP3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DGROUP3\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DGROUP3Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string DGROUP1_TEXT {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.DGROUP1_TEXTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DGROUP1_TEXT\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DGROUP1_TEXTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string DGROUP2_TEXT {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.DGROUP2_TEXTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DGROUP2_TEXT\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DGROUP2_TEXTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string DGROUP3_TEXT {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.DGROUP3_TEXTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DGROUP3_TEXT\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DGROUP3_TEXTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string DOPT1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.DOPT1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DOPT1\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DOPT1Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string DOPT2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.DOPT2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DOPT2\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DOPT2Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string DOPT3 {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.DOPT3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DOPT3\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DOPT3Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string DOPT4 {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.DOPT4Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DOPT4\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DOPT4Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string DOPT5 {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.DOPT5Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DOPT5\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DOPT5Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string DOPT6 {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.DOPT6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DOPT6\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DOPT6Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string DOPT7 {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.DOPT7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DOPT7\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DOPT7Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string DOPT8 {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.DOPT8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DOPT8\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DOPT8Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string DOPT9 {
+                get {
+                    try {
+                        return ((string)(this[this.tableORG_DEPART.DOPT9Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DOPT9\' in table \'ORG_DEPART\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORG_DEPART.DOPT9Column] = value;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public class ORG_DEPARTRowChangeEvent : global::System.EventArgs {
+
+            private ORG_DEPARTRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public ORG_DEPARTRowChangeEvent(ORG_DEPARTRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public ORG_DEPARTRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
     }
 }
 

@@ -3,301 +3,1557 @@ namespace ChurchManager.Library.SimpleBook {
     ///심플 가계부 관리를 위한 데이터 셋입니다.
     ///</summary>
     public partial class Ds_SimpleBook : global::System.Data.DataSet {
+
+        private global::ChurchManager.Library.DsUCMS.BUDGET_MASTERDataTable tableBUDGET_MASTER;
+
+        private global::ChurchManager.Library.DsUCMS.BUDGET_ACCOUNTDataTable tableBUDGET_ACCOUNT;
+
+        private global::ChurchManager.Library.DsUCMS.CODE_DEFINEDataTable tableCODE_DEFINE;
+
+        private CODE_DATADataTable tableCODE_DATA;
+
+        private Finance_In_StaticDataTable tableFinance_In_Static;
+
+        private Finance_Out_StaticDataTable tableFinance_Out_Static;
+
+        private Finance_InOut_StaticDataTable tableFinance_InOut_Static;
+
+        private FinanceExpose_AccountOfYearDataTable tableFinanceExpose_AccountOfYear;
+
+        private FinanceExpose_MonthOfYearDataTable tableFinanceExpose_MonthOfYear;
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public Ds_SimpleBook() {
+            this.BeginInit();
+            this.InitClass();
+            global::System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler = new global::System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
+            base.Tables.CollectionChanged += schemaChangedHandler;
+            base.Relations.CollectionChanged += schemaChangedHandler;
+            this.EndInit();
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public global::ChurchManager.Library.DsUCMS.BUDGET_MASTERDataTable BUDGET_MASTER {
+            get {
+                return this.tableBUDGET_MASTER;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public global::ChurchManager.Library.DsUCMS.BUDGET_ACCOUNTDataTable BUDGET_ACCOUNT {
+            get {
+                return this.tableBUDGET_ACCOUNT;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public global::ChurchManager.Library.DsUCMS.CODE_DEFINEDataTable CODE_DEFINE {
+            get {
+                return this.tableCODE_DEFINE;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public CODE_DATADataTable CODE_DATA {
+            get {
+                return this.tableCODE_DATA;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public Finance_In_StaticDataTable Finance_In_Static {
+            get {
+                return this.tableFinance_In_Static;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public Finance_Out_StaticDataTable Finance_Out_Static {
+            get {
+                return this.tableFinance_Out_Static;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public Finance_InOut_StaticDataTable Finance_InOut_Static {
+            get {
+                return this.tableFinance_InOut_Static;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public FinanceExpose_AccountOfYearDataTable FinanceExpose_AccountOfYear {
+            get {
+                return this.tableFinanceExpose_AccountOfYear;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public FinanceExpose_MonthOfYearDataTable FinanceExpose_MonthOfYear {
+            get {
+                return this.tableFinanceExpose_MonthOfYear;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public override global::System.Data.DataSet Clone() {
+            Ds_SimpleBook cln = ((Ds_SimpleBook)(base.Clone()));
+            cln.InitVars();
+            cln.SchemaSerializationMode = this.SchemaSerializationMode;
+            return cln;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        internal void InitVars() {
+            this.InitVars(true);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        internal void InitVars(bool initTable) {
+            this.tableBUDGET_MASTER = ((global::ChurchManager.Library.DsUCMS.BUDGET_MASTERDataTable)(base.Tables["BUDGET_MASTER"]));
+            if ((initTable == true)) {
+                if ((this.tableBUDGET_MASTER != null)) {
+                    this.tableBUDGET_MASTER.InitVars();
+                }
+            }
+            this.tableBUDGET_ACCOUNT = ((global::ChurchManager.Library.DsUCMS.BUDGET_ACCOUNTDataTable)(base.Tables["BUDGET_ACCOUNT"]));
+            if ((initTable == true)) {
+                if ((this.tableBUDGET_ACCOUNT != null)) {
+                    this.tableBUDGET_ACCOUNT.InitVars();
+                }
+            }
+            this.tableCODE_DEFINE = ((global::ChurchManager.Library.DsUCMS.CODE_DEFINEDataTable)(base.Tables["CODE_DEFINE"]));
+            if ((initTable == true)) {
+                if ((this.tableCODE_DEFINE != null)) {
+                    this.tableCODE_DEFINE.InitVars();
+                }
+            }
+            this.tableCODE_DATA = ((CODE_DATADataTable)(base.Tables["CODE_DATA"]));
+            if ((initTable == true)) {
+                if ((this.tableCODE_DATA != null)) {
+                    this.tableCODE_DATA.InitVars();
+                }
+            }
+            this.tableFinance_In_Static = ((Finance_In_StaticDataTable)(base.Tables["Finance_In_Static"]));
+            if ((initTable == true)) {
+                if ((this.tableFinance_In_Static != null)) {
+                    this.tableFinance_In_Static.InitVars();
+                }
+            }
+            this.tableFinance_Out_Static = ((Finance_Out_StaticDataTable)(base.Tables["Finance_Out_Static"]));
+            if ((initTable == true)) {
+                if ((this.tableFinance_Out_Static != null)) {
+                    this.tableFinance_Out_Static.InitVars();
+                }
+            }
+            this.tableFinance_InOut_Static = ((Finance_InOut_StaticDataTable)(base.Tables["Finance_InOut_Static"]));
+            if ((initTable == true)) {
+                if ((this.tableFinance_InOut_Static != null)) {
+                    this.tableFinance_InOut_Static.InitVars();
+                }
+            }
+            this.tableFinanceExpose_AccountOfYear = ((FinanceExpose_AccountOfYearDataTable)(base.Tables["FinanceExpose_AccountOfYear"]));
+            if ((initTable == true)) {
+                if ((this.tableFinanceExpose_AccountOfYear != null)) {
+                    this.tableFinanceExpose_AccountOfYear.InitVars();
+                }
+            }
+            this.tableFinanceExpose_MonthOfYear = ((FinanceExpose_MonthOfYearDataTable)(base.Tables["FinanceExpose_MonthOfYear"]));
+            if ((initTable == true)) {
+                if ((this.tableFinanceExpose_MonthOfYear != null)) {
+                    this.tableFinanceExpose_MonthOfYear.InitVars();
+                }
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        private void InitClass() {
+            this.DataSetName = "Ds_SimpleBook";
+            this.Prefix = "";
+            this.Namespace = "http://tempuri.org/Ds_SimpleBook.xsd";
+            this.EnforceConstraints = true;
+            this.SchemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
+            this.tableBUDGET_MASTER = new global::ChurchManager.Library.DsUCMS.BUDGET_MASTERDataTable();
+            base.Tables.Add(this.tableBUDGET_MASTER);
+            this.tableBUDGET_ACCOUNT = new global::ChurchManager.Library.DsUCMS.BUDGET_ACCOUNTDataTable();
+            base.Tables.Add(this.tableBUDGET_ACCOUNT);
+            this.tableCODE_DEFINE = new global::ChurchManager.Library.DsUCMS.CODE_DEFINEDataTable();
+            base.Tables.Add(this.tableCODE_DEFINE);
+            this.tableCODE_DATA = new CODE_DATADataTable();
+            base.Tables.Add(this.tableCODE_DATA);
+            this.tableFinance_In_Static = new Finance_In_StaticDataTable();
+            base.Tables.Add(this.tableFinance_In_Static);
+            this.tableFinance_Out_Static = new Finance_Out_StaticDataTable();
+            base.Tables.Add(this.tableFinance_Out_Static);
+            this.tableFinance_InOut_Static = new Finance_InOut_StaticDataTable();
+            base.Tables.Add(this.tableFinance_InOut_Static);
+            this.tableFinanceExpose_AccountOfYear = new FinanceExpose_AccountOfYearDataTable();
+            base.Tables.Add(this.tableFinanceExpose_AccountOfYear);
+            this.tableFinanceExpose_MonthOfYear = new FinanceExpose_MonthOfYearDataTable();
+            base.Tables.Add(this.tableFinanceExpose_MonthOfYear);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        private void SchemaChanged(object sender, global::System.ComponentModel.CollectionChangeEventArgs e) {
+            if ((e.Action == global::System.ComponentModel.CollectionChangeAction.Remove)) {
+                this.InitVars();
+            }
+        }
+
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        public partial class BUDGET_MASTERDataTable : global::System.Data.TypedTableBase<BUDGET_MASTERRow> {
-            
+        [global::System.Serializable()]
+        public partial class CODE_DATADataTable : global::System.Data.TypedTableBase<CODE_DATARow> {
+            private global::System.Data.DataColumn columnCD_CAN_DELETE;
+
+            private global::System.Data.DataColumn columnCD_CAN_MODY;
+
+            private global::System.Data.DataColumn columnCD_CDD_FK;
+
+            private global::System.Data.DataColumn columnCD_CODE;
+
+            private global::System.Data.DataColumn columnCD_D1;
+
+            private global::System.Data.DataColumn columnCD_D2;
+
+            private global::System.Data.DataColumn columnCD_D3;
+
+            private global::System.Data.DataColumn columnCD_D4;
+
+            private global::System.Data.DataColumn columnCD_D5;
+
+            private global::System.Data.DataColumn columnCD_DELETED;
+
+            private global::System.Data.DataColumn columnCD_MODY_TIMESTAMP;
+
+            private global::System.Data.DataColumn columnCD_PARENT_CD_SEQ;
+
+            private global::System.Data.DataColumn columnCD_REG_TIMESTAMP;
+
+            private global::System.Data.DataColumn columnCD_SEQ;
+
+            private global::System.Data.DataColumn columnCD_SORT_NO;
+
+            private global::System.Data.DataColumn columnCD_SYSTEM;
+
+            private global::System.Data.DataColumn columnCD_TEXT;
+
+            private global::System.Data.DataColumn columnCD_TREE_DEPTH;
+
+            private global::System.Data.DataColumn columnCD_USED;
+
+            private global::System.Data.DataColumn columnCD_VALUE;
+
+            private global::System.Data.DataColumn columnEXT_CD_D1_SORT;
+
+            private global::System.Data.DataColumn columnEXT_CD_D1_TEXT;
+
+            private global::System.Data.DataColumn columnEXT_CD_D2_SORT;
+
+            private global::System.Data.DataColumn columnEXT_CD_D2_TEXT;
+
+            private global::System.Data.DataColumn columnEXT_CD_D3_SORT;
+
+            private global::System.Data.DataColumn columnEXT_CD_D3_TEXT;
+
+            private global::System.Data.DataColumn columnEXT_CD_D4_SORT;
+
+            private global::System.Data.DataColumn columnEXT_CD_D4_TEXT;
+
+            private global::System.Data.DataColumn columnEXT_CD_D5_SORT;
+
+            private global::System.Data.DataColumn columnEXT_CD_D5_TEXT;
+
+            private global::System.Data.DataColumn columnEXT_CD_TEXT;
+
+            private global::System.Data.DataColumn columnEXT_CD_TEXT_D3;
+
+            private global::System.Data.DataColumn columnEXT_CHILD_COUNT;
+
+            private global::System.Data.DataColumn columnEXT_TREE_USED;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public CODE_DATADataTable() {
+                this.TableName = "CODE_DATA";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                CODE_DATADataTable cln = ((CODE_DATADataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new CODE_DATADataTable();
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
-                this.columnBM_GRID_CHECKED = base.Columns["BM_GRID_CHECKED"];
-                this.columnBM_SEQ = base.Columns["BM_SEQ"];
-                this.columnBM_YEAR = base.Columns["BM_YEAR"];
-                this.columnBM_REG_TIMESTAMP = base.Columns["BM_REG_TIMESTAMP"];
-                this.columnBM_MOD_TIMESTAMP = base.Columns["BM_MOD_TIMESTAMP"];
-                this.columnBM_REG_CM_SEQ = base.Columns["BM_REG_CM_SEQ"];
-                this.columnBM_REG_CM_NAME = base.Columns["BM_REG_CM_NAME"];
-                this.columnBM_REG_ADM_SEQ = base.Columns["BM_REG_ADM_SEQ"];
-                this.columnBM_REG_ADM_NAME = base.Columns["BM_REG_ADM_NAME"];
-                this.columnBM_MOD_CM_SEQ = base.Columns["BM_MOD_CM_SEQ"];
-                this.columnBM_MOD_CM_NAME = base.Columns["BM_MOD_CM_NAME"];
-                this.columnBM_MOD_ADMIN_SEQ = base.Columns["BM_MOD_ADMIN_SEQ"];
-                this.columnBM_MOD_ADMIN_NAME = base.Columns["BM_MOD_ADMIN_NAME"];
-                this.columnBM_TOTAL_BUDGET = base.Columns["BM_TOTAL_BUDGET"];
-                this.columnBM_ALLOCATED_ORG = base.Columns["BM_ALLOCATED_ORG"];
-                this.columnBM_ALLOCATED_ETC = base.Columns["BM_ALLOCATED_ETC"];
-                this.columnBM_ALLOCATED_ETC_1 = base.Columns["BM_ALLOCATED_ETC_1"];
-                this.columnBM_ALLOCATED_ETC_2 = base.Columns["BM_ALLOCATED_ETC_2"];
-                this.columnBM_ALLOCATED_ETC_3 = base.Columns["BM_ALLOCATED_ETC_3"];
-                this.columnBM_ALLOCATED_ETC_4 = base.Columns["BM_ALLOCATED_ETC_4"];
-                this.columnBM_ALLOCATED_ETC_5 = base.Columns["BM_ALLOCATED_ETC_5"];
-                this.columnBM_ALLOCATED_BUDGET_01 = base.Columns["BM_ALLOCATED_BUDGET_01"];
-                this.columnBM_ALLOCATED_BUDGET_02 = base.Columns["BM_ALLOCATED_BUDGET_02"];
-                this.columnBM_ALLOCATED_BUDGET_03 = base.Columns["BM_ALLOCATED_BUDGET_03"];
-                this.columnBM_ALLOCATED_BUDGET_04 = base.Columns["BM_ALLOCATED_BUDGET_04"];
-                this.columnBM_ALLOCATED_BUDGET_05 = base.Columns["BM_ALLOCATED_BUDGET_05"];
-                this.columnBM_ALLOCATED_BUDGET_06 = base.Columns["BM_ALLOCATED_BUDGET_06"];
-                this.columnBM_ALLOCATED_BUDGET_07 = base.Columns["BM_ALLOCATED_BUDGET_07"];
-                this.columnBM_ALLOCATED_BUDGET_08 = base.Columns["BM_ALLOCATED_BUDGET_08"];
-                this.columnBM_ALLOCATED_BUDGET_09 = base.Columns["BM_ALLOCATED_BUDGET_09"];
-                this.columnBM_ALLOCATED_BUDGET_10 = base.Columns["BM_ALLOCATED_BUDGET_10"];
-                this.columnBM_ALLOCATED_BUDGET_11 = base.Columns["BM_ALLOCATED_BUDGET_11"];
-                this.columnBM_ALLOCATED_BUDGET_12 = base.Columns["BM_ALLOCATED_BUDGET_12"];
-                this.columnBM_ALLOCATED_BUDGET_13 = base.Columns["BM_ALLOCATED_BUDGET_13"];
-                this.columnBM_COMMENT = base.Columns["BM_COMMENT"];
-                this.columnBM_COMMENT_1 = base.Columns["BM_COMMENT_1"];
-                this.columnBM_COMMENT_2 = base.Columns["BM_COMMENT_2"];
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_01 = base.Columns["BM_ALLOCATED_BUDGET_COMMENT_01"];
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_02 = base.Columns["BM_ALLOCATED_BUDGET_COMMENT_02"];
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_03 = base.Columns["BM_ALLOCATED_BUDGET_COMMENT_03"];
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_04 = base.Columns["BM_ALLOCATED_BUDGET_COMMENT_04"];
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_05 = base.Columns["BM_ALLOCATED_BUDGET_COMMENT_05"];
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_06 = base.Columns["BM_ALLOCATED_BUDGET_COMMENT_06"];
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_07 = base.Columns["BM_ALLOCATED_BUDGET_COMMENT_07"];
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_08 = base.Columns["BM_ALLOCATED_BUDGET_COMMENT_08"];
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_09 = base.Columns["BM_ALLOCATED_BUDGET_COMMENT_09"];
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_10 = base.Columns["BM_ALLOCATED_BUDGET_COMMENT_10"];
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_11 = base.Columns["BM_ALLOCATED_BUDGET_COMMENT_11"];
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_12 = base.Columns["BM_ALLOCATED_BUDGET_COMMENT_12"];
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_13 = base.Columns["BM_ALLOCATED_BUDGET_COMMENT_13"];
-                this.columnBM_USED = base.Columns["BM_USED"];
-                this.columnBM_DELETED = base.Columns["BM_DELETED"];
-                this.columnBM_ADD_INT1 = base.Columns["BM_ADD_INT1"];
-                this.columnBM_ADD_INT2 = base.Columns["BM_ADD_INT2"];
-                this.columnBM_ADD_INT3 = base.Columns["BM_ADD_INT3"];
-                this.columnBM_ADD_INT4 = base.Columns["BM_ADD_INT4"];
-                this.columnBM_ADD_INT5 = base.Columns["BM_ADD_INT5"];
-                this.columnBM_ADD_BIG1 = base.Columns["BM_ADD_BIG1"];
-                this.columnBM_ADD_BIG2 = base.Columns["BM_ADD_BIG2"];
-                this.columnBM_ADD_BIG3 = base.Columns["BM_ADD_BIG3"];
-                this.columnBM_ADD_VAR1 = base.Columns["BM_ADD_VAR1"];
-                this.columnBM_ADD_VAR2 = base.Columns["BM_ADD_VAR2"];
-                this.columnBM_ADD_VAR3 = base.Columns["BM_ADD_VAR3"];
-                this.columnBM_ADD_VAR4 = base.Columns["BM_ADD_VAR4"];
-                this.columnBM_ADD_VAR5 = base.Columns["BM_ADD_VAR5"];
-                this.columnBM_ADD_VAR6 = base.Columns["BM_ADD_VAR6"];
-                this.columnBM_ADD_VAR7 = base.Columns["BM_ADD_VAR7"];
-                this.columnBM_ADD_VARL8 = base.Columns["BM_ADD_VARL8"];
-                this.columnBM_ADD_VARL9 = base.Columns["BM_ADD_VARL9"];
-                this.columnBM_ADD_VARL10 = base.Columns["BM_ADD_VARL10"];
-                this.columnBM_ADD_BOL1 = base.Columns["BM_ADD_BOL1"];
-                this.columnBM_ADD_BOL2 = base.Columns["BM_ADD_BOL2"];
-                this.columnBM_ADD_BOL3 = base.Columns["BM_ADD_BOL3"];
-                this.columnBM_ADD_BOL4 = base.Columns["BM_ADD_BOL4"];
-                this.columnBM_ADD_BOL5 = base.Columns["BM_ADD_BOL5"];
-                this.columnBM_TOTAL_BUDGET_IN = base.Columns["BM_TOTAL_BUDGET_IN"];
-                this.columnBM_COMMENT_IN = base.Columns["BM_COMMENT_IN"];
+                this.columnCD_CAN_DELETE = base.Columns["CD_CAN_DELETE"];
+                this.columnCD_CAN_MODY = base.Columns["CD_CAN_MODY"];
+                this.columnCD_CDD_FK = base.Columns["CD_CDD_FK"];
+                this.columnCD_CODE = base.Columns["CD_CODE"];
+                this.columnCD_D1 = base.Columns["CD_D1"];
+                this.columnCD_D2 = base.Columns["CD_D2"];
+                this.columnCD_D3 = base.Columns["CD_D3"];
+                this.columnCD_D4 = base.Columns["CD_D4"];
+                this.columnCD_D5 = base.Columns["CD_D5"];
+                this.columnCD_DELETED = base.Columns["CD_DELETED"];
+                this.columnCD_MODY_TIMESTAMP = base.Columns["CD_MODY_TIMESTAMP"];
+                this.columnCD_PARENT_CD_SEQ = base.Columns["CD_PARENT_CD_SEQ"];
+                this.columnCD_REG_TIMESTAMP = base.Columns["CD_REG_TIMESTAMP"];
+                this.columnCD_SEQ = base.Columns["CD_SEQ"];
+                this.columnCD_SORT_NO = base.Columns["CD_SORT_NO"];
+                this.columnCD_SYSTEM = base.Columns["CD_SYSTEM"];
+                this.columnCD_TEXT = base.Columns["CD_TEXT"];
+                this.columnCD_TREE_DEPTH = base.Columns["CD_TREE_DEPTH"];
+                this.columnCD_USED = base.Columns["CD_USED"];
+                this.columnCD_VALUE = base.Columns["CD_VALUE"];
+                this.columnEXT_CD_D1_SORT = base.Columns["EXT_CD_D1_SORT"];
+                this.columnEXT_CD_D1_TEXT = base.Columns["EXT_CD_D1_TEXT"];
+                this.columnEXT_CD_D2_SORT = base.Columns["EXT_CD_D2_SORT"];
+                this.columnEXT_CD_D2_TEXT = base.Columns["EXT_CD_D2_TEXT"];
+                this.columnEXT_CD_D3_SORT = base.Columns["EXT_CD_D3_SORT"];
+                this.columnEXT_CD_D3_TEXT = base.Columns["EXT_CD_D3_TEXT"];
+                this.columnEXT_CD_D4_SORT = base.Columns["EXT_CD_D4_SORT"];
+                this.columnEXT_CD_D4_TEXT = base.Columns["EXT_CD_D4_TEXT"];
+                this.columnEXT_CD_D5_SORT = base.Columns["EXT_CD_D5_SORT"];
+                this.columnEXT_CD_D5_TEXT = base.Columns["EXT_CD_D5_TEXT"];
+                this.columnEXT_CD_TEXT = base.Columns["EXT_CD_TEXT"];
+                this.columnEXT_CD_TEXT_D3 = base.Columns["EXT_CD_TEXT_D3"];
+                this.columnEXT_CHILD_COUNT = base.Columns["EXT_CHILD_COUNT"];
+                this.columnEXT_TREE_USED = base.Columns["EXT_TREE_USED"];
             }
-            
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnBM_GRID_CHECKED = new global::System.Data.DataColumn("BM_GRID_CHECKED", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_GRID_CHECKED);
-                this.columnBM_SEQ = new global::System.Data.DataColumn("BM_SEQ", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_SEQ);
-                this.columnBM_YEAR = new global::System.Data.DataColumn("BM_YEAR", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_YEAR);
-                this.columnBM_REG_TIMESTAMP = new global::System.Data.DataColumn("BM_REG_TIMESTAMP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_REG_TIMESTAMP);
-                this.columnBM_MOD_TIMESTAMP = new global::System.Data.DataColumn("BM_MOD_TIMESTAMP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_MOD_TIMESTAMP);
-                this.columnBM_REG_CM_SEQ = new global::System.Data.DataColumn("BM_REG_CM_SEQ", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_REG_CM_SEQ);
-                this.columnBM_REG_CM_NAME = new global::System.Data.DataColumn("BM_REG_CM_NAME", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_REG_CM_NAME);
-                this.columnBM_REG_ADM_SEQ = new global::System.Data.DataColumn("BM_REG_ADM_SEQ", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_REG_ADM_SEQ);
-                this.columnBM_REG_ADM_NAME = new global::System.Data.DataColumn("BM_REG_ADM_NAME", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_REG_ADM_NAME);
-                this.columnBM_MOD_CM_SEQ = new global::System.Data.DataColumn("BM_MOD_CM_SEQ", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_MOD_CM_SEQ);
-                this.columnBM_MOD_CM_NAME = new global::System.Data.DataColumn("BM_MOD_CM_NAME", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_MOD_CM_NAME);
-                this.columnBM_MOD_ADMIN_SEQ = new global::System.Data.DataColumn("BM_MOD_ADMIN_SEQ", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_MOD_ADMIN_SEQ);
-                this.columnBM_MOD_ADMIN_NAME = new global::System.Data.DataColumn("BM_MOD_ADMIN_NAME", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_MOD_ADMIN_NAME);
-                this.columnBM_TOTAL_BUDGET = new global::System.Data.DataColumn("BM_TOTAL_BUDGET", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_TOTAL_BUDGET);
-                this.columnBM_ALLOCATED_ORG = new global::System.Data.DataColumn("BM_ALLOCATED_ORG", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_ORG);
-                this.columnBM_ALLOCATED_ETC = new global::System.Data.DataColumn("BM_ALLOCATED_ETC", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_ETC);
-                this.columnBM_ALLOCATED_ETC_1 = new global::System.Data.DataColumn("BM_ALLOCATED_ETC_1", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_ETC_1);
-                this.columnBM_ALLOCATED_ETC_2 = new global::System.Data.DataColumn("BM_ALLOCATED_ETC_2", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_ETC_2);
-                this.columnBM_ALLOCATED_ETC_3 = new global::System.Data.DataColumn("BM_ALLOCATED_ETC_3", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_ETC_3);
-                this.columnBM_ALLOCATED_ETC_4 = new global::System.Data.DataColumn("BM_ALLOCATED_ETC_4", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_ETC_4);
-                this.columnBM_ALLOCATED_ETC_5 = new global::System.Data.DataColumn("BM_ALLOCATED_ETC_5", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_ETC_5);
-                this.columnBM_ALLOCATED_BUDGET_01 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_01", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_01);
-                this.columnBM_ALLOCATED_BUDGET_02 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_02", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_02);
-                this.columnBM_ALLOCATED_BUDGET_03 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_03", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_03);
-                this.columnBM_ALLOCATED_BUDGET_04 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_04", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_04);
-                this.columnBM_ALLOCATED_BUDGET_05 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_05", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_05);
-                this.columnBM_ALLOCATED_BUDGET_06 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_06", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_06);
-                this.columnBM_ALLOCATED_BUDGET_07 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_07", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_07);
-                this.columnBM_ALLOCATED_BUDGET_08 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_08", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_08);
-                this.columnBM_ALLOCATED_BUDGET_09 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_09", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_09);
-                this.columnBM_ALLOCATED_BUDGET_10 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_10", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_10);
-                this.columnBM_ALLOCATED_BUDGET_11 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_11", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_11);
-                this.columnBM_ALLOCATED_BUDGET_12 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_12", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_12);
-                this.columnBM_ALLOCATED_BUDGET_13 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_13", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_13);
-                this.columnBM_COMMENT = new global::System.Data.DataColumn("BM_COMMENT", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_COMMENT);
-                this.columnBM_COMMENT_1 = new global::System.Data.DataColumn("BM_COMMENT_1", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_COMMENT_1);
-                this.columnBM_COMMENT_2 = new global::System.Data.DataColumn("BM_COMMENT_2", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_COMMENT_2);
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_01 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_COMMENT_01", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_COMMENT_01);
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_02 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_COMMENT_02", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_COMMENT_02);
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_03 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_COMMENT_03", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_COMMENT_03);
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_04 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_COMMENT_04", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_COMMENT_04);
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_05 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_COMMENT_05", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_COMMENT_05);
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_06 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_COMMENT_06", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_COMMENT_06);
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_07 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_COMMENT_07", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_COMMENT_07);
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_08 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_COMMENT_08", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_COMMENT_08);
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_09 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_COMMENT_09", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_COMMENT_09);
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_10 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_COMMENT_10", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_COMMENT_10);
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_11 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_COMMENT_11", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_COMMENT_11);
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_12 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_COMMENT_12", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_COMMENT_12);
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_13 = new global::System.Data.DataColumn("BM_ALLOCATED_BUDGET_COMMENT_13", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ALLOCATED_BUDGET_COMMENT_13);
-                this.columnBM_USED = new global::System.Data.DataColumn("BM_USED", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_USED);
-                this.columnBM_DELETED = new global::System.Data.DataColumn("BM_DELETED", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_DELETED);
-                this.columnBM_ADD_INT1 = new global::System.Data.DataColumn("BM_ADD_INT1", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_INT1);
-                this.columnBM_ADD_INT2 = new global::System.Data.DataColumn("BM_ADD_INT2", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_INT2);
-                this.columnBM_ADD_INT3 = new global::System.Data.DataColumn("BM_ADD_INT3", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_INT3);
-                this.columnBM_ADD_INT4 = new global::System.Data.DataColumn("BM_ADD_INT4", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_INT4);
-                this.columnBM_ADD_INT5 = new global::System.Data.DataColumn("BM_ADD_INT5", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_INT5);
-                this.columnBM_ADD_BIG1 = new global::System.Data.DataColumn("BM_ADD_BIG1", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_BIG1);
-                this.columnBM_ADD_BIG2 = new global::System.Data.DataColumn("BM_ADD_BIG2", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_BIG2);
-                this.columnBM_ADD_BIG3 = new global::System.Data.DataColumn("BM_ADD_BIG3", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_BIG3);
-                this.columnBM_ADD_VAR1 = new global::System.Data.DataColumn("BM_ADD_VAR1", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_VAR1);
-                this.columnBM_ADD_VAR2 = new global::System.Data.DataColumn("BM_ADD_VAR2", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_VAR2);
-                this.columnBM_ADD_VAR3 = new global::System.Data.DataColumn("BM_ADD_VAR3", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_VAR3);
-                this.columnBM_ADD_VAR4 = new global::System.Data.DataColumn("BM_ADD_VAR4", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_VAR4);
-                this.columnBM_ADD_VAR5 = new global::System.Data.DataColumn("BM_ADD_VAR5", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_VAR5);
-                this.columnBM_ADD_VAR6 = new global::System.Data.DataColumn("BM_ADD_VAR6", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_VAR6);
-                this.columnBM_ADD_VAR7 = new global::System.Data.DataColumn("BM_ADD_VAR7", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_VAR7);
-                this.columnBM_ADD_VARL8 = new global::System.Data.DataColumn("BM_ADD_VARL8", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_VARL8);
-                this.columnBM_ADD_VARL9 = new global::System.Data.DataColumn("BM_ADD_VARL9", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_VARL9);
-                this.columnBM_ADD_VARL10 = new global::System.Data.DataColumn("BM_ADD_VARL10", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_VARL10);
-                this.columnBM_ADD_BOL1 = new global::System.Data.DataColumn("BM_ADD_BOL1", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_BOL1);
-                this.columnBM_ADD_BOL2 = new global::System.Data.DataColumn("BM_ADD_BOL2", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_BOL2);
-                this.columnBM_ADD_BOL3 = new global::System.Data.DataColumn("BM_ADD_BOL3", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_BOL3);
-                this.columnBM_ADD_BOL4 = new global::System.Data.DataColumn("BM_ADD_BOL4", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_BOL4);
-                this.columnBM_ADD_BOL5 = new global::System.Data.DataColumn("BM_ADD_BOL5", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_ADD_BOL5);
-                this.columnBM_TOTAL_BUDGET_IN = new global::System.Data.DataColumn("BM_TOTAL_BUDGET_IN", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_TOTAL_BUDGET_IN);
-                this.columnBM_COMMENT_IN = new global::System.Data.DataColumn("BM_COMMENT_IN", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBM_COMMENT_IN);
-                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
-                                this.columnBM_SEQ}, true));
-                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint2", new global::System.Data.DataColumn[] {
-                                this.columnBM_YEAR}, false));
-                this.columnBM_GRID_CHECKED.DefaultValue = false;
-                this.columnBM_SEQ.AllowDBNull = false;
-                this.columnBM_SEQ.Unique = true;
-                this.columnBM_YEAR.Unique = true;
-                this.columnBM_REG_CM_NAME.MaxLength = 50;
-                this.columnBM_REG_ADM_NAME.MaxLength = 50;
-                this.columnBM_MOD_CM_NAME.MaxLength = 50;
-                this.columnBM_MOD_ADMIN_NAME.MaxLength = 50;
-                this.columnBM_COMMENT.MaxLength = 120;
-                this.columnBM_COMMENT_1.MaxLength = 120;
-                this.columnBM_COMMENT_2.MaxLength = 120;
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_01.MaxLength = 120;
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_02.MaxLength = 120;
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_03.MaxLength = 120;
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_04.MaxLength = 120;
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_05.MaxLength = 120;
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_06.MaxLength = 120;
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_07.MaxLength = 120;
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_08.MaxLength = 120;
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_09.MaxLength = 120;
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_10.MaxLength = 120;
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_11.MaxLength = 120;
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_12.MaxLength = 120;
-                this.columnBM_ALLOCATED_BUDGET_COMMENT_13.MaxLength = 120;
-                this.columnBM_USED.DefaultValue = true;
-                this.columnBM_DELETED.DefaultValue = false;
-                this.columnBM_ADD_VAR1.MaxLength = 50;
-                this.columnBM_ADD_VAR2.MaxLength = 50;
-                this.columnBM_ADD_VAR3.MaxLength = 50;
-                this.columnBM_ADD_VAR4.MaxLength = 50;
-                this.columnBM_ADD_VAR5.MaxLength = 100;
-                this.columnBM_ADD_VAR6.MaxLength = 100;
-                this.columnBM_ADD_VAR7.MaxLength = 100;
-                this.columnBM_ADD_VARL8.MaxLength = 200;
-                this.columnBM_ADD_VARL9.MaxLength = 200;
-                this.columnBM_ADD_VARL10.MaxLength = 400;
-                this.columnBM_TOTAL_BUDGET_IN.Caption = "BM_TOTAL_BUDGET";
-                this.columnBM_TOTAL_BUDGET_IN.DefaultValue = ((decimal)(0m));
-                this.columnBM_COMMENT_IN.Caption = "BM_COMMENT";
-                this.columnBM_COMMENT_IN.DefaultValue = "";
-                this.columnBM_COMMENT_IN.MaxLength = 120;
+                this.columnCD_CAN_DELETE = new global::System.Data.DataColumn("CD_CAN_DELETE", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_CAN_DELETE);
+                this.columnCD_CAN_MODY = new global::System.Data.DataColumn("CD_CAN_MODY", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_CAN_MODY);
+                this.columnCD_CDD_FK = new global::System.Data.DataColumn("CD_CDD_FK", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_CDD_FK);
+                this.columnCD_CODE = new global::System.Data.DataColumn("CD_CODE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_CODE);
+                this.columnCD_D1 = new global::System.Data.DataColumn("CD_D1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_D1);
+                this.columnCD_D2 = new global::System.Data.DataColumn("CD_D2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_D2);
+                this.columnCD_D3 = new global::System.Data.DataColumn("CD_D3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_D3);
+                this.columnCD_D4 = new global::System.Data.DataColumn("CD_D4", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_D4);
+                this.columnCD_D5 = new global::System.Data.DataColumn("CD_D5", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_D5);
+                this.columnCD_DELETED = new global::System.Data.DataColumn("CD_DELETED", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_DELETED);
+                this.columnCD_MODY_TIMESTAMP = new global::System.Data.DataColumn("CD_MODY_TIMESTAMP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_MODY_TIMESTAMP);
+                this.columnCD_PARENT_CD_SEQ = new global::System.Data.DataColumn("CD_PARENT_CD_SEQ", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_PARENT_CD_SEQ);
+                this.columnCD_REG_TIMESTAMP = new global::System.Data.DataColumn("CD_REG_TIMESTAMP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_REG_TIMESTAMP);
+                this.columnCD_SEQ = new global::System.Data.DataColumn("CD_SEQ", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_SEQ);
+                this.columnCD_SORT_NO = new global::System.Data.DataColumn("CD_SORT_NO", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_SORT_NO);
+                this.columnCD_SYSTEM = new global::System.Data.DataColumn("CD_SYSTEM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_SYSTEM);
+                this.columnCD_TEXT = new global::System.Data.DataColumn("CD_TEXT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_TEXT);
+                this.columnCD_TREE_DEPTH = new global::System.Data.DataColumn("CD_TREE_DEPTH", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_TREE_DEPTH);
+                this.columnCD_USED = new global::System.Data.DataColumn("CD_USED", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_USED);
+                this.columnCD_VALUE = new global::System.Data.DataColumn("CD_VALUE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_VALUE);
+                this.columnEXT_CD_D1_SORT = new global::System.Data.DataColumn("EXT_CD_D1_SORT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_CD_D1_SORT);
+                this.columnEXT_CD_D1_TEXT = new global::System.Data.DataColumn("EXT_CD_D1_TEXT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_CD_D1_TEXT);
+                this.columnEXT_CD_D2_SORT = new global::System.Data.DataColumn("EXT_CD_D2_SORT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_CD_D2_SORT);
+                this.columnEXT_CD_D2_TEXT = new global::System.Data.DataColumn("EXT_CD_D2_TEXT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_CD_D2_TEXT);
+                this.columnEXT_CD_D3_SORT = new global::System.Data.DataColumn("EXT_CD_D3_SORT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_CD_D3_SORT);
+                this.columnEXT_CD_D3_TEXT = new global::System.Data.DataColumn("EXT_CD_D3_TEXT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_CD_D3_TEXT);
+                this.columnEXT_CD_D4_SORT = new global::System.Data.DataColumn("EXT_CD_D4_SORT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_CD_D4_SORT);
+                this.columnEXT_CD_D4_TEXT = new global::System.Data.DataColumn("EXT_CD_D4_TEXT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_CD_D4_TEXT);
+                this.columnEXT_CD_D5_SORT = new global::System.Data.DataColumn("EXT_CD_D5_SORT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_CD_D5_SORT);
+                this.columnEXT_CD_D5_TEXT = new global::System.Data.DataColumn("EXT_CD_D5_TEXT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_CD_D5_TEXT);
+                this.columnEXT_CD_TEXT = new global::System.Data.DataColumn("EXT_CD_TEXT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_CD_TEXT);
+                this.columnEXT_CD_TEXT_D3 = new global::System.Data.DataColumn("EXT_CD_TEXT_D3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_CD_TEXT_D3);
+                this.columnEXT_CHILD_COUNT = new global::System.Data.DataColumn("EXT_CHILD_COUNT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_CHILD_COUNT);
+                this.columnEXT_TREE_USED = new global::System.Data.DataColumn("EXT_TREE_USED", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_TREE_USED);
             }
-            
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public BUDGET_MASTERRow NewBUDGET_MASTERRow() {
-                return ((BUDGET_MASTERRow)(this.NewRow()));
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new CODE_DATARow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(CODE_DATARow);
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class CODE_DATARow : global::System.Data.DataRow {
+
+            private CODE_DATADataTable tableCODE_DATA;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal CODE_DATARow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableCODE_DATA = ((CODE_DATADataTable)(this.Table));
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        public partial class Finance_In_StaticDataTable : global::System.Data.TypedTableBase<Finance_In_StaticRow> {
+            private global::System.Data.DataColumn columnacc;
+
+            private global::System.Data.DataColumn columnc1;
+
+            private global::System.Data.DataColumn columnc2;
+
+            private global::System.Data.DataColumn columnc3;
+
+            private global::System.Data.DataColumn columnbudget_amount;
+
+            private global::System.Data.DataColumn columnm1;
+
+            private global::System.Data.DataColumn columnm2;
+
+            private global::System.Data.DataColumn columnm3;
+
+            private global::System.Data.DataColumn columnm4;
+
+            private global::System.Data.DataColumn columnm5;
+
+            private global::System.Data.DataColumn columnm6;
+
+            private global::System.Data.DataColumn columnm7;
+
+            private global::System.Data.DataColumn columnm8;
+
+            private global::System.Data.DataColumn columnm9;
+
+            private global::System.Data.DataColumn columnm10;
+
+            private global::System.Data.DataColumn columnm11;
+
+            private global::System.Data.DataColumn columnm12;
+
+            private global::System.Data.DataColumn columnq1;
+
+            private global::System.Data.DataColumn columnq2;
+
+            private global::System.Data.DataColumn columnq3;
+
+            private global::System.Data.DataColumn columnq4;
+
+            private global::System.Data.DataColumn columnh1;
+
+            private global::System.Data.DataColumn columnh2;
+
+            private global::System.Data.DataColumn columntotal_amount;
+
+            private global::System.Data.DataColumn columnrate;
+
+            private global::System.Data.DataColumn columnv1;
+
+            private global::System.Data.DataColumn columnv2;
+
+            private global::System.Data.DataColumn columnv3;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public Finance_In_StaticDataTable() {
+                this.TableName = "Finance_In_Static";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event Finance_In_StaticRowChangeEventHandler Finance_In_StaticRowChanging;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event Finance_In_StaticRowChangeEventHandler Finance_In_StaticRowChanged;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event Finance_In_StaticRowChangeEventHandler Finance_In_StaticRowDeleting;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event Finance_In_StaticRowChangeEventHandler Finance_In_StaticRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                Finance_In_StaticDataTable cln = ((Finance_In_StaticDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new Finance_In_StaticDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnacc = base.Columns["acc"];
+                this.columnc1 = base.Columns["c1"];
+                this.columnc2 = base.Columns["c2"];
+                this.columnc3 = base.Columns["c3"];
+                this.columnbudget_amount = base.Columns["budget_amount"];
+                this.columnm1 = base.Columns["m1"];
+                this.columnm2 = base.Columns["m2"];
+                this.columnm3 = base.Columns["m3"];
+                this.columnm4 = base.Columns["m4"];
+                this.columnm5 = base.Columns["m5"];
+                this.columnm6 = base.Columns["m6"];
+                this.columnm7 = base.Columns["m7"];
+                this.columnm8 = base.Columns["m8"];
+                this.columnm9 = base.Columns["m9"];
+                this.columnm10 = base.Columns["m10"];
+                this.columnm11 = base.Columns["m11"];
+                this.columnm12 = base.Columns["m12"];
+                this.columnq1 = base.Columns["q1"];
+                this.columnq2 = base.Columns["q2"];
+                this.columnq3 = base.Columns["q3"];
+                this.columnq4 = base.Columns["q4"];
+                this.columnh1 = base.Columns["h1"];
+                this.columnh2 = base.Columns["h2"];
+                this.columntotal_amount = base.Columns["total_amount"];
+                this.columnrate = base.Columns["rate"];
+                this.columnv1 = base.Columns["v1"];
+                this.columnv2 = base.Columns["v2"];
+                this.columnv3 = base.Columns["v3"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnacc = new global::System.Data.DataColumn("acc", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnacc);
+                this.columnc1 = new global::System.Data.DataColumn("c1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc1);
+                this.columnc2 = new global::System.Data.DataColumn("c2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc2);
+                this.columnc3 = new global::System.Data.DataColumn("c3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc3);
+                this.columnbudget_amount = new global::System.Data.DataColumn("budget_amount", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnbudget_amount);
+                this.columnm1 = new global::System.Data.DataColumn("m1", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm1);
+                this.columnm2 = new global::System.Data.DataColumn("m2", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm2);
+                this.columnm3 = new global::System.Data.DataColumn("m3", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm3);
+                this.columnm4 = new global::System.Data.DataColumn("m4", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm4);
+                this.columnm5 = new global::System.Data.DataColumn("m5", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm5);
+                this.columnm6 = new global::System.Data.DataColumn("m6", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm6);
+                this.columnm7 = new global::System.Data.DataColumn("m7", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm7);
+                this.columnm8 = new global::System.Data.DataColumn("m8", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm8);
+                this.columnm9 = new global::System.Data.DataColumn("m9", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm9);
+                this.columnm10 = new global::System.Data.DataColumn("m10", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm10);
+                this.columnm11 = new global::System.Data.DataColumn("m11", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm11);
+                this.columnm12 = new global::System.Data.DataColumn("m12", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm12);
+                this.columnq1 = new global::System.Data.DataColumn("q1", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnq1);
+                this.columnq2 = new global::System.Data.DataColumn("q2", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnq2);
+                this.columnq3 = new global::System.Data.DataColumn("q3", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnq3);
+                this.columnq4 = new global::System.Data.DataColumn("q4", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnq4);
+                this.columnh1 = new global::System.Data.DataColumn("h1", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnh1);
+                this.columnh2 = new global::System.Data.DataColumn("h2", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnh2);
+                this.columntotal_amount = new global::System.Data.DataColumn("total_amount", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntotal_amount);
+                this.columnrate = new global::System.Data.DataColumn("rate", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnrate);
+                this.columnv1 = new global::System.Data.DataColumn("v1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnv1);
+                this.columnv2 = new global::System.Data.DataColumn("v2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnv2);
+                this.columnv3 = new global::System.Data.DataColumn("v3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnv3);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new Finance_In_StaticRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(Finance_In_StaticRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.Finance_In_StaticRowChanged != null)) {
+                    this.Finance_In_StaticRowChanged(this, new Finance_In_StaticRowChangeEvent(((Finance_In_StaticRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.Finance_In_StaticRowChanging != null)) {
+                    this.Finance_In_StaticRowChanging(this, new Finance_In_StaticRowChangeEvent(((Finance_In_StaticRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.Finance_In_StaticRowDeleted != null)) {
+                    this.Finance_In_StaticRowDeleted(this, new Finance_In_StaticRowChangeEvent(((Finance_In_StaticRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.Finance_In_StaticRowDeleting != null)) {
+                    this.Finance_In_StaticRowDeleting(this, new Finance_In_StaticRowChangeEvent(((Finance_In_StaticRow)(e.Row)), e.Action));
+                }
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class Finance_In_StaticRow : global::System.Data.DataRow {
+
+            private Finance_In_StaticDataTable tableFinance_In_Static;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal Finance_In_StaticRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableFinance_In_Static = ((Finance_In_StaticDataTable)(this.Table));
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public class Finance_In_StaticRowChangeEvent : global::System.EventArgs {
+
+            private Finance_In_StaticRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public Finance_In_StaticRowChangeEvent(Finance_In_StaticRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public Finance_In_StaticRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        public partial class Finance_Out_StaticDataTable : global::System.Data.TypedTableBase<Finance_Out_StaticRow> {
+            private global::System.Data.DataColumn columnacc;
+
+            private global::System.Data.DataColumn columnc1;
+
+            private global::System.Data.DataColumn columnc2;
+
+            private global::System.Data.DataColumn columnc3;
+
+            private global::System.Data.DataColumn columnbudget_amount;
+
+            private global::System.Data.DataColumn columnm1;
+
+            private global::System.Data.DataColumn columnm2;
+
+            private global::System.Data.DataColumn columnm3;
+
+            private global::System.Data.DataColumn columnm4;
+
+            private global::System.Data.DataColumn columnm5;
+
+            private global::System.Data.DataColumn columnm6;
+
+            private global::System.Data.DataColumn columnm7;
+
+            private global::System.Data.DataColumn columnm8;
+
+            private global::System.Data.DataColumn columnm9;
+
+            private global::System.Data.DataColumn columnm10;
+
+            private global::System.Data.DataColumn columnm11;
+
+            private global::System.Data.DataColumn columnm12;
+
+            private global::System.Data.DataColumn columnq1;
+
+            private global::System.Data.DataColumn columnq2;
+
+            private global::System.Data.DataColumn columnq3;
+
+            private global::System.Data.DataColumn columnq4;
+
+            private global::System.Data.DataColumn columnh1;
+
+            private global::System.Data.DataColumn columnh2;
+
+            private global::System.Data.DataColumn columntotal_amount;
+
+            private global::System.Data.DataColumn columnrate;
+
+            private global::System.Data.DataColumn columnv1;
+
+            private global::System.Data.DataColumn columnv2;
+
+            private global::System.Data.DataColumn columnv3;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public Finance_Out_StaticDataTable() {
+                this.TableName = "Finance_Out_Static";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event Finance_Out_StaticRowChangeEventHandler Finance_Out_StaticRowChanging;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event Finance_Out_StaticRowChangeEventHandler Finance_Out_StaticRowChanged;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event Finance_Out_StaticRowChangeEventHandler Finance_Out_StaticRowDeleting;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event Finance_Out_StaticRowChangeEventHandler Finance_Out_StaticRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                Finance_Out_StaticDataTable cln = ((Finance_Out_StaticDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new Finance_Out_StaticDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnacc = base.Columns["acc"];
+                this.columnc1 = base.Columns["c1"];
+                this.columnc2 = base.Columns["c2"];
+                this.columnc3 = base.Columns["c3"];
+                this.columnbudget_amount = base.Columns["budget_amount"];
+                this.columnm1 = base.Columns["m1"];
+                this.columnm2 = base.Columns["m2"];
+                this.columnm3 = base.Columns["m3"];
+                this.columnm4 = base.Columns["m4"];
+                this.columnm5 = base.Columns["m5"];
+                this.columnm6 = base.Columns["m6"];
+                this.columnm7 = base.Columns["m7"];
+                this.columnm8 = base.Columns["m8"];
+                this.columnm9 = base.Columns["m9"];
+                this.columnm10 = base.Columns["m10"];
+                this.columnm11 = base.Columns["m11"];
+                this.columnm12 = base.Columns["m12"];
+                this.columnq1 = base.Columns["q1"];
+                this.columnq2 = base.Columns["q2"];
+                this.columnq3 = base.Columns["q3"];
+                this.columnq4 = base.Columns["q4"];
+                this.columnh1 = base.Columns["h1"];
+                this.columnh2 = base.Columns["h2"];
+                this.columntotal_amount = base.Columns["total_amount"];
+                this.columnrate = base.Columns["rate"];
+                this.columnv1 = base.Columns["v1"];
+                this.columnv2 = base.Columns["v2"];
+                this.columnv3 = base.Columns["v3"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnacc = new global::System.Data.DataColumn("acc", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnacc);
+                this.columnc1 = new global::System.Data.DataColumn("c1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc1);
+                this.columnc2 = new global::System.Data.DataColumn("c2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc2);
+                this.columnc3 = new global::System.Data.DataColumn("c3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc3);
+                this.columnbudget_amount = new global::System.Data.DataColumn("budget_amount", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnbudget_amount);
+                this.columnm1 = new global::System.Data.DataColumn("m1", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm1);
+                this.columnm2 = new global::System.Data.DataColumn("m2", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm2);
+                this.columnm3 = new global::System.Data.DataColumn("m3", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm3);
+                this.columnm4 = new global::System.Data.DataColumn("m4", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm4);
+                this.columnm5 = new global::System.Data.DataColumn("m5", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm5);
+                this.columnm6 = new global::System.Data.DataColumn("m6", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm6);
+                this.columnm7 = new global::System.Data.DataColumn("m7", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm7);
+                this.columnm8 = new global::System.Data.DataColumn("m8", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm8);
+                this.columnm9 = new global::System.Data.DataColumn("m9", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm9);
+                this.columnm10 = new global::System.Data.DataColumn("m10", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm10);
+                this.columnm11 = new global::System.Data.DataColumn("m11", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm11);
+                this.columnm12 = new global::System.Data.DataColumn("m12", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnm12);
+                this.columnq1 = new global::System.Data.DataColumn("q1", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnq1);
+                this.columnq2 = new global::System.Data.DataColumn("q2", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnq2);
+                this.columnq3 = new global::System.Data.DataColumn("q3", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnq3);
+                this.columnq4 = new global::System.Data.DataColumn("q4", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnq4);
+                this.columnh1 = new global::System.Data.DataColumn("h1", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnh1);
+                this.columnh2 = new global::System.Data.DataColumn("h2", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnh2);
+                this.columntotal_amount = new global::System.Data.DataColumn("total_amount", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntotal_amount);
+                this.columnrate = new global::System.Data.DataColumn("rate", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnrate);
+                this.columnv1 = new global::System.Data.DataColumn("v1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnv1);
+                this.columnv2 = new global::System.Data.DataColumn("v2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnv2);
+                this.columnv3 = new global::System.Data.DataColumn("v3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnv3);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new Finance_Out_StaticRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(Finance_Out_StaticRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.Finance_Out_StaticRowChanged != null)) {
+                    this.Finance_Out_StaticRowChanged(this, new Finance_Out_StaticRowChangeEvent(((Finance_Out_StaticRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.Finance_Out_StaticRowChanging != null)) {
+                    this.Finance_Out_StaticRowChanging(this, new Finance_Out_StaticRowChangeEvent(((Finance_Out_StaticRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.Finance_Out_StaticRowDeleted != null)) {
+                    this.Finance_Out_StaticRowDeleted(this, new Finance_Out_StaticRowChangeEvent(((Finance_Out_StaticRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.Finance_Out_StaticRowDeleting != null)) {
+                    this.Finance_Out_StaticRowDeleting(this, new Finance_Out_StaticRowChangeEvent(((Finance_Out_StaticRow)(e.Row)), e.Action));
+                }
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class Finance_Out_StaticRow : global::System.Data.DataRow {
+
+            private Finance_Out_StaticDataTable tableFinance_Out_Static;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal Finance_Out_StaticRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableFinance_Out_Static = ((Finance_Out_StaticDataTable)(this.Table));
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public class Finance_Out_StaticRowChangeEvent : global::System.EventArgs {
+
+            private Finance_Out_StaticRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public Finance_Out_StaticRowChangeEvent(Finance_Out_StaticRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public Finance_Out_StaticRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        public partial class Finance_InOut_StaticDataTable : global::System.Data.TypedTableBase<Finance_InOut_StaticRow> {
+            private global::System.Data.DataColumn columncolumn_type;
+
+            private global::System.Data.DataColumn columnc1_code;
+
+            private global::System.Data.DataColumn columnc1_text;
+
+            private global::System.Data.DataColumn columnc2_code;
+
+            private global::System.Data.DataColumn columnc2_text;
+
+            private global::System.Data.DataColumn columnc3_code;
+
+            private global::System.Data.DataColumn columnc3_text;
+
+            private global::System.Data.DataColumn columnex_Account;
+
+            private global::System.Data.DataColumn columnex_Account_path;
+
+            private global::System.Data.DataColumn columnex_Amount;
+
+            private global::System.Data.DataColumn columnex_Type;
+
+            private global::System.Data.DataColumn columnin_c1_code;
+
+            private global::System.Data.DataColumn columnin_c1_text;
+
+            private global::System.Data.DataColumn columnin_c2_code;
+
+            private global::System.Data.DataColumn columnin_c2_text;
+
+            private global::System.Data.DataColumn columnin_c3_code;
+
+            private global::System.Data.DataColumn columnin_c3_text;
+
+            private global::System.Data.DataColumn columnin_ex_Account;
+
+            private global::System.Data.DataColumn columnin_ex_Account_path;
+
+            private global::System.Data.DataColumn columnin_ex_Amount;
+
+            private global::System.Data.DataColumn columnin_ex_type;
+
+            private global::System.Data.DataColumn columnout_c1_code;
+
+            private global::System.Data.DataColumn columnout_c1_text;
+
+            private global::System.Data.DataColumn columnout_c2_code;
+
+            private global::System.Data.DataColumn columnout_c2_text;
+
+            private global::System.Data.DataColumn columnout_c3_code;
+
+            private global::System.Data.DataColumn columnout_c3_text;
+
+            private global::System.Data.DataColumn columnout_ex_Account;
+
+            private global::System.Data.DataColumn columnout_ex_Account_path;
+
+            private global::System.Data.DataColumn columnout_ex_Amount;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public Finance_InOut_StaticDataTable() {
+                this.TableName = "Finance_InOut_Static";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event Finance_InOut_StaticRowChangeEventHandler Finance_InOut_StaticRowChanging;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event Finance_InOut_StaticRowChangeEventHandler Finance_InOut_StaticRowChanged;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event Finance_InOut_StaticRowChangeEventHandler Finance_InOut_StaticRowDeleting;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event Finance_InOut_StaticRowChangeEventHandler Finance_InOut_StaticRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                Finance_InOut_StaticDataTable cln = ((Finance_InOut_StaticDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new Finance_InOut_StaticDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columncolumn_type = base.Columns["column_type"];
+                this.columnc1_code = base.Columns["c1_code"];
+                this.columnc1_text = base.Columns["c1_text"];
+                this.columnc2_code = base.Columns["c2_code"];
+                this.columnc2_text = base.Columns["c2_text"];
+                this.columnc3_code = base.Columns["c3_code"];
+                this.columnc3_text = base.Columns["c3_text"];
+                this.columnex_Account = base.Columns["ex_Account"];
+                this.columnex_Account_path = base.Columns["ex_Account_path"];
+                this.columnex_Amount = base.Columns["ex_Amount"];
+                this.columnex_Type = base.Columns["ex_Type"];
+                this.columnin_c1_code = base.Columns["in_c1_code"];
+                this.columnin_c1_text = base.Columns["in_c1_text"];
+                this.columnin_c2_code = base.Columns["in_c2_code"];
+                this.columnin_c2_text = base.Columns["in_c2_text"];
+                this.columnin_c3_code = base.Columns["in_c3_code"];
+                this.columnin_c3_text = base.Columns["in_c3_text"];
+                this.columnin_ex_Account = base.Columns["in_ex_Account"];
+                this.columnin_ex_Account_path = base.Columns["in_ex_Account_path"];
+                this.columnin_ex_Amount = base.Columns["in_ex_Amount"];
+                this.columnin_ex_type = base.Columns["in_ex_type"];
+                this.columnout_c1_code = base.Columns["out_c1_code"];
+                this.columnout_c1_text = base.Columns["out_c1_text"];
+                this.columnout_c2_code = base.Columns["out_c2_code"];
+                this.columnout_c2_text = base.Columns["out_c2_text"];
+                this.columnout_c3_code = base.Columns["out_c3_code"];
+                this.columnout_c3_text = base.Columns["out_c3_text"];
+                this.columnout_ex_Account = base.Columns["out_ex_Account"];
+                this.columnout_ex_Account_path = base.Columns["out_ex_Account_path"];
+                this.columnout_ex_Amount = base.Columns["out_ex_Amount"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columncolumn_type = new global::System.Data.DataColumn("column_type", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncolumn_type);
+                this.columnc1_code = new global::System.Data.DataColumn("c1_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc1_code);
+                this.columnc1_text = new global::System.Data.DataColumn("c1_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc1_text);
+                this.columnc2_code = new global::System.Data.DataColumn("c2_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc2_code);
+                this.columnc2_text = new global::System.Data.DataColumn("c2_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc2_text);
+                this.columnc3_code = new global::System.Data.DataColumn("c3_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc3_code);
+                this.columnc3_text = new global::System.Data.DataColumn("c3_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc3_text);
+                this.columnex_Account = new global::System.Data.DataColumn("ex_Account", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnex_Account);
+                this.columnex_Account_path = new global::System.Data.DataColumn("ex_Account_path", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnex_Account_path);
+                this.columnex_Amount = new global::System.Data.DataColumn("ex_Amount", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnex_Amount);
+                this.columnex_Type = new global::System.Data.DataColumn("ex_Type", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnex_Type);
+                this.columnin_c1_code = new global::System.Data.DataColumn("in_c1_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_c1_code);
+                this.columnin_c1_text = new global::System.Data.DataColumn("in_c1_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_c1_text);
+                this.columnin_c2_code = new global::System.Data.DataColumn("in_c2_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_c2_code);
+                this.columnin_c2_text = new global::System.Data.DataColumn("in_c2_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_c2_text);
+                this.columnin_c3_code = new global::System.Data.DataColumn("in_c3_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_c3_code);
+                this.columnin_c3_text = new global::System.Data.DataColumn("in_c3_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_c3_text);
+                this.columnin_ex_Account = new global::System.Data.DataColumn("in_ex_Account", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_ex_Account);
+                this.columnin_ex_Account_path = new global::System.Data.DataColumn("in_ex_Account_path", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_ex_Account_path);
+                this.columnin_ex_Amount = new global::System.Data.DataColumn("in_ex_Amount", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_ex_Amount);
+                this.columnin_ex_type = new global::System.Data.DataColumn("in_ex_type", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_ex_type);
+                this.columnout_c1_code = new global::System.Data.DataColumn("out_c1_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnout_c1_code);
+                this.columnout_c1_text = new global::System.Data.DataColumn("out_c1_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnout_c1_text);
+                this.columnout_c2_code = new global::System.Data.DataColumn("out_c2_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnout_c2_code);
+                this.columnout_c2_text = new global::System.Data.DataColumn("out_c2_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnout_c2_text);
+                this.columnout_c3_code = new global::System.Data.DataColumn("out_c3_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnout_c3_code);
+                this.columnout_c3_text = new global::System.Data.DataColumn("out_c3_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnout_c3_text);
+                this.columnout_ex_Account = new global::System.Data.DataColumn("out_ex_Account", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnout_ex_Account);
+                this.columnout_ex_Account_path = new global::System.Data.DataColumn("out_ex_Account_path", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnout_ex_Account_path);
+                this.columnout_ex_Amount = new global::System.Data.DataColumn("out_ex_Amount", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnout_ex_Amount);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new Finance_InOut_StaticRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(Finance_InOut_StaticRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.Finance_InOut_StaticRowChanged != null)) {
+                    this.Finance_InOut_StaticRowChanged(this, new Finance_InOut_StaticRowChangeEvent(((Finance_InOut_StaticRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.Finance_InOut_StaticRowChanging != null)) {
+                    this.Finance_InOut_StaticRowChanging(this, new Finance_InOut_StaticRowChangeEvent(((Finance_InOut_StaticRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.Finance_InOut_StaticRowDeleted != null)) {
+                    this.Finance_InOut_StaticRowDeleted(this, new Finance_InOut_StaticRowChangeEvent(((Finance_InOut_StaticRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.Finance_InOut_StaticRowDeleting != null)) {
+                    this.Finance_InOut_StaticRowDeleting(this, new Finance_InOut_StaticRowChangeEvent(((Finance_InOut_StaticRow)(e.Row)), e.Action));
+                }
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class Finance_InOut_StaticRow : global::System.Data.DataRow {
+
+            private Finance_InOut_StaticDataTable tableFinance_InOut_Static;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal Finance_InOut_StaticRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableFinance_InOut_Static = ((Finance_InOut_StaticDataTable)(this.Table));
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public class Finance_InOut_StaticRowChangeEvent : global::System.EventArgs {
+
+            private Finance_InOut_StaticRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public Finance_InOut_StaticRowChangeEvent(Finance_InOut_StaticRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public Finance_InOut_StaticRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        public partial class FinanceExpose_AccountOfYearDataTable : global::System.Data.TypedTableBase<FinanceExpose_AccountOfYearRow> {
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public FinanceExpose_AccountOfYearDataTable() {
+                this.TableName = "FinanceExpose_AccountOfYear";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                FinanceExpose_AccountOfYearDataTable cln = ((FinanceExpose_AccountOfYearDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new FinanceExpose_AccountOfYearDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new FinanceExpose_AccountOfYearRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(FinanceExpose_AccountOfYearRow);
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class FinanceExpose_AccountOfYearRow : global::System.Data.DataRow {
+
+            private FinanceExpose_AccountOfYearDataTable tableFinanceExpose_AccountOfYear;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal FinanceExpose_AccountOfYearRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableFinanceExpose_AccountOfYear = ((FinanceExpose_AccountOfYearDataTable)(this.Table));
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        public partial class FinanceExpose_MonthOfYearDataTable : global::System.Data.TypedTableBase<FinanceExpose_MonthOfYearRow> {
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public FinanceExpose_MonthOfYearDataTable() {
+                this.TableName = "FinanceExpose_MonthOfYear";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event FinanceExpose_MonthOfYearRowChangeEventHandler FinanceExpose_MonthOfYearRowChanging;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event FinanceExpose_MonthOfYearRowChangeEventHandler FinanceExpose_MonthOfYearRowChanged;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event FinanceExpose_MonthOfYearRowChangeEventHandler FinanceExpose_MonthOfYearRowDeleting;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event FinanceExpose_MonthOfYearRowChangeEventHandler FinanceExpose_MonthOfYearRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                FinanceExpose_MonthOfYearDataTable cln = ((FinanceExpose_MonthOfYearDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new FinanceExpose_MonthOfYearDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new FinanceExpose_MonthOfYearRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(FinanceExpose_MonthOfYearRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.FinanceExpose_MonthOfYearRowChanged != null)) {
+                    this.FinanceExpose_MonthOfYearRowChanged(this, new FinanceExpose_MonthOfYearRowChangeEvent(((FinanceExpose_MonthOfYearRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.FinanceExpose_MonthOfYearRowChanging != null)) {
+                    this.FinanceExpose_MonthOfYearRowChanging(this, new FinanceExpose_MonthOfYearRowChangeEvent(((FinanceExpose_MonthOfYearRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.FinanceExpose_MonthOfYearRowDeleted != null)) {
+                    this.FinanceExpose_MonthOfYearRowDeleted(this, new FinanceExpose_MonthOfYearRowChangeEvent(((FinanceExpose_MonthOfYearRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.FinanceExpose_MonthOfYearRowDeleting != null)) {
+                    this.FinanceExpose_MonthOfYearRowDeleting(this, new FinanceExpose_MonthOfYearRowChangeEvent(((FinanceExpose_MonthOfYearRow)(e.Row)), e.Action));
+                }
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class FinanceExpose_MonthOfYearRow : global::System.Data.DataRow {
+
+            private FinanceExpose_MonthOfYearDataTable tableFinanceExpose_MonthOfYear;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal FinanceExpose_MonthOfYearRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableFinanceExpose_MonthOfYear = ((FinanceExpose_MonthOfYearDataTable)(this.Table));
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public class FinanceExpose_MonthOfYearRowChangeEvent : global::System.EventArgs {
+
+            private FinanceExpose_MonthOfYearRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public FinanceExpose_MonthOfYearRowChangeEvent(FinanceExpose_MonthOfYearRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public FinanceExpose_MonthOfYearRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
             }
         }
     }
