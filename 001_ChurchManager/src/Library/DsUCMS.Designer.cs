@@ -1345,7 +1345,7 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnFI_IMPORT_TYPE);
                 this.columnFI_IN_COUNT = new global::System.Data.DataColumn("FI_IN_COUNT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFI_IN_COUNT);
-                this.columnFI_IN_DATE = new global::System.Data.DataColumn("FI_IN_DATE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnFI_IN_DATE = new global::System.Data.DataColumn("FI_IN_DATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFI_IN_DATE);
                 this.columnFI_MOD_ADM_SEQ = new global::System.Data.DataColumn("FI_MOD_ADM_SEQ", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFI_MOD_ADM_SEQ);
@@ -1607,7 +1607,7 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnCD_D3);
                 this.columnCD_DELETED = new global::System.Data.DataColumn("CD_DELETED", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCD_DELETED);
-                this.columnCD_DONATE = new global::System.Data.DataColumn("CD_DONATE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCD_DONATE = new global::System.Data.DataColumn("CD_DONATE", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCD_DONATE);
                 this.columnCD_MODY_TIMESTAMP = new global::System.Data.DataColumn("CD_MODY_TIMESTAMP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCD_MODY_TIMESTAMP);
@@ -1637,7 +1637,7 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnCD_SEQ);
                 this.columnCD_SORT_NO = new global::System.Data.DataColumn("CD_SORT_NO", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCD_SORT_NO);
-                this.columnCD_SYSTEM = new global::System.Data.DataColumn("CD_SYSTEM", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCD_SYSTEM = new global::System.Data.DataColumn("CD_SYSTEM", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCD_SYSTEM);
                 this.columnCD_TEXT = new global::System.Data.DataColumn("CD_TEXT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCD_TEXT);
@@ -1645,7 +1645,7 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnCD_TREE_DEPTH);
                 this.columnCD_USED = new global::System.Data.DataColumn("CD_USED", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCD_USED);
-                this.columnCD_USING_YEAR = new global::System.Data.DataColumn("CD_USING_YEAR", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnCD_USING_YEAR = new global::System.Data.DataColumn("CD_USING_YEAR", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCD_USING_YEAR);
                 this.columnCD_VALUE = new global::System.Data.DataColumn("CD_VALUE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCD_VALUE);
@@ -1890,7 +1890,7 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnLW_CM_NAME);
                 this.columnLW_COMMENT = new global::System.Data.DataColumn("LW_COMMENT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLW_COMMENT);
-                this.columnLW_DATE = new global::System.Data.DataColumn("LW_DATE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnLW_DATE = new global::System.Data.DataColumn("LW_DATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLW_DATE);
                 this.columnLW_DATE_END = new global::System.Data.DataColumn("LW_DATE_END", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLW_DATE_END);
@@ -1916,13 +1916,13 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnLW_ORG_NAME_TREE);
                 this.columnLW_ORG_TYPE = new global::System.Data.DataColumn("LW_ORG_TYPE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLW_ORG_TYPE);
-                this.columnLW_ORG_YEAR = new global::System.Data.DataColumn("LW_ORG_YEAR", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnLW_ORG_YEAR = new global::System.Data.DataColumn("LW_ORG_YEAR", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLW_ORG_YEAR);
                 this.columnLW_REG_TIMESTAMP = new global::System.Data.DataColumn("LW_REG_TIMESTAMP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLW_REG_TIMESTAMP);
                 this.columnLW_REQ_ADDRESS = new global::System.Data.DataColumn("LW_REQ_ADDRESS", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLW_REQ_ADDRESS);
-                this.columnLW_REQ_DATE = new global::System.Data.DataColumn("LW_REQ_DATE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnLW_REQ_DATE = new global::System.Data.DataColumn("LW_REQ_DATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLW_REQ_DATE);
                 this.columnLW_REQ_TEL = new global::System.Data.DataColumn("LW_REQ_TEL", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLW_REQ_TEL);
@@ -2115,7 +2115,7 @@ namespace ChurchManager.Library {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCDH_ACCEPT_DATE = new global::System.Data.DataColumn("CDH_ACCEPT_DATE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCDH_ACCEPT_DATE = new global::System.Data.DataColumn("CDH_ACCEPT_DATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCDH_ACCEPT_DATE);
                 this.columnCDH_ADD_BIG = new global::System.Data.DataColumn("CDH_ADD_BIG", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCDH_ADD_BIG);
@@ -2342,7 +2342,7 @@ namespace ChurchManager.Library {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCGH_ACCEPT_DATE = new global::System.Data.DataColumn("CGH_ACCEPT_DATE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCGH_ACCEPT_DATE = new global::System.Data.DataColumn("CGH_ACCEPT_DATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCGH_ACCEPT_DATE);
                 this.columnCGH_ADD_BIG = new global::System.Data.DataColumn("CGH_ADD_BIG", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCGH_ADD_BIG);
@@ -2610,7 +2610,7 @@ namespace ChurchManager.Library {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCOH_ACCEPT_DATE = new global::System.Data.DataColumn("COH_ACCEPT_DATE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCOH_ACCEPT_DATE = new global::System.Data.DataColumn("COH_ACCEPT_DATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCOH_ACCEPT_DATE);
                 this.columnCOH_ACCEPT_YEAR = new global::System.Data.DataColumn("COH_ACCEPT_YEAR", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCOH_ACCEPT_YEAR);
@@ -2911,7 +2911,7 @@ namespace ChurchManager.Library {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCAH_ACCEPT_DATE = new global::System.Data.DataColumn("CAH_ACCEPT_DATE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCAH_ACCEPT_DATE = new global::System.Data.DataColumn("CAH_ACCEPT_DATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCAH_ACCEPT_DATE);
                 this.columnCAH_ACCEPT_DAY = new global::System.Data.DataColumn("CAH_ACCEPT_DAY", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCAH_ACCEPT_DAY);
@@ -2931,31 +2931,31 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnCAH_CHECK_USER);
                 this.columnCAH_CHECK_USER_TXT = new global::System.Data.DataColumn("CAH_CHECK_USER_TXT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCAH_CHECK_USER_TXT);
-                this.columnCAH_CHK_ATTEND_0 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_0", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCAH_CHK_ATTEND_0 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_0", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCAH_CHK_ATTEND_0);
-                this.columnCAH_CHK_ATTEND_1 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_1", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCAH_CHK_ATTEND_1 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_1", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCAH_CHK_ATTEND_1);
-                this.columnCAH_CHK_ATTEND_10 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_10", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCAH_CHK_ATTEND_10 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_10", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCAH_CHK_ATTEND_10);
-                this.columnCAH_CHK_ATTEND_11 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_11", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCAH_CHK_ATTEND_11 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_11", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCAH_CHK_ATTEND_11);
-                this.columnCAH_CHK_ATTEND_12 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_12", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCAH_CHK_ATTEND_12 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_12", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCAH_CHK_ATTEND_12);
-                this.columnCAH_CHK_ATTEND_2 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_2", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCAH_CHK_ATTEND_2 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_2", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCAH_CHK_ATTEND_2);
-                this.columnCAH_CHK_ATTEND_3 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_3", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCAH_CHK_ATTEND_3 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_3", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCAH_CHK_ATTEND_3);
-                this.columnCAH_CHK_ATTEND_4 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_4", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCAH_CHK_ATTEND_4 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_4", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCAH_CHK_ATTEND_4);
-                this.columnCAH_CHK_ATTEND_5 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_5", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCAH_CHK_ATTEND_5 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_5", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCAH_CHK_ATTEND_5);
-                this.columnCAH_CHK_ATTEND_6 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_6", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCAH_CHK_ATTEND_6 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_6", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCAH_CHK_ATTEND_6);
-                this.columnCAH_CHK_ATTEND_7 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_7", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCAH_CHK_ATTEND_7 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_7", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCAH_CHK_ATTEND_7);
-                this.columnCAH_CHK_ATTEND_8 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_8", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCAH_CHK_ATTEND_8 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_8", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCAH_CHK_ATTEND_8);
-                this.columnCAH_CHK_ATTEND_9 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_9", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCAH_CHK_ATTEND_9 = new global::System.Data.DataColumn("CAH_CHK_ATTEND_9", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCAH_CHK_ATTEND_9);
                 this.columnCAH_CM_CODE = new global::System.Data.DataColumn("CAH_CM_CODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCAH_CM_CODE);
@@ -2969,7 +2969,7 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnCAH_DELETED);
                 this.columnCAH_GRID_CHECKED = new global::System.Data.DataColumn("CAH_GRID_CHECKED", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCAH_GRID_CHECKED);
-                this.columnCAH_IS_ATT_URL = new global::System.Data.DataColumn("CAH_IS_ATT_URL", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnCAH_IS_ATT_URL = new global::System.Data.DataColumn("CAH_IS_ATT_URL", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCAH_IS_ATT_URL);
                 this.columnCAH_LV_SEQ = new global::System.Data.DataColumn("CAH_LV_SEQ", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCAH_LV_SEQ);
@@ -3153,6 +3153,10 @@ namespace ChurchManager.Library {
 
             private global::System.Data.DataColumn columnSEQ;
 
+            private global::System.Data.DataColumn columnC_EMAIL;
+
+            private global::System.Data.DataColumn columnC_IP;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public CUSTOMER_MEMBERDataTable() {
@@ -3214,6 +3218,8 @@ namespace ChurchManager.Library {
                 this.columnC_TEL_NO = base.Columns["C_TEL_NO"];
                 this.columnC_WEB_PASSWD = base.Columns["C_WEB_PASSWD"];
                 this.columnSEQ = base.Columns["SEQ"];
+                this.columnC_EMAIL = base.Columns["C_EMAIL"];
+                this.columnC_IP = base.Columns["C_IP"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3255,6 +3261,10 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnC_WEB_PASSWD);
                 this.columnSEQ = new global::System.Data.DataColumn("SEQ", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSEQ);
+                this.columnC_EMAIL = new global::System.Data.DataColumn("C_EMAIL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnC_EMAIL);
+                this.columnC_IP = new global::System.Data.DataColumn("C_IP", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnC_IP);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3628,7 +3638,7 @@ namespace ChurchManager.Library {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCSS_AUTO_BACKUP = new global::System.Data.DataColumn("CSS_AUTO_BACKUP", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCSS_AUTO_BACKUP = new global::System.Data.DataColumn("CSS_AUTO_BACKUP", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCSS_AUTO_BACKUP);
                 this.columnCSS_AUTO_BACKUP_URL = new global::System.Data.DataColumn("CSS_AUTO_BACKUP_URL", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCSS_AUTO_BACKUP_URL);
@@ -3859,7 +3869,7 @@ namespace ChurchManager.Library {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnMR_AGREE = new global::System.Data.DataColumn("MR_AGREE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnMR_AGREE = new global::System.Data.DataColumn("MR_AGREE", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMR_AGREE);
                 this.columnMR_CM_CODE = new global::System.Data.DataColumn("MR_CM_CODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMR_CM_CODE);
@@ -3887,7 +3897,7 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnMR_INFO_U2);
                 this.columnMR_INFO_U3 = new global::System.Data.DataColumn("MR_INFO_U3", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMR_INFO_U3);
-                this.columnRESERVE_DATE = new global::System.Data.DataColumn("RESERVE_DATE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnRESERVE_DATE = new global::System.Data.DataColumn("RESERVE_DATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRESERVE_DATE);
                 this.columnUUID = new global::System.Data.DataColumn("UUID", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUUID);
@@ -4318,6 +4328,26 @@ namespace ChurchManager.Library {
 
             private global::System.Data.DataColumn columnCDD_VALUE;
 
+            private global::System.Data.DataColumn columnCD_CODE;
+
+            private global::System.Data.DataColumn columnCD_TEXT;
+
+            private global::System.Data.DataColumn columnCD_VALUE;
+
+            private global::System.Data.DataColumn columnCD_COMMENT;
+
+            private global::System.Data.DataColumn columnCD_DATE;
+
+            private global::System.Data.DataColumn columnCD_TIMESTAMP;
+
+            private global::System.Data.DataColumn columnCD_USED;
+
+            private global::System.Data.DataColumn columnCD_SORT;
+
+            private global::System.Data.DataColumn columnCD_ADD_BOB1;
+
+            private global::System.Data.DataColumn columnCD_ADD_BOB2;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public CODE_DEFINEDataTable() {
@@ -4378,6 +4408,16 @@ namespace ChurchManager.Library {
                 this.columnCDD_TYPE = base.Columns["CDD_TYPE"];
                 this.columnCDD_USED = base.Columns["CDD_USED"];
                 this.columnCDD_VALUE = base.Columns["CDD_VALUE"];
+                this.columnCD_CODE = base.Columns["CD_CODE"];
+                this.columnCD_TEXT = base.Columns["CD_TEXT"];
+                this.columnCD_VALUE = base.Columns["CD_VALUE"];
+                this.columnCD_COMMENT = base.Columns["CD_COMMENT"];
+                this.columnCD_DATE = base.Columns["CD_DATE"];
+                this.columnCD_TIMESTAMP = base.Columns["CD_TIMESTAMP"];
+                this.columnCD_USED = base.Columns["CD_USED"];
+                this.columnCD_SORT = base.Columns["CD_SORT"];
+                this.columnCD_ADD_BOB1 = base.Columns["CD_ADD_BOB1"];
+                this.columnCD_ADD_BOB2 = base.Columns["CD_ADD_BOB2"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4417,6 +4457,26 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnCDD_USED);
                 this.columnCDD_VALUE = new global::System.Data.DataColumn("CDD_VALUE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCDD_VALUE);
+                this.columnCD_CODE = new global::System.Data.DataColumn("CD_CODE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_CODE);
+                this.columnCD_TEXT = new global::System.Data.DataColumn("CD_TEXT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_TEXT);
+                this.columnCD_VALUE = new global::System.Data.DataColumn("CD_VALUE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_VALUE);
+                this.columnCD_COMMENT = new global::System.Data.DataColumn("CD_COMMENT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_COMMENT);
+                this.columnCD_DATE = new global::System.Data.DataColumn("CD_DATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_DATE);
+                this.columnCD_TIMESTAMP = new global::System.Data.DataColumn("CD_TIMESTAMP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_TIMESTAMP);
+                this.columnCD_USED = new global::System.Data.DataColumn("CD_USED", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_USED);
+                this.columnCD_SORT = new global::System.Data.DataColumn("CD_SORT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_SORT);
+                this.columnCD_ADD_BOB1 = new global::System.Data.DataColumn("CD_ADD_BOB1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_ADD_BOB1);
+                this.columnCD_ADD_BOB2 = new global::System.Data.DataColumn("CD_ADD_BOB2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_ADD_BOB2);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4478,6 +4538,72 @@ namespace ChurchManager.Library {
 
             private global::System.Data.DataColumn columnBA_YEAR;
 
+            private global::System.Data.DataColumn columnCD_DEPTH_CNT;
+
+            private global::System.Data.DataColumn columnCD_TREE_DEPTH;
+
+            private global::System.Data.DataColumn columnEXT_ACCOUNT_IS_USED;
+
+            private global::System.Data.DataColumn columnEXT_INCOME_Amount;
+
+            private global::System.Data.DataColumn columnEXT_INCOME_Balance;
+
+            private global::System.Data.DataColumn columnEXT_INCOME_Rate;
+
+            private global::System.Data.DataColumn columnEXT_EXPENSE_Amount;
+
+            private global::System.Data.DataColumn columnEXT_EXPENSE_Balance;
+
+            private global::System.Data.DataColumn columnEXT_EXPENSE_Rate;
+
+            private global::System.Data.DataColumn columnEXT_FULL_ACCOUNT_NAME;
+
+            private global::System.Data.DataColumn columnEXT_GRID_BACKCOLOR;
+
+            private global::System.Data.DataColumn columnEXT_IS_ACCOUNT_TYPE;
+
+            private global::System.Data.DataColumn columnEXT_IS_BUDGET_SET;
+
+            private global::System.Data.DataColumn columnc1_code;
+
+            private global::System.Data.DataColumn columnc1_text;
+
+            private global::System.Data.DataColumn columnc2_code;
+
+            private global::System.Data.DataColumn columnc2_text;
+
+            private global::System.Data.DataColumn columnc3_code;
+
+            private global::System.Data.DataColumn columnc3_text;
+
+            private global::System.Data.DataColumn columnCD_CODE;
+
+            private global::System.Data.DataColumn columnCD_CODE1;
+
+            private global::System.Data.DataColumn columnCD_CODE2;
+
+            private global::System.Data.DataColumn columnCD_CODE3;
+
+            private global::System.Data.DataColumn columnCD_CODE4;
+
+            private global::System.Data.DataColumn columnCD_CODE5;
+
+            private global::System.Data.DataColumn columnCD_TEXT;
+
+            private global::System.Data.DataColumn columnCD_TEXT1;
+
+            private global::System.Data.DataColumn columnCD_TEXT2;
+
+            private global::System.Data.DataColumn columnCD_TEXT3;
+
+            private global::System.Data.DataColumn columnCD_TEXT4;
+
+            private global::System.Data.DataColumn columnCD_TEXT5;
+
+            private global::System.Data.DataColumn columnEXT_TEXT;
+
+            private global::System.Data.DataColumn columnEXT_TEXT_D3;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public BUDGET_ACCOUNTDataTable() {
@@ -4534,6 +4660,39 @@ namespace ChurchManager.Library {
                 this.columnBA_QUARTER = base.Columns["BA_QUARTER"];
                 this.columnBA_REGISTER_DATETIME = base.Columns["BA_REGISTER_DATETIME"];
                 this.columnBA_YEAR = base.Columns["BA_YEAR"];
+                this.columnCD_DEPTH_CNT = base.Columns["CD_DEPTH_CNT"];
+                this.columnCD_TREE_DEPTH = base.Columns["CD_TREE_DEPTH"];
+                this.columnEXT_ACCOUNT_IS_USED = base.Columns["EXT_ACCOUNT_IS_USED"];
+                this.columnEXT_INCOME_Amount = base.Columns["EXT_INCOME_Amount"];
+                this.columnEXT_INCOME_Balance = base.Columns["EXT_INCOME_Balance"];
+                this.columnEXT_INCOME_Rate = base.Columns["EXT_INCOME_Rate"];
+                this.columnEXT_EXPENSE_Amount = base.Columns["EXT_EXPENSE_Amount"];
+                this.columnEXT_EXPENSE_Balance = base.Columns["EXT_EXPENSE_Balance"];
+                this.columnEXT_EXPENSE_Rate = base.Columns["EXT_EXPENSE_Rate"];
+                this.columnEXT_FULL_ACCOUNT_NAME = base.Columns["EXT_FULL_ACCOUNT_NAME"];
+                this.columnEXT_GRID_BACKCOLOR = base.Columns["EXT_GRID_BACKCOLOR"];
+                this.columnEXT_IS_ACCOUNT_TYPE = base.Columns["EXT_IS_ACCOUNT_TYPE"];
+                this.columnEXT_IS_BUDGET_SET = base.Columns["EXT_IS_BUDGET_SET"];
+                this.columnc1_code = base.Columns["c1_code"];
+                this.columnc1_text = base.Columns["c1_text"];
+                this.columnc2_code = base.Columns["c2_code"];
+                this.columnc2_text = base.Columns["c2_text"];
+                this.columnc3_code = base.Columns["c3_code"];
+                this.columnc3_text = base.Columns["c3_text"];
+                this.columnCD_CODE = base.Columns["CD_CODE"];
+                this.columnCD_CODE1 = base.Columns["CD_CODE1"];
+                this.columnCD_CODE2 = base.Columns["CD_CODE2"];
+                this.columnCD_CODE3 = base.Columns["CD_CODE3"];
+                this.columnCD_CODE4 = base.Columns["CD_CODE4"];
+                this.columnCD_CODE5 = base.Columns["CD_CODE5"];
+                this.columnCD_TEXT = base.Columns["CD_TEXT"];
+                this.columnCD_TEXT1 = base.Columns["CD_TEXT1"];
+                this.columnCD_TEXT2 = base.Columns["CD_TEXT2"];
+                this.columnCD_TEXT3 = base.Columns["CD_TEXT3"];
+                this.columnCD_TEXT4 = base.Columns["CD_TEXT4"];
+                this.columnCD_TEXT5 = base.Columns["CD_TEXT5"];
+                this.columnEXT_TEXT = base.Columns["EXT_TEXT"];
+                this.columnEXT_TEXT_D3 = base.Columns["EXT_TEXT_D3"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4541,11 +4700,11 @@ namespace ChurchManager.Library {
             private void InitClass() {
                 this.columnBA_ACCOUNT = new global::System.Data.DataColumn("BA_ACCOUNT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBA_ACCOUNT);
-                this.columnBA_ACCOUNT_IO_TYPE = new global::System.Data.DataColumn("BA_ACCOUNT_IO_TYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnBA_ACCOUNT_IO_TYPE = new global::System.Data.DataColumn("BA_ACCOUNT_IO_TYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBA_ACCOUNT_IO_TYPE);
                 this.columnBA_ACCOUNT_NAME = new global::System.Data.DataColumn("BA_ACCOUNT_NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBA_ACCOUNT_NAME);
-                this.columnBA_ACCOUNT_TYPE = new global::System.Data.DataColumn("BA_ACCOUNT_TYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnBA_ACCOUNT_TYPE = new global::System.Data.DataColumn("BA_ACCOUNT_TYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBA_ACCOUNT_TYPE);
                 this.columnBA_AMOUNT = new global::System.Data.DataColumn("BA_AMOUNT", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBA_AMOUNT);
@@ -4559,12 +4718,78 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnBA_MODY_DATETIME);
                 this.columnBA_MONTH = new global::System.Data.DataColumn("BA_MONTH", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBA_MONTH);
-                this.columnBA_QUARTER = new global::System.Data.DataColumn("BA_QUARTER", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnBA_QUARTER = new global::System.Data.DataColumn("BA_QUARTER", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBA_QUARTER);
                 this.columnBA_REGISTER_DATETIME = new global::System.Data.DataColumn("BA_REGISTER_DATETIME", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBA_REGISTER_DATETIME);
                 this.columnBA_YEAR = new global::System.Data.DataColumn("BA_YEAR", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBA_YEAR);
+                this.columnCD_DEPTH_CNT = new global::System.Data.DataColumn("CD_DEPTH_CNT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_DEPTH_CNT);
+                this.columnCD_TREE_DEPTH = new global::System.Data.DataColumn("CD_TREE_DEPTH", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_TREE_DEPTH);
+                this.columnEXT_ACCOUNT_IS_USED = new global::System.Data.DataColumn("EXT_ACCOUNT_IS_USED", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_ACCOUNT_IS_USED);
+                this.columnEXT_INCOME_Amount = new global::System.Data.DataColumn("EXT_INCOME_Amount", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_INCOME_Amount);
+                this.columnEXT_INCOME_Balance = new global::System.Data.DataColumn("EXT_INCOME_Balance", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_INCOME_Balance);
+                this.columnEXT_INCOME_Rate = new global::System.Data.DataColumn("EXT_INCOME_Rate", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_INCOME_Rate);
+                this.columnEXT_EXPENSE_Amount = new global::System.Data.DataColumn("EXT_EXPENSE_Amount", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_EXPENSE_Amount);
+                this.columnEXT_EXPENSE_Balance = new global::System.Data.DataColumn("EXT_EXPENSE_Balance", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_EXPENSE_Balance);
+                this.columnEXT_EXPENSE_Rate = new global::System.Data.DataColumn("EXT_EXPENSE_Rate", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_EXPENSE_Rate);
+                this.columnEXT_FULL_ACCOUNT_NAME = new global::System.Data.DataColumn("EXT_FULL_ACCOUNT_NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_FULL_ACCOUNT_NAME);
+                this.columnEXT_GRID_BACKCOLOR = new global::System.Data.DataColumn("EXT_GRID_BACKCOLOR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_GRID_BACKCOLOR);
+                this.columnEXT_IS_ACCOUNT_TYPE = new global::System.Data.DataColumn("EXT_IS_ACCOUNT_TYPE", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_IS_ACCOUNT_TYPE);
+                this.columnEXT_IS_BUDGET_SET = new global::System.Data.DataColumn("EXT_IS_BUDGET_SET", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_IS_BUDGET_SET);
+                this.columnc1_code = new global::System.Data.DataColumn("c1_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc1_code);
+                this.columnc1_text = new global::System.Data.DataColumn("c1_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc1_text);
+                this.columnc2_code = new global::System.Data.DataColumn("c2_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc2_code);
+                this.columnc2_text = new global::System.Data.DataColumn("c2_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc2_text);
+                this.columnc3_code = new global::System.Data.DataColumn("c3_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc3_code);
+                this.columnc3_text = new global::System.Data.DataColumn("c3_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc3_text);
+                this.columnCD_CODE = new global::System.Data.DataColumn("CD_CODE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_CODE);
+                this.columnCD_CODE1 = new global::System.Data.DataColumn("CD_CODE1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_CODE1);
+                this.columnCD_CODE2 = new global::System.Data.DataColumn("CD_CODE2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_CODE2);
+                this.columnCD_CODE3 = new global::System.Data.DataColumn("CD_CODE3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_CODE3);
+                this.columnCD_CODE4 = new global::System.Data.DataColumn("CD_CODE4", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_CODE4);
+                this.columnCD_CODE5 = new global::System.Data.DataColumn("CD_CODE5", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_CODE5);
+                this.columnCD_TEXT = new global::System.Data.DataColumn("CD_TEXT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_TEXT);
+                this.columnCD_TEXT1 = new global::System.Data.DataColumn("CD_TEXT1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_TEXT1);
+                this.columnCD_TEXT2 = new global::System.Data.DataColumn("CD_TEXT2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_TEXT2);
+                this.columnCD_TEXT3 = new global::System.Data.DataColumn("CD_TEXT3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_TEXT3);
+                this.columnCD_TEXT4 = new global::System.Data.DataColumn("CD_TEXT4", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_TEXT4);
+                this.columnCD_TEXT5 = new global::System.Data.DataColumn("CD_TEXT5", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_TEXT5);
+                this.columnEXT_TEXT = new global::System.Data.DataColumn("EXT_TEXT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_TEXT);
+                this.columnEXT_TEXT_D3 = new global::System.Data.DataColumn("EXT_TEXT_D3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_TEXT_D3);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4691,7 +4916,7 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnCD_PLACE);
                 this.columnCD_HOST = new global::System.Data.DataColumn("CD_HOST", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCD_HOST);
-                this.columnCD_DELETED = new global::System.Data.DataColumn("CD_DELETED", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnCD_DELETED = new global::System.Data.DataColumn("CD_DELETED", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCD_DELETED);
             }
 
@@ -5035,6 +5260,8 @@ namespace ChurchManager.Library {
 
             private global::System.Data.DataColumn columnOM_UID;
 
+            private global::System.Data.DataColumn columnOM_YEAR_CODE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public ORG_MEMBERDataTable() {
@@ -5108,6 +5335,7 @@ namespace ChurchManager.Library {
                 this.columnOM_POSITION_CODE = base.Columns["OM_POSITION_CODE"];
                 this.columnOM_POSITION_TXT = base.Columns["OM_POSITION_TXT"];
                 this.columnOM_UID = base.Columns["OM_UID"];
+                this.columnOM_YEAR_CODE = base.Columns["OM_YEAR_CODE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5173,6 +5401,8 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnOM_POSITION_TXT);
                 this.columnOM_UID = new global::System.Data.DataColumn("OM_UID", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOM_UID);
+                this.columnOM_YEAR_CODE = new global::System.Data.DataColumn("OM_YEAR_CODE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOM_YEAR_CODE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5392,7 +5622,7 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnFO_ORG_SEQ);
                 this.columnFO_OUT_COUNT = new global::System.Data.DataColumn("FO_OUT_COUNT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFO_OUT_COUNT);
-                this.columnFO_OUT_DATE = new global::System.Data.DataColumn("FO_OUT_DATE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnFO_OUT_DATE = new global::System.Data.DataColumn("FO_OUT_DATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFO_OUT_DATE);
                 this.columnFO_PAY_TYPE = new global::System.Data.DataColumn("FO_PAY_TYPE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFO_PAY_TYPE);
@@ -5451,6 +5681,12 @@ namespace ChurchManager.Library {
         ///</summary>
         [global::System.Serializable()]
         public partial class FINANCE_ACC_SUMDataTable : global::System.Data.TypedTableBase<FINANCE_ACC_SUMRow> {
+            private global::System.Data.DataColumn columnCD_CODE;
+
+            private global::System.Data.DataColumn columnCD_TEXT;
+
+            private global::System.Data.DataColumn columnAMT_TOT;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FINANCE_ACC_SUMDataTable() {
@@ -5494,11 +5730,20 @@ namespace ChurchManager.Library {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCD_CODE = base.Columns["CD_CODE"];
+                this.columnCD_TEXT = base.Columns["CD_TEXT"];
+                this.columnAMT_TOT = base.Columns["AMT_TOT"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCD_CODE = new global::System.Data.DataColumn("CD_CODE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_CODE);
+                this.columnCD_TEXT = new global::System.Data.DataColumn("CD_TEXT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_TEXT);
+                this.columnAMT_TOT = new global::System.Data.DataColumn("AMT_TOT", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAMT_TOT);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -401,7 +401,7 @@ namespace ChurchManager.Library.SimpleBook {
                 base.Columns.Add(this.columnCD_SEQ);
                 this.columnCD_SORT_NO = new global::System.Data.DataColumn("CD_SORT_NO", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCD_SORT_NO);
-                this.columnCD_SYSTEM = new global::System.Data.DataColumn("CD_SYSTEM", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCD_SYSTEM = new global::System.Data.DataColumn("CD_SYSTEM", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCD_SYSTEM);
                 this.columnCD_TEXT = new global::System.Data.DataColumn("CD_TEXT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCD_TEXT);
@@ -474,61 +474,33 @@ namespace ChurchManager.Library.SimpleBook {
         ///</summary>
         [global::System.Serializable()]
         public partial class Finance_In_StaticDataTable : global::System.Data.TypedTableBase<Finance_In_StaticRow> {
-            private global::System.Data.DataColumn columnacc;
+            private global::System.Data.DataColumn columnex_Amount;
 
-            private global::System.Data.DataColumn columnc1;
+            private global::System.Data.DataColumn columnex_Account;
 
-            private global::System.Data.DataColumn columnc2;
+            private global::System.Data.DataColumn columnex_Account_path;
 
-            private global::System.Data.DataColumn columnc3;
+            private global::System.Data.DataColumn columnex_Type;
 
-            private global::System.Data.DataColumn columnbudget_amount;
+            private global::System.Data.DataColumn columnc1_code;
 
-            private global::System.Data.DataColumn columnm1;
+            private global::System.Data.DataColumn columnc2_code;
 
-            private global::System.Data.DataColumn columnm2;
+            private global::System.Data.DataColumn columnc3_code;
 
-            private global::System.Data.DataColumn columnm3;
+            private global::System.Data.DataColumn columnc4_code;
 
-            private global::System.Data.DataColumn columnm4;
+            private global::System.Data.DataColumn columnc5_code;
 
-            private global::System.Data.DataColumn columnm5;
+            private global::System.Data.DataColumn columnc1_text;
 
-            private global::System.Data.DataColumn columnm6;
+            private global::System.Data.DataColumn columnc2_text;
 
-            private global::System.Data.DataColumn columnm7;
+            private global::System.Data.DataColumn columnc3_text;
 
-            private global::System.Data.DataColumn columnm8;
+            private global::System.Data.DataColumn columnc4_text;
 
-            private global::System.Data.DataColumn columnm9;
-
-            private global::System.Data.DataColumn columnm10;
-
-            private global::System.Data.DataColumn columnm11;
-
-            private global::System.Data.DataColumn columnm12;
-
-            private global::System.Data.DataColumn columnq1;
-
-            private global::System.Data.DataColumn columnq2;
-
-            private global::System.Data.DataColumn columnq3;
-
-            private global::System.Data.DataColumn columnq4;
-
-            private global::System.Data.DataColumn columnh1;
-
-            private global::System.Data.DataColumn columnh2;
-
-            private global::System.Data.DataColumn columntotal_amount;
-
-            private global::System.Data.DataColumn columnrate;
-
-            private global::System.Data.DataColumn columnv1;
-
-            private global::System.Data.DataColumn columnv2;
-
-            private global::System.Data.DataColumn columnv3;
+            private global::System.Data.DataColumn columnc5_text;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -568,95 +540,53 @@ namespace ChurchManager.Library.SimpleBook {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
-                this.columnacc = base.Columns["acc"];
-                this.columnc1 = base.Columns["c1"];
-                this.columnc2 = base.Columns["c2"];
-                this.columnc3 = base.Columns["c3"];
-                this.columnbudget_amount = base.Columns["budget_amount"];
-                this.columnm1 = base.Columns["m1"];
-                this.columnm2 = base.Columns["m2"];
-                this.columnm3 = base.Columns["m3"];
-                this.columnm4 = base.Columns["m4"];
-                this.columnm5 = base.Columns["m5"];
-                this.columnm6 = base.Columns["m6"];
-                this.columnm7 = base.Columns["m7"];
-                this.columnm8 = base.Columns["m8"];
-                this.columnm9 = base.Columns["m9"];
-                this.columnm10 = base.Columns["m10"];
-                this.columnm11 = base.Columns["m11"];
-                this.columnm12 = base.Columns["m12"];
-                this.columnq1 = base.Columns["q1"];
-                this.columnq2 = base.Columns["q2"];
-                this.columnq3 = base.Columns["q3"];
-                this.columnq4 = base.Columns["q4"];
-                this.columnh1 = base.Columns["h1"];
-                this.columnh2 = base.Columns["h2"];
-                this.columntotal_amount = base.Columns["total_amount"];
-                this.columnrate = base.Columns["rate"];
-                this.columnv1 = base.Columns["v1"];
-                this.columnv2 = base.Columns["v2"];
-                this.columnv3 = base.Columns["v3"];
+                this.columnex_Amount = base.Columns["ex_Amount"];
+                this.columnex_Account = base.Columns["ex_Account"];
+                this.columnex_Account_path = base.Columns["ex_Account_path"];
+                this.columnex_Type = base.Columns["ex_Type"];
+                this.columnc1_code = base.Columns["c1_code"];
+                this.columnc2_code = base.Columns["c2_code"];
+                this.columnc3_code = base.Columns["c3_code"];
+                this.columnc4_code = base.Columns["c4_code"];
+                this.columnc5_code = base.Columns["c5_code"];
+                this.columnc1_text = base.Columns["c1_text"];
+                this.columnc2_text = base.Columns["c2_text"];
+                this.columnc3_text = base.Columns["c3_text"];
+                this.columnc4_text = base.Columns["c4_text"];
+                this.columnc5_text = base.Columns["c5_text"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnacc = new global::System.Data.DataColumn("acc", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnacc);
-                this.columnc1 = new global::System.Data.DataColumn("c1", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnc1);
-                this.columnc2 = new global::System.Data.DataColumn("c2", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnc2);
-                this.columnc3 = new global::System.Data.DataColumn("c3", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnc3);
-                this.columnbudget_amount = new global::System.Data.DataColumn("budget_amount", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnbudget_amount);
-                this.columnm1 = new global::System.Data.DataColumn("m1", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm1);
-                this.columnm2 = new global::System.Data.DataColumn("m2", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm2);
-                this.columnm3 = new global::System.Data.DataColumn("m3", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm3);
-                this.columnm4 = new global::System.Data.DataColumn("m4", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm4);
-                this.columnm5 = new global::System.Data.DataColumn("m5", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm5);
-                this.columnm6 = new global::System.Data.DataColumn("m6", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm6);
-                this.columnm7 = new global::System.Data.DataColumn("m7", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm7);
-                this.columnm8 = new global::System.Data.DataColumn("m8", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm8);
-                this.columnm9 = new global::System.Data.DataColumn("m9", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm9);
-                this.columnm10 = new global::System.Data.DataColumn("m10", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm10);
-                this.columnm11 = new global::System.Data.DataColumn("m11", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm11);
-                this.columnm12 = new global::System.Data.DataColumn("m12", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm12);
-                this.columnq1 = new global::System.Data.DataColumn("q1", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnq1);
-                this.columnq2 = new global::System.Data.DataColumn("q2", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnq2);
-                this.columnq3 = new global::System.Data.DataColumn("q3", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnq3);
-                this.columnq4 = new global::System.Data.DataColumn("q4", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnq4);
-                this.columnh1 = new global::System.Data.DataColumn("h1", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnh1);
-                this.columnh2 = new global::System.Data.DataColumn("h2", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnh2);
-                this.columntotal_amount = new global::System.Data.DataColumn("total_amount", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntotal_amount);
-                this.columnrate = new global::System.Data.DataColumn("rate", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnrate);
-                this.columnv1 = new global::System.Data.DataColumn("v1", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnv1);
-                this.columnv2 = new global::System.Data.DataColumn("v2", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnv2);
-                this.columnv3 = new global::System.Data.DataColumn("v3", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnv3);
+                this.columnex_Amount = new global::System.Data.DataColumn("ex_Amount", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnex_Amount);
+                this.columnex_Account = new global::System.Data.DataColumn("ex_Account", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnex_Account);
+                this.columnex_Account_path = new global::System.Data.DataColumn("ex_Account_path", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnex_Account_path);
+                this.columnex_Type = new global::System.Data.DataColumn("ex_Type", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnex_Type);
+                this.columnc1_code = new global::System.Data.DataColumn("c1_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc1_code);
+                this.columnc2_code = new global::System.Data.DataColumn("c2_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc2_code);
+                this.columnc3_code = new global::System.Data.DataColumn("c3_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc3_code);
+                this.columnc4_code = new global::System.Data.DataColumn("c4_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc4_code);
+                this.columnc5_code = new global::System.Data.DataColumn("c5_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc5_code);
+                this.columnc1_text = new global::System.Data.DataColumn("c1_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc1_text);
+                this.columnc2_text = new global::System.Data.DataColumn("c2_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc2_text);
+                this.columnc3_text = new global::System.Data.DataColumn("c3_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc3_text);
+                this.columnc4_text = new global::System.Data.DataColumn("c4_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc4_text);
+                this.columnc5_text = new global::System.Data.DataColumn("c5_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc5_text);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -762,61 +692,33 @@ namespace ChurchManager.Library.SimpleBook {
         ///</summary>
         [global::System.Serializable()]
         public partial class Finance_Out_StaticDataTable : global::System.Data.TypedTableBase<Finance_Out_StaticRow> {
-            private global::System.Data.DataColumn columnacc;
+            private global::System.Data.DataColumn columnex_Amount;
 
-            private global::System.Data.DataColumn columnc1;
+            private global::System.Data.DataColumn columnex_Account;
 
-            private global::System.Data.DataColumn columnc2;
+            private global::System.Data.DataColumn columnex_Account_path;
 
-            private global::System.Data.DataColumn columnc3;
+            private global::System.Data.DataColumn columnex_Type;
 
-            private global::System.Data.DataColumn columnbudget_amount;
+            private global::System.Data.DataColumn columnc1_code;
 
-            private global::System.Data.DataColumn columnm1;
+            private global::System.Data.DataColumn columnc2_code;
 
-            private global::System.Data.DataColumn columnm2;
+            private global::System.Data.DataColumn columnc3_code;
 
-            private global::System.Data.DataColumn columnm3;
+            private global::System.Data.DataColumn columnc4_code;
 
-            private global::System.Data.DataColumn columnm4;
+            private global::System.Data.DataColumn columnc5_code;
 
-            private global::System.Data.DataColumn columnm5;
+            private global::System.Data.DataColumn columnc1_text;
 
-            private global::System.Data.DataColumn columnm6;
+            private global::System.Data.DataColumn columnc2_text;
 
-            private global::System.Data.DataColumn columnm7;
+            private global::System.Data.DataColumn columnc3_text;
 
-            private global::System.Data.DataColumn columnm8;
+            private global::System.Data.DataColumn columnc4_text;
 
-            private global::System.Data.DataColumn columnm9;
-
-            private global::System.Data.DataColumn columnm10;
-
-            private global::System.Data.DataColumn columnm11;
-
-            private global::System.Data.DataColumn columnm12;
-
-            private global::System.Data.DataColumn columnq1;
-
-            private global::System.Data.DataColumn columnq2;
-
-            private global::System.Data.DataColumn columnq3;
-
-            private global::System.Data.DataColumn columnq4;
-
-            private global::System.Data.DataColumn columnh1;
-
-            private global::System.Data.DataColumn columnh2;
-
-            private global::System.Data.DataColumn columntotal_amount;
-
-            private global::System.Data.DataColumn columnrate;
-
-            private global::System.Data.DataColumn columnv1;
-
-            private global::System.Data.DataColumn columnv2;
-
-            private global::System.Data.DataColumn columnv3;
+            private global::System.Data.DataColumn columnc5_text;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -856,95 +758,53 @@ namespace ChurchManager.Library.SimpleBook {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
-                this.columnacc = base.Columns["acc"];
-                this.columnc1 = base.Columns["c1"];
-                this.columnc2 = base.Columns["c2"];
-                this.columnc3 = base.Columns["c3"];
-                this.columnbudget_amount = base.Columns["budget_amount"];
-                this.columnm1 = base.Columns["m1"];
-                this.columnm2 = base.Columns["m2"];
-                this.columnm3 = base.Columns["m3"];
-                this.columnm4 = base.Columns["m4"];
-                this.columnm5 = base.Columns["m5"];
-                this.columnm6 = base.Columns["m6"];
-                this.columnm7 = base.Columns["m7"];
-                this.columnm8 = base.Columns["m8"];
-                this.columnm9 = base.Columns["m9"];
-                this.columnm10 = base.Columns["m10"];
-                this.columnm11 = base.Columns["m11"];
-                this.columnm12 = base.Columns["m12"];
-                this.columnq1 = base.Columns["q1"];
-                this.columnq2 = base.Columns["q2"];
-                this.columnq3 = base.Columns["q3"];
-                this.columnq4 = base.Columns["q4"];
-                this.columnh1 = base.Columns["h1"];
-                this.columnh2 = base.Columns["h2"];
-                this.columntotal_amount = base.Columns["total_amount"];
-                this.columnrate = base.Columns["rate"];
-                this.columnv1 = base.Columns["v1"];
-                this.columnv2 = base.Columns["v2"];
-                this.columnv3 = base.Columns["v3"];
+                this.columnex_Amount = base.Columns["ex_Amount"];
+                this.columnex_Account = base.Columns["ex_Account"];
+                this.columnex_Account_path = base.Columns["ex_Account_path"];
+                this.columnex_Type = base.Columns["ex_Type"];
+                this.columnc1_code = base.Columns["c1_code"];
+                this.columnc2_code = base.Columns["c2_code"];
+                this.columnc3_code = base.Columns["c3_code"];
+                this.columnc4_code = base.Columns["c4_code"];
+                this.columnc5_code = base.Columns["c5_code"];
+                this.columnc1_text = base.Columns["c1_text"];
+                this.columnc2_text = base.Columns["c2_text"];
+                this.columnc3_text = base.Columns["c3_text"];
+                this.columnc4_text = base.Columns["c4_text"];
+                this.columnc5_text = base.Columns["c5_text"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnacc = new global::System.Data.DataColumn("acc", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnacc);
-                this.columnc1 = new global::System.Data.DataColumn("c1", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnc1);
-                this.columnc2 = new global::System.Data.DataColumn("c2", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnc2);
-                this.columnc3 = new global::System.Data.DataColumn("c3", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnc3);
-                this.columnbudget_amount = new global::System.Data.DataColumn("budget_amount", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnbudget_amount);
-                this.columnm1 = new global::System.Data.DataColumn("m1", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm1);
-                this.columnm2 = new global::System.Data.DataColumn("m2", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm2);
-                this.columnm3 = new global::System.Data.DataColumn("m3", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm3);
-                this.columnm4 = new global::System.Data.DataColumn("m4", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm4);
-                this.columnm5 = new global::System.Data.DataColumn("m5", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm5);
-                this.columnm6 = new global::System.Data.DataColumn("m6", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm6);
-                this.columnm7 = new global::System.Data.DataColumn("m7", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm7);
-                this.columnm8 = new global::System.Data.DataColumn("m8", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm8);
-                this.columnm9 = new global::System.Data.DataColumn("m9", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm9);
-                this.columnm10 = new global::System.Data.DataColumn("m10", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm10);
-                this.columnm11 = new global::System.Data.DataColumn("m11", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm11);
-                this.columnm12 = new global::System.Data.DataColumn("m12", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnm12);
-                this.columnq1 = new global::System.Data.DataColumn("q1", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnq1);
-                this.columnq2 = new global::System.Data.DataColumn("q2", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnq2);
-                this.columnq3 = new global::System.Data.DataColumn("q3", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnq3);
-                this.columnq4 = new global::System.Data.DataColumn("q4", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnq4);
-                this.columnh1 = new global::System.Data.DataColumn("h1", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnh1);
-                this.columnh2 = new global::System.Data.DataColumn("h2", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnh2);
-                this.columntotal_amount = new global::System.Data.DataColumn("total_amount", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntotal_amount);
-                this.columnrate = new global::System.Data.DataColumn("rate", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnrate);
-                this.columnv1 = new global::System.Data.DataColumn("v1", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnv1);
-                this.columnv2 = new global::System.Data.DataColumn("v2", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnv2);
-                this.columnv3 = new global::System.Data.DataColumn("v3", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnv3);
+                this.columnex_Amount = new global::System.Data.DataColumn("ex_Amount", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnex_Amount);
+                this.columnex_Account = new global::System.Data.DataColumn("ex_Account", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnex_Account);
+                this.columnex_Account_path = new global::System.Data.DataColumn("ex_Account_path", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnex_Account_path);
+                this.columnex_Type = new global::System.Data.DataColumn("ex_Type", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnex_Type);
+                this.columnc1_code = new global::System.Data.DataColumn("c1_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc1_code);
+                this.columnc2_code = new global::System.Data.DataColumn("c2_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc2_code);
+                this.columnc3_code = new global::System.Data.DataColumn("c3_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc3_code);
+                this.columnc4_code = new global::System.Data.DataColumn("c4_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc4_code);
+                this.columnc5_code = new global::System.Data.DataColumn("c5_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc5_code);
+                this.columnc1_text = new global::System.Data.DataColumn("c1_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc1_text);
+                this.columnc2_text = new global::System.Data.DataColumn("c2_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc2_text);
+                this.columnc3_text = new global::System.Data.DataColumn("c3_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc3_text);
+                this.columnc4_text = new global::System.Data.DataColumn("c4_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc4_text);
+                this.columnc5_text = new global::System.Data.DataColumn("c5_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc5_text);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1052,26 +912,6 @@ namespace ChurchManager.Library.SimpleBook {
         public partial class Finance_InOut_StaticDataTable : global::System.Data.TypedTableBase<Finance_InOut_StaticRow> {
             private global::System.Data.DataColumn columncolumn_type;
 
-            private global::System.Data.DataColumn columnc1_code;
-
-            private global::System.Data.DataColumn columnc1_text;
-
-            private global::System.Data.DataColumn columnc2_code;
-
-            private global::System.Data.DataColumn columnc2_text;
-
-            private global::System.Data.DataColumn columnc3_code;
-
-            private global::System.Data.DataColumn columnc3_text;
-
-            private global::System.Data.DataColumn columnex_Account;
-
-            private global::System.Data.DataColumn columnex_Account_path;
-
-            private global::System.Data.DataColumn columnex_Amount;
-
-            private global::System.Data.DataColumn columnex_Type;
-
             private global::System.Data.DataColumn columnin_c1_code;
 
             private global::System.Data.DataColumn columnin_c1_text;
@@ -1084,13 +924,19 @@ namespace ChurchManager.Library.SimpleBook {
 
             private global::System.Data.DataColumn columnin_c3_text;
 
+            private global::System.Data.DataColumn columnin_c4_code;
+
+            private global::System.Data.DataColumn columnin_c4_text;
+
+            private global::System.Data.DataColumn columnin_c5_code;
+
+            private global::System.Data.DataColumn columnin_c5_text;
+
             private global::System.Data.DataColumn columnin_ex_Account;
 
             private global::System.Data.DataColumn columnin_ex_Account_path;
 
             private global::System.Data.DataColumn columnin_ex_Amount;
-
-            private global::System.Data.DataColumn columnin_ex_type;
 
             private global::System.Data.DataColumn columnout_c1_code;
 
@@ -1104,11 +950,21 @@ namespace ChurchManager.Library.SimpleBook {
 
             private global::System.Data.DataColumn columnout_c3_text;
 
+            private global::System.Data.DataColumn columnout_c4_code;
+
+            private global::System.Data.DataColumn columnout_c4_text;
+
+            private global::System.Data.DataColumn columnout_c5_code;
+
+            private global::System.Data.DataColumn columnout_c5_text;
+
             private global::System.Data.DataColumn columnout_ex_Account;
 
             private global::System.Data.DataColumn columnout_ex_Account_path;
 
             private global::System.Data.DataColumn columnout_ex_Amount;
+
+            private global::System.Data.DataColumn columnin_ex_type;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -1149,35 +1005,33 @@ namespace ChurchManager.Library.SimpleBook {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
                 this.columncolumn_type = base.Columns["column_type"];
-                this.columnc1_code = base.Columns["c1_code"];
-                this.columnc1_text = base.Columns["c1_text"];
-                this.columnc2_code = base.Columns["c2_code"];
-                this.columnc2_text = base.Columns["c2_text"];
-                this.columnc3_code = base.Columns["c3_code"];
-                this.columnc3_text = base.Columns["c3_text"];
-                this.columnex_Account = base.Columns["ex_Account"];
-                this.columnex_Account_path = base.Columns["ex_Account_path"];
-                this.columnex_Amount = base.Columns["ex_Amount"];
-                this.columnex_Type = base.Columns["ex_Type"];
                 this.columnin_c1_code = base.Columns["in_c1_code"];
                 this.columnin_c1_text = base.Columns["in_c1_text"];
                 this.columnin_c2_code = base.Columns["in_c2_code"];
                 this.columnin_c2_text = base.Columns["in_c2_text"];
                 this.columnin_c3_code = base.Columns["in_c3_code"];
                 this.columnin_c3_text = base.Columns["in_c3_text"];
+                this.columnin_c4_code = base.Columns["in_c4_code"];
+                this.columnin_c4_text = base.Columns["in_c4_text"];
+                this.columnin_c5_code = base.Columns["in_c5_code"];
+                this.columnin_c5_text = base.Columns["in_c5_text"];
                 this.columnin_ex_Account = base.Columns["in_ex_Account"];
                 this.columnin_ex_Account_path = base.Columns["in_ex_Account_path"];
                 this.columnin_ex_Amount = base.Columns["in_ex_Amount"];
-                this.columnin_ex_type = base.Columns["in_ex_type"];
                 this.columnout_c1_code = base.Columns["out_c1_code"];
                 this.columnout_c1_text = base.Columns["out_c1_text"];
                 this.columnout_c2_code = base.Columns["out_c2_code"];
                 this.columnout_c2_text = base.Columns["out_c2_text"];
                 this.columnout_c3_code = base.Columns["out_c3_code"];
                 this.columnout_c3_text = base.Columns["out_c3_text"];
+                this.columnout_c4_code = base.Columns["out_c4_code"];
+                this.columnout_c4_text = base.Columns["out_c4_text"];
+                this.columnout_c5_code = base.Columns["out_c5_code"];
+                this.columnout_c5_text = base.Columns["out_c5_text"];
                 this.columnout_ex_Account = base.Columns["out_ex_Account"];
                 this.columnout_ex_Account_path = base.Columns["out_ex_Account_path"];
                 this.columnout_ex_Amount = base.Columns["out_ex_Amount"];
+                this.columnin_ex_type = base.Columns["in_ex_type"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1185,26 +1039,6 @@ namespace ChurchManager.Library.SimpleBook {
             private void InitClass() {
                 this.columncolumn_type = new global::System.Data.DataColumn("column_type", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncolumn_type);
-                this.columnc1_code = new global::System.Data.DataColumn("c1_code", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnc1_code);
-                this.columnc1_text = new global::System.Data.DataColumn("c1_text", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnc1_text);
-                this.columnc2_code = new global::System.Data.DataColumn("c2_code", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnc2_code);
-                this.columnc2_text = new global::System.Data.DataColumn("c2_text", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnc2_text);
-                this.columnc3_code = new global::System.Data.DataColumn("c3_code", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnc3_code);
-                this.columnc3_text = new global::System.Data.DataColumn("c3_text", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnc3_text);
-                this.columnex_Account = new global::System.Data.DataColumn("ex_Account", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnex_Account);
-                this.columnex_Account_path = new global::System.Data.DataColumn("ex_Account_path", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnex_Account_path);
-                this.columnex_Amount = new global::System.Data.DataColumn("ex_Amount", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnex_Amount);
-                this.columnex_Type = new global::System.Data.DataColumn("ex_Type", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnex_Type);
                 this.columnin_c1_code = new global::System.Data.DataColumn("in_c1_code", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnin_c1_code);
                 this.columnin_c1_text = new global::System.Data.DataColumn("in_c1_text", typeof(string), null, global::System.Data.MappingType.Element);
@@ -1217,14 +1051,20 @@ namespace ChurchManager.Library.SimpleBook {
                 base.Columns.Add(this.columnin_c3_code);
                 this.columnin_c3_text = new global::System.Data.DataColumn("in_c3_text", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnin_c3_text);
+                this.columnin_c4_code = new global::System.Data.DataColumn("in_c4_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_c4_code);
+                this.columnin_c4_text = new global::System.Data.DataColumn("in_c4_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_c4_text);
+                this.columnin_c5_code = new global::System.Data.DataColumn("in_c5_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_c5_code);
+                this.columnin_c5_text = new global::System.Data.DataColumn("in_c5_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_c5_text);
                 this.columnin_ex_Account = new global::System.Data.DataColumn("in_ex_Account", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnin_ex_Account);
                 this.columnin_ex_Account_path = new global::System.Data.DataColumn("in_ex_Account_path", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnin_ex_Account_path);
                 this.columnin_ex_Amount = new global::System.Data.DataColumn("in_ex_Amount", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnin_ex_Amount);
-                this.columnin_ex_type = new global::System.Data.DataColumn("in_ex_type", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnin_ex_type);
                 this.columnout_c1_code = new global::System.Data.DataColumn("out_c1_code", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnout_c1_code);
                 this.columnout_c1_text = new global::System.Data.DataColumn("out_c1_text", typeof(string), null, global::System.Data.MappingType.Element);
@@ -1237,12 +1077,22 @@ namespace ChurchManager.Library.SimpleBook {
                 base.Columns.Add(this.columnout_c3_code);
                 this.columnout_c3_text = new global::System.Data.DataColumn("out_c3_text", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnout_c3_text);
+                this.columnout_c4_code = new global::System.Data.DataColumn("out_c4_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnout_c4_code);
+                this.columnout_c4_text = new global::System.Data.DataColumn("out_c4_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnout_c4_text);
+                this.columnout_c5_code = new global::System.Data.DataColumn("out_c5_code", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnout_c5_code);
+                this.columnout_c5_text = new global::System.Data.DataColumn("out_c5_text", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnout_c5_text);
                 this.columnout_ex_Account = new global::System.Data.DataColumn("out_ex_Account", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnout_ex_Account);
                 this.columnout_ex_Account_path = new global::System.Data.DataColumn("out_ex_Account_path", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnout_ex_Account_path);
                 this.columnout_ex_Amount = new global::System.Data.DataColumn("out_ex_Amount", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnout_ex_Amount);
+                this.columnin_ex_type = new global::System.Data.DataColumn("in_ex_type", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_ex_type);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
