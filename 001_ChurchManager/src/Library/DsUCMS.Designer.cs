@@ -1504,6 +1504,12 @@ namespace ChurchManager.Library {
 
             private global::System.Data.DataColumn columnEXT_TREE_USED;
 
+            private global::System.Data.DataColumn columnCD_NAME;
+
+            private global::System.Data.DataColumn columnCD_TAG;
+
+            private global::System.Data.DataColumn columnCD_ITEM;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public CHRIST_CODEDataTable() {
@@ -1586,6 +1592,9 @@ namespace ChurchManager.Library {
                 this.columnEXT_CHILD_COUNT = base.Columns["EXT_CHILD_COUNT"];
                 this.columnEXT_GROUP_CNT = base.Columns["EXT_GROUP_CNT"];
                 this.columnEXT_TREE_USED = base.Columns["EXT_TREE_USED"];
+                this.columnCD_NAME = base.Columns["CD_NAME"];
+                this.columnCD_TAG = base.Columns["CD_TAG"];
+                this.columnCD_ITEM = base.Columns["CD_ITEM"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1669,6 +1678,12 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnEXT_GROUP_CNT);
                 this.columnEXT_TREE_USED = new global::System.Data.DataColumn("EXT_TREE_USED", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEXT_TREE_USED);
+                this.columnCD_NAME = new global::System.Data.DataColumn("CD_NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_NAME);
+                this.columnCD_TAG = new global::System.Data.DataColumn("CD_TAG", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_TAG);
+                this.columnCD_ITEM = new global::System.Data.DataColumn("CD_ITEM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_ITEM);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5262,6 +5277,10 @@ namespace ChurchManager.Library {
 
             private global::System.Data.DataColumn columnOM_YEAR_CODE;
 
+            private global::System.Data.DataColumn columnOM_POSITION;
+
+            private global::System.Data.DataColumn columnIS_ORGNIZE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public ORG_MEMBERDataTable() {
@@ -5336,6 +5355,8 @@ namespace ChurchManager.Library {
                 this.columnOM_POSITION_TXT = base.Columns["OM_POSITION_TXT"];
                 this.columnOM_UID = base.Columns["OM_UID"];
                 this.columnOM_YEAR_CODE = base.Columns["OM_YEAR_CODE"];
+                this.columnOM_POSITION = base.Columns["OM_POSITION"];
+                this.columnIS_ORGNIZE = base.Columns["IS_ORGNIZE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5403,6 +5424,10 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnOM_UID);
                 this.columnOM_YEAR_CODE = new global::System.Data.DataColumn("OM_YEAR_CODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOM_YEAR_CODE);
+                this.columnOM_POSITION = new global::System.Data.DataColumn("OM_POSITION", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOM_POSITION);
+                this.columnIS_ORGNIZE = new global::System.Data.DataColumn("IS_ORGNIZE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIS_ORGNIZE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -306,6 +306,14 @@ namespace ChurchManager.Library.SimpleBook {
 
             private global::System.Data.DataColumn columnEXT_TREE_USED;
 
+            private global::System.Data.DataColumn columnCD_NAME;
+
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnNAME_D3;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public CODE_DATADataTable() {
@@ -366,6 +374,10 @@ namespace ChurchManager.Library.SimpleBook {
                 this.columnEXT_CD_TEXT_D3 = base.Columns["EXT_CD_TEXT_D3"];
                 this.columnEXT_CHILD_COUNT = base.Columns["EXT_CHILD_COUNT"];
                 this.columnEXT_TREE_USED = base.Columns["EXT_TREE_USED"];
+                this.columnCD_NAME = base.Columns["CD_NAME"];
+                this.columnCODE = base.Columns["CODE"];
+                this.columnNAME = base.Columns["NAME"];
+                this.columnNAME_D3 = base.Columns["NAME_D3"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -439,6 +451,14 @@ namespace ChurchManager.Library.SimpleBook {
                 base.Columns.Add(this.columnEXT_CHILD_COUNT);
                 this.columnEXT_TREE_USED = new global::System.Data.DataColumn("EXT_TREE_USED", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEXT_TREE_USED);
+                this.columnCD_NAME = new global::System.Data.DataColumn("CD_NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_NAME);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.columnNAME_D3 = new global::System.Data.DataColumn("NAME_D3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME_D3);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -966,6 +986,26 @@ namespace ChurchManager.Library.SimpleBook {
 
             private global::System.Data.DataColumn columnin_ex_type;
 
+            private global::System.Data.DataColumn columnin_account_c1;
+
+            private global::System.Data.DataColumn columnin_account_c2;
+
+            private global::System.Data.DataColumn columnin_account_c3;
+
+            private global::System.Data.DataColumn columnin_comment;
+
+            private global::System.Data.DataColumn columnout_account_c1;
+
+            private global::System.Data.DataColumn columnout_account_c2;
+
+            private global::System.Data.DataColumn columnout_account_c3;
+
+            private global::System.Data.DataColumn columnout_comment;
+
+            private global::System.Data.DataColumn columnIN_AMOUNT;
+
+            private global::System.Data.DataColumn columnOUT_AMOUNT;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public Finance_InOut_StaticDataTable() {
@@ -1032,6 +1072,16 @@ namespace ChurchManager.Library.SimpleBook {
                 this.columnout_ex_Account_path = base.Columns["out_ex_Account_path"];
                 this.columnout_ex_Amount = base.Columns["out_ex_Amount"];
                 this.columnin_ex_type = base.Columns["in_ex_type"];
+                this.columnin_account_c1 = base.Columns["in_account_c1"];
+                this.columnin_account_c2 = base.Columns["in_account_c2"];
+                this.columnin_account_c3 = base.Columns["in_account_c3"];
+                this.columnin_comment = base.Columns["in_comment"];
+                this.columnout_account_c1 = base.Columns["out_account_c1"];
+                this.columnout_account_c2 = base.Columns["out_account_c2"];
+                this.columnout_account_c3 = base.Columns["out_account_c3"];
+                this.columnout_comment = base.Columns["out_comment"];
+                this.columnIN_AMOUNT = base.Columns["IN_AMOUNT"];
+                this.columnOUT_AMOUNT = base.Columns["OUT_AMOUNT"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1093,6 +1143,26 @@ namespace ChurchManager.Library.SimpleBook {
                 base.Columns.Add(this.columnout_ex_Amount);
                 this.columnin_ex_type = new global::System.Data.DataColumn("in_ex_type", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnin_ex_type);
+                this.columnin_account_c1 = new global::System.Data.DataColumn("in_account_c1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_account_c1);
+                this.columnin_account_c2 = new global::System.Data.DataColumn("in_account_c2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_account_c2);
+                this.columnin_account_c3 = new global::System.Data.DataColumn("in_account_c3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_account_c3);
+                this.columnin_comment = new global::System.Data.DataColumn("in_comment", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_comment);
+                this.columnout_account_c1 = new global::System.Data.DataColumn("out_account_c1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnout_account_c1);
+                this.columnout_account_c2 = new global::System.Data.DataColumn("out_account_c2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnout_account_c2);
+                this.columnout_account_c3 = new global::System.Data.DataColumn("out_account_c3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnout_account_c3);
+                this.columnout_comment = new global::System.Data.DataColumn("out_comment", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnout_comment);
+                this.columnIN_AMOUNT = new global::System.Data.DataColumn("IN_AMOUNT", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIN_AMOUNT);
+                this.columnOUT_AMOUNT = new global::System.Data.DataColumn("OUT_AMOUNT", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOUT_AMOUNT);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
