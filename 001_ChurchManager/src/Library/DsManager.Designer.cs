@@ -4016,7 +4016,7 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnCUL_BOL2);
                 this.columnCUL_BOL3 = new global::System.Data.DataColumn("CUL_BOL3", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCUL_BOL3);
-                this.columnCUL_CODE = new global::System.Data.DataColumn("CUL_CODE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCUL_CODE = new global::System.Data.DataColumn("CUL_CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCUL_CODE);
                 this.columnCUL_INT1 = new global::System.Data.DataColumn("CUL_INT1", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCUL_INT1);

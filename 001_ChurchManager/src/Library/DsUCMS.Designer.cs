@@ -1109,15 +1109,15 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnCCD_CD_TO_PARENT_CD_SEQ);
                 this.columnCCD_PARENT_CCD_SEQ = new global::System.Data.DataColumn("CCD_PARENT_CCD_SEQ", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCCD_PARENT_CCD_SEQ);
-                this.columnCCD_SHOW_MANAGE = new global::System.Data.DataColumn("CCD_SHOW_MANAGE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCCD_SHOW_MANAGE = new global::System.Data.DataColumn("CCD_SHOW_MANAGE", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCCD_SHOW_MANAGE);
                 this.columnCCD_TREE_DEPTH = new global::System.Data.DataColumn("CCD_TREE_DEPTH", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCCD_TREE_DEPTH);
-                this.columnCCD_USE_D1 = new global::System.Data.DataColumn("CCD_USE_D1", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnCCD_USE_D1 = new global::System.Data.DataColumn("CCD_USE_D1", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCCD_USE_D1);
-                this.columnCCD_USE_D2 = new global::System.Data.DataColumn("CCD_USE_D2", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnCCD_USE_D2 = new global::System.Data.DataColumn("CCD_USE_D2", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCCD_USE_D2);
-                this.columnCCD_USE_D3 = new global::System.Data.DataColumn("CCD_USE_D3", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnCCD_USE_D3 = new global::System.Data.DataColumn("CCD_USE_D3", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCCD_USE_D3);
                 this.columnCCD_USING_YEAR = new global::System.Data.DataColumn("CCD_USING_YEAR", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCCD_USING_YEAR);
@@ -1135,7 +1135,7 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnCDD_TABLE_NAME);
                 this.columnCDD_TEXT = new global::System.Data.DataColumn("CDD_TEXT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCDD_TEXT);
-                this.columnCDD_TYPE = new global::System.Data.DataColumn("CDD_TYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCDD_TYPE = new global::System.Data.DataColumn("CDD_TYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCDD_TYPE);
                 this.columnCDD_USED = new global::System.Data.DataColumn("CDD_USED", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCDD_USED);
@@ -3659,7 +3659,7 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnCSS_AUTO_BACKUP_URL);
                 this.columnCSS_BACKUP_EXT = new global::System.Data.DataColumn("CSS_BACKUP_EXT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCSS_BACKUP_EXT);
-                this.columnCSS_BACKUP_FLAG = new global::System.Data.DataColumn("CSS_BACKUP_FLAG", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCSS_BACKUP_FLAG = new global::System.Data.DataColumn("CSS_BACKUP_FLAG", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCSS_BACKUP_FLAG);
                 this.columnCSS_BACKUP_TYPE = new global::System.Data.DataColumn("CSS_BACKUP_TYPE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCSS_BACKUP_TYPE);
@@ -4438,19 +4438,19 @@ namespace ChurchManager.Library {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCCD_SHOW_MANAGE = new global::System.Data.DataColumn("CCD_SHOW_MANAGE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCCD_SHOW_MANAGE = new global::System.Data.DataColumn("CCD_SHOW_MANAGE", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCCD_SHOW_MANAGE);
                 this.columnCCD_TREE_DEPTH = new global::System.Data.DataColumn("CCD_TREE_DEPTH", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCCD_TREE_DEPTH);
-                this.columnCCD_USE_D1 = new global::System.Data.DataColumn("CCD_USE_D1", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnCCD_USE_D1 = new global::System.Data.DataColumn("CCD_USE_D1", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCCD_USE_D1);
-                this.columnCCD_USE_D2 = new global::System.Data.DataColumn("CCD_USE_D2", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnCCD_USE_D2 = new global::System.Data.DataColumn("CCD_USE_D2", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCCD_USE_D2);
-                this.columnCCD_USE_D3 = new global::System.Data.DataColumn("CCD_USE_D3", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnCCD_USE_D3 = new global::System.Data.DataColumn("CCD_USE_D3", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCCD_USE_D3);
-                this.columnCCD_USE_D4 = new global::System.Data.DataColumn("CCD_USE_D4", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnCCD_USE_D4 = new global::System.Data.DataColumn("CCD_USE_D4", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCCD_USE_D4);
-                this.columnCCD_USE_D5 = new global::System.Data.DataColumn("CCD_USE_D5", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnCCD_USE_D5 = new global::System.Data.DataColumn("CCD_USE_D5", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCCD_USE_D5);
                 this.columnCDD_CODE = new global::System.Data.DataColumn("CDD_CODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCDD_CODE);
@@ -4466,7 +4466,7 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnCDD_TABLE_NAME);
                 this.columnCDD_TEXT = new global::System.Data.DataColumn("CDD_TEXT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCDD_TEXT);
-                this.columnCDD_TYPE = new global::System.Data.DataColumn("CDD_TYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCDD_TYPE = new global::System.Data.DataColumn("CDD_TYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCDD_TYPE);
                 this.columnCDD_USED = new global::System.Data.DataColumn("CDD_USED", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCDD_USED);
@@ -5426,7 +5426,7 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnOM_YEAR_CODE);
                 this.columnOM_POSITION = new global::System.Data.DataColumn("OM_POSITION", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOM_POSITION);
-                this.columnIS_ORGNIZE = new global::System.Data.DataColumn("IS_ORGNIZE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnIS_ORGNIZE = new global::System.Data.DataColumn("IS_ORGNIZE", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIS_ORGNIZE);
             }
 
