@@ -343,101 +343,7 @@ namespace ChurchManager.Library {
                 this.columnAM_P909 = base.Columns["AM_P909"];
                 this.columnAM_P910 = base.Columns["AM_P910"];
             }
-        }
 
-        private ADMIN_MEMBERDataTable tableADMIN_MEMBER;
-
-        private CODE_UTIL_LEFDataTable tableCODE_UTIL_LEF;
-
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-        public DsManager() {
-            this.BeginInit();
-            this.InitClass();
-            global::System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler = new global::System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
-            base.Tables.CollectionChanged += schemaChangedHandler;
-            base.Relations.CollectionChanged += schemaChangedHandler;
-            this.EndInit();
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
-        public ADMIN_MEMBERDataTable ADMIN_MEMBER {
-            get {
-                return this.tableADMIN_MEMBER;
-            }
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
-        public CODE_UTIL_LEFDataTable CODE_UTIL_LEF {
-            get {
-                return this.tableCODE_UTIL_LEF;
-            }
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-        public override global::System.Data.DataSet Clone() {
-            DsManager cln = ((DsManager)(base.Clone()));
-            cln.InitVars();
-            cln.SchemaSerializationMode = this.SchemaSerializationMode;
-            return cln;
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-        internal void InitVars() {
-            this.InitVars(true);
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-        internal void InitVars(bool initTable) {
-            this.tableADMIN_MEMBER = ((ADMIN_MEMBERDataTable)(base.Tables["ADMIN_MEMBER"]));
-            if ((initTable == true)) {
-                if ((this.tableADMIN_MEMBER != null)) {
-                    this.tableADMIN_MEMBER.InitVars();
-                }
-            }
-            this.tableCODE_UTIL_LEF = ((CODE_UTIL_LEFDataTable)(base.Tables["CODE_UTIL_LEF"]));
-            if ((initTable == true)) {
-                if ((this.tableCODE_UTIL_LEF != null)) {
-                    this.tableCODE_UTIL_LEF.InitVars();
-                }
-            }
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-        private void InitClass() {
-            this.DataSetName = "DsManager";
-            this.Prefix = "";
-            this.Namespace = "http://tempuri.org/DsManager.xsd";
-            this.EnforceConstraints = true;
-            this.SchemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
-            this.tableADMIN_MEMBER = new ADMIN_MEMBERDataTable();
-            base.Tables.Add(this.tableADMIN_MEMBER);
-            this.tableCODE_UTIL_LEF = new CODE_UTIL_LEFDataTable();
-            base.Tables.Add(this.tableCODE_UTIL_LEF);
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-        private void SchemaChanged(object sender, global::System.ComponentModel.CollectionChangeEventArgs e) {
-            if ((e.Action == global::System.ComponentModel.CollectionChangeAction.Remove)) {
-                this.InitVars();
-            }
-        }
-
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-        public delegate void ADMIN_MEMBERRowChangeEventHandler(object sender, ADMIN_MEMBERRowChangeEvent e);
-
-        public partial class ADMIN_MEMBERDataTable : global::System.Data.TypedTableBase<ADMIN_MEMBERRow> {
             private global::System.Data.DataColumn columnGRID_CHECKED;
 
             private global::System.Data.DataColumn columnAM_ID;
@@ -1782,6 +1688,98 @@ namespace ChurchManager.Library {
                 this.Rows.Remove(row);
             }
         }
+
+        private ADMIN_MEMBERDataTable tableADMIN_MEMBER;
+
+        private CODE_UTIL_LEFDataTable tableCODE_UTIL_LEF;
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public DsManager() {
+            this.BeginInit();
+            this.InitClass();
+            global::System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler = new global::System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
+            base.Tables.CollectionChanged += schemaChangedHandler;
+            base.Relations.CollectionChanged += schemaChangedHandler;
+            this.EndInit();
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ADMIN_MEMBERDataTable ADMIN_MEMBER {
+            get {
+                return this.tableADMIN_MEMBER;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public CODE_UTIL_LEFDataTable CODE_UTIL_LEF {
+            get {
+                return this.tableCODE_UTIL_LEF;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public override global::System.Data.DataSet Clone() {
+            DsManager cln = ((DsManager)(base.Clone()));
+            cln.InitVars();
+            cln.SchemaSerializationMode = this.SchemaSerializationMode;
+            return cln;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        internal void InitVars() {
+            this.InitVars(true);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        internal void InitVars(bool initTable) {
+            this.tableADMIN_MEMBER = ((ADMIN_MEMBERDataTable)(base.Tables["ADMIN_MEMBER"]));
+            if ((initTable == true)) {
+                if ((this.tableADMIN_MEMBER != null)) {
+                    this.tableADMIN_MEMBER.InitVars();
+                }
+            }
+            this.tableCODE_UTIL_LEF = ((CODE_UTIL_LEFDataTable)(base.Tables["CODE_UTIL_LEF"]));
+            if ((initTable == true)) {
+                if ((this.tableCODE_UTIL_LEF != null)) {
+                    this.tableCODE_UTIL_LEF.InitVars();
+                }
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        private void InitClass() {
+            this.DataSetName = "DsManager";
+            this.Prefix = "";
+            this.Namespace = "http://tempuri.org/DsManager.xsd";
+            this.EnforceConstraints = true;
+            this.SchemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
+            this.tableADMIN_MEMBER = new ADMIN_MEMBERDataTable();
+            base.Tables.Add(this.tableADMIN_MEMBER);
+            this.tableCODE_UTIL_LEF = new CODE_UTIL_LEFDataTable();
+            base.Tables.Add(this.tableCODE_UTIL_LEF);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        private void SchemaChanged(object sender, global::System.ComponentModel.CollectionChangeEventArgs e) {
+            if ((e.Action == global::System.ComponentModel.CollectionChangeAction.Remove)) {
+                this.InitVars();
+            }
+        }
+
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public delegate void ADMIN_MEMBERRowChangeEventHandler(object sender, ADMIN_MEMBERRowChangeEvent e);
 
         /// <summary>
         ///Represents strongly named DataRow class.

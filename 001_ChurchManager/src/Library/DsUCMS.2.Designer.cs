@@ -236,9 +236,7 @@ namespace ChurchManager.Library
                 this.columnOM_ADD_BOL4 = base.Columns["OM_ADD_BOL4"];
                 this.columnOM_ADD_BOL5 = base.Columns["OM_ADD_BOL5"];
             }
-        }
 
-        public partial class ORGANIZATION_MASTERDataTable : global::System.Data.TypedTableBase<ORGANIZATION_MASTERRow> {
             private global::System.Data.DataColumn columnOM_GRID_CHECKED;
 
             private global::System.Data.DataColumn columnOM_SEQ;

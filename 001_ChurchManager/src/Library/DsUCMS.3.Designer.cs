@@ -357,9 +357,7 @@ namespace ChurchManager.Library
             {
                 get { return this.columnBMD_ALLOCATED_BUDGET; }
             }
-        }
 
-        public partial class BUDGET_DAYSDataTable : global::System.Data.TypedTableBase<BUDGET_DAYSRow> {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public global::System.Data.DataColumn BMD_REG_TIMESTAMPColumn {

@@ -261,9 +261,7 @@ namespace ChurchManager.Library {
                 this.columnBM_TOTAL_BUDGET_IN = base.Columns["BM_TOTAL_BUDGET_IN"];
                 this.columnBM_COMMENT_IN = base.Columns["BM_COMMENT_IN"];
             }
-        }
 
-        public partial class BUDGET_MASTERDataTable : global::System.Data.TypedTableBase<BUDGET_MASTERRow> {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public BUDGET_MASTERDataTable() {

@@ -391,9 +391,7 @@ namespace ChurchManager.Library {
                 this.InitClass();
                 this.EndInit();
             }
-        }
 
-        public partial class ORGANIZATION_POSITIONDataTable : global::System.Data.TypedTableBase<ORGANIZATION_POSITIONRow> {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal ORGANIZATION_POSITIONDataTable(global::System.Data.DataTable table) {

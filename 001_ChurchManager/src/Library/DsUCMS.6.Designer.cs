@@ -553,9 +553,7 @@ namespace ChurchManager.Library {
             public void RemoveORG_DEPARTRow(ORG_DEPARTRow row) {
                 this.Rows.Remove(row);
             }
-        }
 
-        public partial class ORG_DEPARTDataTable : global::System.Data.TypedTableBase<ORG_DEPARTRow> {
             private global::System.Data.DataColumn columnCD_GRID_CHECKED;
 
             private global::System.Data.DataColumn columnCD_SEQ;

@@ -453,9 +453,7 @@ namespace ChurchManager.Library {
                 this.columnCM_FR_414 = base.Columns["CM_FR_414"];
                 this.columnCM_FR_415 = base.Columns["CM_FR_415"];
             }
-        }
 
-        public partial class CHRIST_MEMBERDataTable : global::System.Data.TypedTableBase<CHRIST_MEMBERRow> {
             private global::System.Data.DataColumn columnCM_GRID_CHECKED;
 
             private global::System.Data.DataColumn columnCM_IMG_URL;
