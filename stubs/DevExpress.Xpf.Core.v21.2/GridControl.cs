@@ -2,7 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Data;
 using System.Windows;
@@ -14,17 +14,13 @@ namespace DevExpress.Xpf.Grid
     public enum AutoGenerateColumnsMode
     {
         None,
-        AddNew,
-        KeepOld,
-        RemoveOld
+        AddNew
     }
 
     public enum MultiSelectMode
     {
         None,
-        Row,
-        Cell,
-        MultipleRow
+        Row
     }
 
     // Rows are the items of the ItemsSource's list (a DataTable's DefaultView, a DataView or a list),
@@ -33,7 +29,6 @@ namespace DevExpress.Xpf.Grid
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int NewItemRowHandle = int.MinValue + 1;
-        public const int AutoFilterRowHandle = int.MinValue + 2;
 
         public static readonly DependencyProperty ItemsSourceProperty =
             DependencyProperty.Register("ItemsSource", typeof(object), typeof(DataControlBase),
@@ -53,8 +48,10 @@ namespace DevExpress.Xpf.Grid
 
         private IList list = new object[0];
         private IBindingList boundList;
-        private readonly ObservableCollection<object> selectedItems = new ObservableCollection<object>();
+        private INotifyCollectionChanged observedList;
         private object newRow;
+        private IList<int> visibleRows;
+        private bool followingFocus;
 
         protected DataControlBase()
         {
@@ -81,11 +78,6 @@ namespace DevExpress.Xpf.Grid
             set { SetValue(SelectedItemProperty, value); }
         }
 
-        public IList SelectedItems
-        {
-            get { return selectedItems; }
-        }
-
         public MultiSelectMode SelectionMode
         {
             get { return (MultiSelectMode)GetValue(SelectionModeProperty); }
@@ -98,7 +90,7 @@ namespace DevExpress.Xpf.Grid
             set { SetValue(AutoGenerateColumnsProperty, value); }
         }
 
-        public abstract DataViewBase DataView { get; }
+        internal abstract DataViewBase ActiveView { get; }
 
         // The columns, those in bands included.
         internal virtual IList<GridColumn> AllColumns
@@ -108,8 +100,8 @@ namespace DevExpress.Xpf.Grid
 
         public ColumnBase CurrentColumn
         {
-            get { return DataView == null ? null : DataView.FocusedColumn; }
-            set { if (DataView != null) DataView.FocusedColumn = value; }
+            get { return ActiveView == null ? null : ActiveView.FocusedColumn; }
+            set { if (ActiveView != null) ActiveView.FocusedColumn = value; }
         }
 
         public event SelectedItemChangedEventHandler SelectedItemChanged;
@@ -143,26 +135,37 @@ namespace DevExpress.Xpf.Grid
 
         private void OnItemsSourceChanged()
         {
+            visibleRows = null;
             if (boundList != null)
                 boundList.ListChanged -= OnListChanged;
+            if (observedList != null)
+                observedList.CollectionChanged -= OnCollectionChanged;
             newRow = null;
             list = ToList(ItemsSource);
             boundList = list as IBindingList;
+            observedList = boundList == null ? list as INotifyCollectionChanged : null;
             if (boundList != null)
                 boundList.ListChanged += OnListChanged;
+            if (observedList != null)
+                observedList.CollectionChanged += OnCollectionChanged;
             if (AutoGenerateColumns != AutoGenerateColumnsMode.None)
                 GenerateColumns();
-            selectedItems.Clear();
-            if (DataView != null)
-                DataView.OnDataChanged(true);
+            if (ActiveView != null)
+                ActiveView.OnDataChanged(true);
         }
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
+            visibleRows = null;
             if (e.ListChangedType == ListChangedType.ItemAdded && newRow != null && e.NewIndex < list.Count && ReferenceEquals(list[e.NewIndex], newRow))
                 return;
-            if (DataView != null)
-                DataView.OnDataChanged(false);
+            if (ActiveView != null)
+                ActiveView.OnDataChanged(false);
+        }
+
+        private void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            RefreshData();
         }
 
         private void GenerateColumns()
@@ -175,19 +178,36 @@ namespace DevExpress.Xpf.Grid
                 properties = TypeDescriptor.GetProperties(list[0]);
             if (properties == null)
                 return;
-            if (AutoGenerateColumns == AutoGenerateColumnsMode.RemoveOld)
-                Columns.Clear();
             foreach (PropertyDescriptor property in properties)
                 if (Columns[property.Name] == null)
                     Columns.Add(new GridColumn { FieldName = property.Name, Header = property.DisplayName });
         }
 
-        // Row handles in the order the rows are shown.
-        internal virtual IList<int> GetVisibleRowHandles()
+        // A row being added stands in the list already; it is shown only as the new item row.
+        internal bool IsPendingNewRow(int listIndex)
         {
-            int[] handles = new int[list.Count];
-            for (int i = 0; i < handles.Length; i++)
-                handles[i] = i;
+            return newRow != null && ReferenceEquals(list[listIndex], newRow);
+        }
+
+        // Row handles in the order the rows are shown, kept until the rows or their order change.
+        internal IList<int> GetVisibleRowHandles()
+        {
+            if (visibleRows == null)
+                visibleRows = ActiveView == null ? ListRowHandles() : ActiveView.OrderRowHandles();
+            return visibleRows;
+        }
+
+        internal void InvalidateRows()
+        {
+            visibleRows = null;
+        }
+
+        internal IList<int> ListRowHandles()
+        {
+            List<int> handles = new List<int>(list.Count);
+            for (int i = 0; i < list.Count; i++)
+                if (!IsPendingNewRow(i))
+                    handles.Add(i);
             return handles;
         }
 
@@ -202,19 +222,9 @@ namespace DevExpress.Xpf.Grid
             return visibleIndex >= 0 && visibleIndex < handles.Count ? handles[visibleIndex] : InvalidRowHandle;
         }
 
-        public int GetRowVisibleIndexByHandle(int rowHandle)
+        internal int GetRowVisibleIndexByHandle(int rowHandle)
         {
             return GetVisibleRowHandles().IndexOf(rowHandle);
-        }
-
-        public int GetRowHandleByListIndex(int listIndex)
-        {
-            return listIndex >= 0 && listIndex < list.Count ? listIndex : InvalidRowHandle;
-        }
-
-        public int GetListIndexByRowHandle(int rowHandle)
-        {
-            return rowHandle >= 0 && rowHandle < list.Count ? rowHandle : -1;
         }
 
         public bool IsValidRowHandle(int rowHandle)
@@ -272,12 +282,12 @@ namespace DevExpress.Xpf.Grid
             return field == null ? null : field.GetValue(row);
         }
 
-        public object GetCellValue(int rowHandle, ColumnBase column)
+        internal object GetCellValue(int rowHandle, ColumnBase column)
         {
             return column == null ? null : GetCellValue(rowHandle, column.FieldName);
         }
 
-        public void SetCellValue(int rowHandle, string fieldName, object value)
+        private void SetCellValue(int rowHandle, string fieldName, object value)
         {
             object row = GetRow(rowHandle);
             PropertyDescriptor field = FindField(row, fieldName);
@@ -296,81 +306,49 @@ namespace DevExpress.Xpf.Grid
 
         public object GetFocusedRow()
         {
-            return DataView == null ? null : GetRow(DataView.FocusedRowHandle);
+            return ActiveView == null ? null : GetRow(ActiveView.FocusedRowHandle);
         }
 
         public object GetFocusedValue()
         {
-            return DataView == null ? null : GetCellValue(DataView.FocusedRowHandle, DataView.FocusedColumn);
+            return ActiveView == null ? null : GetCellValue(ActiveView.FocusedRowHandle, ActiveView.FocusedColumn);
         }
 
         public object GetFocusedRowCellValue(string fieldName)
         {
-            return DataView == null ? null : GetCellValue(DataView.FocusedRowHandle, fieldName);
-        }
-
-        public object GetFocusedRowCellValue(ColumnBase column)
-        {
-            return DataView == null ? null : GetCellValue(DataView.FocusedRowHandle, column);
-        }
-
-        public void SetFocusedRowCellValue(string fieldName, object value)
-        {
-            if (DataView != null)
-                SetCellValue(DataView.FocusedRowHandle, fieldName, value);
+            return ActiveView == null ? null : GetCellValue(ActiveView.FocusedRowHandle, fieldName);
         }
 
         public void SetFocusedRowCellValue(ColumnBase column, object value)
         {
-            if (DataView != null)
-                SetCellValue(DataView.FocusedRowHandle, column, value);
+            if (ActiveView != null)
+                SetCellValue(ActiveView.FocusedRowHandle, column, value);
         }
 
         // Re-reads the rows of the ItemsSource.
         public void RefreshData()
         {
-            if (DataView != null)
-                DataView.OnDataChanged(false);
-        }
-
-        public void SelectItem(int rowHandle)
-        {
-            object row = GetRow(rowHandle);
-            if (row != null && !selectedItems.Contains(row))
-                selectedItems.Add(row);
-        }
-
-        public void UnselectItem(int rowHandle)
-        {
-            selectedItems.Remove(GetRow(rowHandle));
+            visibleRows = null;
+            if (ActiveView != null)
+                ActiveView.OnDataChanged(false);
         }
 
         public void UnselectAll()
         {
-            selectedItems.Clear();
+            SelectedItem = null;
         }
 
-        public int[] GetSelectedRowHandles()
-        {
-            List<int> handles = new List<int>();
-            foreach (object item in selectedItems)
-            {
-                int handle = FindRow(item);
-                if (handle != InvalidRowHandle)
-                    handles.Add(handle);
-            }
-            return handles.ToArray();
-        }
-
-        // Starts a new row in the list (the new item row) and focuses it.
+        // Starts a new row in the list, shown as the new item row until it is committed or cancelled;
+        // false when a new row is pending already or the list takes none.
         internal bool BeginNewRow()
         {
             if (newRow != null)
-                return true;
+                return false;
             IBindingList bindingList = list as IBindingList;
             if (bindingList == null || !bindingList.AllowNew)
                 return false;
             newRow = bindingList.AddNew();
+            visibleRows = null;
             return newRow != null;
         }
 
@@ -378,6 +356,7 @@ namespace DevExpress.Xpf.Grid
         {
             object row = newRow;
             newRow = null;
+            visibleRows = null;
             if (row == null)
                 return;
             IEditableObject editable = row as IEditableObject;
@@ -394,29 +373,32 @@ namespace DevExpress.Xpf.Grid
 
         internal void OnFocusedRowChanged(object row)
         {
-            CurrentItem = row;
-            if (SelectionMode == MultiSelectMode.None || SelectionMode == MultiSelectMode.Row)
+            followingFocus = true;
+            try
+            {
+                CurrentItem = row;
                 SelectedItem = row;
+            }
+            finally
+            {
+                followingFocus = false;
+            }
         }
 
+        // Setting CurrentItem focuses its row; null takes the focus off every row.
         private void FocusItem(object item)
         {
-            if (DataView == null || item == null)
+            if (ActiveView == null || followingFocus)
                 return;
-            int handle = FindRow(item);
-            if (handle != InvalidRowHandle)
-                DataView.FocusedRowHandle = handle;
+            int handle = item == null ? InvalidRowHandle : FindRow(item);
+            if (handle != InvalidRowHandle || item == null)
+                ActiveView.FocusedRowHandle = handle;
         }
 
         private void OnSelectedItemChanged(object oldItem, object newItem)
         {
-            if (SelectionMode == MultiSelectMode.None || SelectionMode == MultiSelectMode.Row)
-            {
-                selectedItems.Clear();
-                if (newItem != null)
-                    selectedItems.Add(newItem);
-            }
-            FocusItem(newItem);
+            if (newItem != null)
+                FocusItem(newItem);
             SelectedItemChanged?.Invoke(this, new SelectedItemChangedEventArgs(oldItem, newItem));
         }
     }
@@ -442,7 +424,7 @@ namespace DevExpress.Xpf.Grid
             set { SetValue(ViewProperty, value); }
         }
 
-        public override DataViewBase DataView
+        internal override DataViewBase ActiveView
         {
             get { return View; }
         }
@@ -454,6 +436,7 @@ namespace DevExpress.Xpf.Grid
                 oldView.DataControl = null;
                 RemoveLogicalChild(oldView);
             }
+            InvalidateRows();
             if (newView != null)
             {
                 AddLogicalChild(newView);
@@ -473,11 +456,6 @@ namespace DevExpress.Xpf.Grid
             }
         }
 
-        internal override IList<int> GetVisibleRowHandles()
-        {
-            TreeListView treeView = View as TreeListView;
-            return treeView != null ? treeView.GetVisibleRowHandles() : base.GetVisibleRowHandles();
-        }
     }
 
     public class RowControl : Control
