@@ -1,6 +1,4 @@
-using ChurchManager.ExtendControlLib;
 using ChurchManager.Library;
-using ChurchManager.ViewWindow.UserMsgControl;
 using DevExpress.Xpf.Core;
 using System;
 using System.Data;
@@ -50,7 +48,7 @@ namespace ChurchManager.ViewWindow.Pages
             pageActMode = argActMod;
             // New mode hides Delete because there is no stored row yet; edit mode shows it and
             // uses a tinted border to tell the modes apart.
-            if (pageActMode == EmPageActMove.New)
+            if (pageActMode == EmPageActMove.Insert)
             {
                 border_Root.BorderBrush = (Brush)new BrushConverter().ConvertFrom("#AEAEAE");
                 border_Root.Background = (Brush)new BrushConverter().ConvertFrom("#FFFFFF");
@@ -84,7 +82,7 @@ namespace ChurchManager.ViewWindow.Pages
 
             m_Init_Control();
 
-            if (pageActMode != EmPageActMove.New)
+            if (pageActMode != EmPageActMove.Insert)
             {
                 m_Init_ControlValue();
             }
@@ -279,7 +277,7 @@ namespace ChurchManager.ViewWindow.Pages
             // The code is optional; an empty code skips the uniqueness check entirely, so several
             // services may share an empty code.
             string sCode = textBox_w_code.Text.ToString().Trim();
-            if (pageActMode == EmPageActMove.New)
+            if (pageActMode == EmPageActMove.Insert)
             {
                 try
                 {
@@ -396,7 +394,7 @@ namespace ChurchManager.ViewWindow.Pages
             // For a new service the row is created from dtList when one is given, so the same row
             // object can be appended to that list after saving; without a list it comes from the
             // worship schema table.
-            if (pageActMode == EmPageActMove.New)
+            if (pageActMode == EmPageActMove.Insert)
             {
                 if (dtList == null)
                 {
@@ -602,7 +600,7 @@ namespace ChurchManager.ViewWindow.Pages
 
                         // A new row is added to the list before it is refreshed from the database,
                         // so the list shows it even if the refresh leaves it unchanged.
-                        if (pageActMode == EmPageActMove.New)
+                        if (pageActMode == EmPageActMove.Insert)
                         {
                             if (dtList != null)
                                 dtList.Rows.Add(sndRow);

@@ -9,9 +9,6 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using ChurchManager.Library;
-using ChurchManager.ViewWindow.PopUp.V1_ChristSearch;
-using ChurchManager.ViewWindow.PopUp;
-using ChurchManager.Dialog;
 
 namespace ChurchManager.ViewWindow.Pages
 {

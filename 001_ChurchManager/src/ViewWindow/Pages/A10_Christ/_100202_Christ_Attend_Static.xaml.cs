@@ -1,5 +1,3 @@
-using ChurchManager.EmailServerSendRef;
-using DevExpress.Data.Filtering;
 using DevExpress.Xpf.Core;
 using Microsoft.Win32;
 using System;

@@ -1,5 +1,4 @@
 using ChurchManager.Library;
-using DevExpress.Export;
 using DevExpress.XtraPrinting;
 using Microsoft.Win32;
 using System;

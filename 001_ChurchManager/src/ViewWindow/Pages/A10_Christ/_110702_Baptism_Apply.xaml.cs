@@ -3,25 +3,18 @@ using System.Windows.Controls;
 using FirebirdSql.Data.FirebirdClient;
 using System.Windows.Media; // PackIcon, Colors
 using static ChurchManager.App;
-using static ChurchManager.AppUI;
 using DevExpress.Xpf.Docking; // DockLayoutManager
 using DevExpress.Xpf.LayoutControl;
 using DevExpress.Xpf.Bars;
 using System.Windows.Threading;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.WindowsUI.Internal;
 using DevExpress.Xpf.WindowsUI;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraPrinting;
 using DevExpress.Xpf.Core;
-using DevExpress.Xpf.Editors.Validation;
 using DevExpress.Utils;
 using DevExpress.Xpf.Printing;
-using DevExpress.Utils.Extensions;
 using System.Net.Http;
-using ChurchManager.WebApi.SMS;
-using ChurchManager.WebApi.Tpass;
-using ChurchManager.WebApi.Reboot_HMVC;
 
 
 namespace ChurchManager.ViewWindow.Pages

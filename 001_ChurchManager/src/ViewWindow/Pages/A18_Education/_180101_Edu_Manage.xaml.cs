@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using ChurchManager.Library;
-using DevExpress.Office.Utils;
 using DevExpress.Xpf.Printing;
 using System.Text;
 using System.Data.Common;

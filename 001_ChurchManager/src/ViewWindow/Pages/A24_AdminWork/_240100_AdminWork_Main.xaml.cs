@@ -1,5 +1,3 @@
-using ChurchManager.Control;
-using ChurchManager.ViewWindow._Common;
 using DevExpress.Xpf.Ribbon;
 using System.Windows;
 using System.Windows.Controls;
