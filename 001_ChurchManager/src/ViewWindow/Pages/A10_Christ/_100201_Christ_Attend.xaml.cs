@@ -1316,7 +1316,15 @@ namespace ChurchManager.ViewWindow.Pages
 
         private void button_show_setup_worship_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-
+            try
+            {
+                A15_Config._150406_Win_Worship_Setup_Account wpopup = new A15_Config._150406_Win_Worship_Setup_Account();
+                wpopup.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("[오류] " + ex.Message, "", MessageBoxButton.OK, MessageBoxImage.Error);
+            }
         }
 
         private void button_c_Close_Click(object sender, RoutedEventArgs e)

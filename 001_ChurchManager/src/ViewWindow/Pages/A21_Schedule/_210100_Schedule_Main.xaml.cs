@@ -42,7 +42,7 @@ namespace ChurchManager.ViewWindow.Pages.A21_Schedule
 
         private void button_c_Close_Click(object sender, RoutedEventArgs e)
         {
-           
+            CommUtility.fCloseDxPage(OpenLayoutContent.OpenMain300);
         }
 
     }

@@ -32,6 +32,7 @@ namespace ChurchManager.ViewWindow.Pages.A24_AdminWork
 
         private void button_c_Close_Click(object sender, RoutedEventArgs e)
         {
+            CommUtility.fCloseDxPage(OpenLayoutContent.OpenMain500);
         }
     }
 }
