@@ -115,7 +115,7 @@ where (0=0)
 
 						// A row is kept when every row is wanted (argAllParent) or when it has no
 						// children, so by default only leaf codes reach argDt.
-						if (argAllParent == true || (int)dataReader["ext_tree_child_count"] <= 0)
+						if (argAllParent == true || Convert.ToInt32(dataReader["ext_tree_child_count"]) <= 0)
 						{
 							if (argIsUsed == true)
 							{

@@ -307,7 +307,7 @@ namespace ChurchManager
 
                             maxcode = arg_AddCode + zerotext;
                         }
-                        cntprevrow = (int)drResult["cntcode"];
+                        cntprevrow = Convert.ToInt32(drResult["cntcode"]);
                     }
                     else
                     {

@@ -592,7 +592,7 @@ namespace ChurchManager
                             cdcode = arg_AddCode + code0str;
                         }
 
-                        scount = (int)fdr["cntcode"];
+                        scount = Convert.ToInt32(fdr["cntcode"]);
                     }
                     else
                     {

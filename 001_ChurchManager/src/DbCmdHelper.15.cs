@@ -480,7 +480,7 @@ namespace ChurchManager
                     object objRet = FbCmd.ExecuteScalar();
                     if (objRet != null)
                     {
-                        res = (int)objRet;
+                        res = Convert.ToInt32(objRet);
                     }
 
                     FbTran.Commit();

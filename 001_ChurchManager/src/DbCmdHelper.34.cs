@@ -127,7 +127,7 @@ namespace ChurchManager
                     object objOut = sqlCmd.ExecuteScalar();
                     if (objOut != null)
                     {
-                        iOut = (long)objOut;
+                        iOut = Convert.ToInt64(objOut);
                     }
 
                     sqlTran.Commit();

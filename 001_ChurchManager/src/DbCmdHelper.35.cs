@@ -170,9 +170,7 @@ namespace ChurchManager
 					// 반환된 값이 null이 아닌지 확인 후 형변환
 					if (result != null)
 					{
-						// The cast only works on a boxed long. Any other boxed numeric type throws
-						// InvalidCastException and the transaction rolls back.
-						intRtnS = (long)result;
+						intRtnS = Convert.ToInt64(result);
 					}
 
 					pL_Tx.Commit();

@@ -336,7 +336,7 @@ select log1.c_uid, log1.cm_seq, log1.cm_name, log1.cws_seq, cws.cws_name, log1.c
                 {
                     // A count above zero means at least one row exists for this day and service.
                     // The update then rewrites every such row.
-                    int _exist = (int)_fbcmdCheck.ExecuteScalar();
+                    int _exist = Convert.ToInt32(_fbcmdCheck.ExecuteScalar());
                     if (_exist > 0)
                     {
                         _fbcmdExec.CommandText = _UPDESQL;

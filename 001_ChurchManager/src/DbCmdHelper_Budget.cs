@@ -1008,7 +1008,7 @@ insert into budget_account
      ba_mody_datetime)
 values 
     (@ba_year, null, null, null, @ba_account, @ba_code, null, null, @ba_amount, @ba_account_type, @ba_account_io_type, 
-     null, 0, null ) ";
+     null ) ";
 
                 cmd.Parameters.Add("@BA_YEAR", FbDbType.Integer).Value = drAccount["BA_YEAR"];
                 cmd.Parameters.Add("@BA_ACCOUNT", FbDbType.Integer).Value = drAccount["BA_ACCOUNT"];

@@ -880,8 +880,8 @@ from rdb$database
                         addRow["CCD_CD_TO_PARENT_CD_SEQ"] = reader["CCD_CD_TO_PARENT_CD_SEQ"];
                         addRow["CCD_SHOW_MANAGE"] = reader["CCD_SHOW_MANAGE"];
                         addRow["CCD_USE_D1"] = reader["CCD_USE_D1"];
-                        addRow["CCD_USE_D1"] = reader["CCD_USE_D2"];
-                        addRow["CCD_USE_D1"] = reader["CCD_USE_D3"];
+                        addRow["CCD_USE_D2"] = reader["CCD_USE_D2"];
+                        addRow["CCD_USE_D3"] = reader["CCD_USE_D3"];
 
                         argDt.Rows.Add(addRow);
                     }
@@ -1255,7 +1255,7 @@ from edu_code ccm
                         // When argAllParent is false, only leaf rows are kept, meaning rows with
                         // no child whose cd_parent_cd_seq points to them. Rows with children are
                         // skipped.
-                        if (argAllParent || (int)reader["ext_tree_child_count"] <= 0)
+                        if (argAllParent || Convert.ToInt32(reader["ext_tree_child_count"]) <= 0)
                         {
                             // 사용여부 검색
                             if (argIsUsed != null && argIsUsed == true)
@@ -1877,7 +1877,7 @@ from edu_code ccm
                             }
                             stmaxcode = arg_AddCode + str0des;
                         }
-                        cntcode = (int)reader["cntcode"];
+                        cntcode = Convert.ToInt32(reader["cntcode"]);
 
                     }
                     else

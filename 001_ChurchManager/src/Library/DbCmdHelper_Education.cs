@@ -542,10 +542,7 @@ namespace ChurchManager.Library
                     object ret = comm.ExecuteScalar();
                     if (ret != null)
                     {
-                        // This is an unboxing cast, so the scalar must arrive as exactly Int32.
-                        // Any other numeric type throws InvalidCastException, and the transaction
-                        // is then rolled back.
-                        rtnValue = (int)ret;
+                        rtnValue = Convert.ToInt32(ret);
                     }
                     tran.Commit();
                 }

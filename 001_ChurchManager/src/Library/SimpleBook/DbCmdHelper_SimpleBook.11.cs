@@ -159,7 +159,7 @@ namespace ChurchManager.Library.SimpleBook
 INSERT INTO {tblCodeDefine} 
     (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_VALUE, CDD_TYPE, CDD_MAX_DEPTH, CDD_SORT_NO, CDD_TABLE_NAME, CDD_USED, CDD_DELETED, CCD_TREE_DEPTH, CCD_SHOW_MANAGE, CCD_USE_D1, CCD_USE_D2, CCD_USE_D3)
  VALUES 
-    ( @CDD_SEQ, @CDD_CODE, @CDD_TEXT, @CDD_VALUE, @CDD_TYPE, 1, 1, '{tblCodeData}', 1, 0, 1, 1, 1, 1, 1, 0, 0, 0, 1, 1, 1, null, 1, null, null, 1)";
+    ( @CDD_SEQ, @CDD_CODE, @CDD_TEXT, @CDD_VALUE, @CDD_TYPE, 1, 1, '{tblCodeData}', 1, 0, 1, 1, 1, 1, 1)";
 
             fbCmd.Parameters.Add("@CDD_SEQ", FbDbType.Integer).Value = arg_CDD_SEQ;
             fbCmd.Parameters.Add("@CDD_CODE", FbDbType.VarChar).Value = arg_CDD_CODE;

@@ -382,9 +382,7 @@ namespace ChurchManager.Library.SimpleBook
                                 }
                                 maxCode = arg_AddCode + sep;
                             }
-                            // The count is cast directly to int, so this relies on the provider
-                            // returning count(*) as Int32.
-                            maxCountInt = (int)myReader["cntcode"];
+                            maxCountInt = Convert.ToInt32(myReader["cntcode"]);
                             
                         }
                         else
