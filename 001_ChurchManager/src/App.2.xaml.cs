@@ -1149,7 +1149,7 @@ namespace ChurchManager
         public static object GetActiveXInstance(WebBrowser browser)
         {
             object htmlDocument = browser.Document;
-            return browser.GetType().InvokeMember("ActiveXInstance", System.Reflection.BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetProperty, null, browser, new object[0]) as SHDocVw.WebBrowser;
+            return browser.GetType().InvokeMember("ActiveXInstance", System.Reflection.BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetProperty, null, browser, new object[0]);
         }
         #region :::::: hash 암호화 ::::::
         /// <summary>
