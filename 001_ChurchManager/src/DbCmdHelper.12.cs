@@ -441,7 +441,7 @@ namespace ChurchManager
         /// <summary>
         /// 교회 코드를 업데이트하며 행의 별 INDEX를 변경
         /// </summary>
-        protected internal int mChristCode_Update(DataRow argDt, int argCodeSEQ, string argCode, int? arg_FK, string argText, string argValue, int? argSort, bool? argUsed, ImportType? argAccountType, string argTextOld, string argDept1, string argDept2, bool? argDonate)
+        protected internal int mChristCode_Update(DataRow argDt, int argCodeSEQ, string argCode, int? arg_FK, string argText, string argValue, int? argSort, bool? argUsed, ImportType? argAccountType, string argTextOld, string argDept1, string argDept2, bool? argDonate = null)
         {
             return this.mChristCode_Update(argDt, argCodeSEQ, argCode, arg_FK, argText, argValue, argSort, argUsed, argAccountType, argTextOld, argDept1, argDept2, null, null, argDonate);
         }

@@ -15,7 +15,7 @@ namespace ChurchManager
         /// rate. Returns true on success; every failure is rethrown as an exception instead of
         /// returning false.
         /// </summary>
-        protected internal bool fAttend_StaticDataTo_Month_Select(DataTable argData, string argWorshipWT, short argYear, long? argCmSeq, int? argCwsSeq)
+        protected internal bool fAttend_StaticDataTo_Month_Select(DataTable argData, string argWorshipWT, short argYear, long? argCmSeq, int? argCwsSeq = null)
         {
             if (argData == null)
             {

@@ -31,6 +31,7 @@ namespace ChurchManager
         ModyBaseToNewFamily = 7
     }
 
+    namespace Library {
     /// <summary>
     /// 관리자 수정모드
     /// </summary>
@@ -38,6 +39,7 @@ namespace ChurchManager
     {
         modeId = 0,
         modeDt = 1
+    }
     }
 
     /// <summary>
@@ -53,6 +55,7 @@ namespace ChurchManager
     }
 
   
+    namespace Library {
     /// <summary>
     /// 팝업입력담당 상태 정의
     /// </summary>
@@ -60,7 +63,9 @@ namespace ChurchManager
     {
         Insert = 0,
         Update = 1,
-        View = 2
+        View = 2,
+        None = 3
+    }
     }
 
     /// <summary>

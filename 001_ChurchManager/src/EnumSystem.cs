@@ -31,7 +31,7 @@ namespace ChurchManager
         /// Values run from 0 to 123 with no gaps or repeats, so a member appended at 124 leaves
         /// every existing number unchanged.
         /// </summary>
-        OpenLogin_page=         0,
+        OpenMainLogin=          0,
         OpenMainHome= 1,    //INT = 1
         OpenMain100 = 2,    //INT = 2
         OpenMain200 = 3,    //INT = 3
