@@ -35,31 +35,20 @@ namespace DevExpress.Xpf.Editors
             : base(oldValue, newValue)
         {
         }
-
-        public bool IsCancel { get; set; }
     }
 
     public class ValidationEventArgs : RoutedEventArgs
     {
-        public ValidationEventArgs(object value, CultureInfo culture)
+        public ValidationEventArgs(object value)
         {
             Value = value;
-            Culture = culture;
             IsValid = true;
         }
 
         public object Value { get; private set; }
-        public CultureInfo Culture { get; private set; }
         public bool IsValid { get; set; }
         public object ErrorContent { get; set; }
         public DevExpress.XtraEditors.DXErrorProvider.ErrorType ErrorType { get; set; }
-
-        public void SetError(object errorContent)
-        {
-            IsValid = false;
-            ErrorContent = errorContent;
-            ErrorType = DevExpress.XtraEditors.DXErrorProvider.ErrorType.Default;
-        }
     }
 
     public enum MaskType
@@ -100,23 +89,15 @@ namespace DevExpress.Xpf.Editors
     {
         public static readonly DependencyProperty GlyphKindProperty =
             DependencyProperty.Register("GlyphKind", typeof(GlyphKind), typeof(ButtonInfo));
-        public static readonly DependencyProperty CommandProperty =
-            DependencyProperty.Register("Command", typeof(ICommand), typeof(ButtonInfo));
         public static readonly DependencyProperty CommandParameterProperty =
             DependencyProperty.Register("CommandParameter", typeof(object), typeof(ButtonInfo));
-        public static readonly DependencyProperty ContentProperty =
-            DependencyProperty.Register("Content", typeof(object), typeof(ButtonInfo));
+        public static readonly DependencyProperty IsEnabledProperty =
+            DependencyProperty.Register("IsEnabled", typeof(bool), typeof(ButtonInfo), new FrameworkPropertyMetadata(true));
 
         public GlyphKind GlyphKind
         {
             get { return (GlyphKind)GetValue(GlyphKindProperty); }
             set { SetValue(GlyphKindProperty, value); }
-        }
-
-        public ICommand Command
-        {
-            get { return (ICommand)GetValue(CommandProperty); }
-            set { SetValue(CommandProperty, value); }
         }
 
         public object CommandParameter
@@ -125,20 +106,19 @@ namespace DevExpress.Xpf.Editors
             set { SetValue(CommandParameterProperty, value); }
         }
 
-        public object Content
+        public bool IsEnabled
         {
-            get { return GetValue(ContentProperty); }
-            set { SetValue(ContentProperty, value); }
+            get { return (bool)GetValue(IsEnabledProperty); }
+            set { SetValue(IsEnabledProperty, value); }
         }
 
         public event RoutedEventHandler Click;
 
-        // A press of the button: raises Click and runs the command.
+        // A press of the button raises Click; a disabled button does nothing.
         public void RaiseClick()
         {
-            Click?.Invoke(this, new RoutedEventArgs());
-            if (Command != null && Command.CanExecute(CommandParameter))
-                Command.Execute(CommandParameter);
+            if (IsEnabled)
+                Click?.Invoke(this, new RoutedEventArgs());
         }
     }
 
@@ -151,8 +131,7 @@ namespace DevExpress.Xpf.Editors
         public static readonly DependencyProperty EditValueProperty =
             DependencyProperty.Register("EditValue", typeof(object), typeof(BaseEdit),
                 new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
-                    (d, e) => ((BaseEdit)d).OnEditValueChanged(e.OldValue, e.NewValue),
-                    (d, v) => ((BaseEdit)d).CoerceEditValue(v)));
+                    (d, e) => ((BaseEdit)d).OnEditValueChanged(e.OldValue, e.NewValue)));
         public static readonly DependencyProperty IsReadOnlyProperty =
             DependencyProperty.Register("IsReadOnly", typeof(bool), typeof(BaseEdit));
         public static readonly DependencyProperty NullTextProperty =
@@ -193,7 +172,7 @@ namespace DevExpress.Xpf.Editors
         public event ValidationEventHandler Validate;
 
         // The text the editor shows for its value.
-        public virtual string DisplayText
+        protected virtual string DisplayText
         {
             get { return FormatValue(EditValue); }
         }
@@ -219,13 +198,14 @@ namespace DevExpress.Xpf.Editors
             return Convert.ToString(value, CultureInfo.CurrentCulture);
         }
 
-        private object CoerceEditValue(object value)
+        // A value the user enters is offered to EditValueChanging first; a handler that sets Handled refuses it.
+        protected bool AcceptEditValue(object value)
         {
             if (EditValueChanging == null || Equals(value, EditValue))
-                return value;
+                return true;
             EditValueChangingEventArgs args = new EditValueChangingEventArgs(EditValue, value);
             EditValueChanging(this, args);
-            return args.IsCancel ? EditValue : value;
+            return !args.Handled;
         }
 
         protected virtual void OnEditValueChanged(object oldValue, object newValue)
@@ -237,10 +217,17 @@ namespace DevExpress.Xpf.Editors
         {
         }
 
-        // Runs the Validate handlers on the current value; false when one of them finds it invalid.
-        public bool DoValidate()
+        // Leaving the editor validates its value.
+        protected override void OnLostKeyboardFocus(KeyboardFocusChangedEventArgs e)
         {
-            ValidationEventArgs args = new ValidationEventArgs(EditValue, CultureInfo.CurrentCulture);
+            base.OnLostKeyboardFocus(e);
+            DoValidate();
+        }
+
+        // Runs the Validate handlers on the current value; false when one of them finds it invalid.
+        protected bool DoValidate()
+        {
+            ValidationEventArgs args = new ValidationEventArgs(EditValue);
             Validate?.Invoke(this, args);
             HasValidationError = !args.IsValid;
             ValidationError = args.IsValid ? null : args.ErrorContent;
@@ -266,11 +253,13 @@ namespace DevExpress.Xpf.Editors
             DependencyProperty.Register("TextWrapping", typeof(TextWrapping), typeof(TextEditBase));
         public static readonly DependencyProperty MaskProperty =
             DependencyProperty.Register("Mask", typeof(string), typeof(TextEditBase),
-                new FrameworkPropertyMetadata(null, (d, e) => ((BaseEdit)d).ClearError()));
+                new FrameworkPropertyMetadata(null, (d, e) => ((TextEditBase)d).OnFormatChanged()));
         public static readonly DependencyProperty MaskTypeProperty =
-            DependencyProperty.Register("MaskType", typeof(MaskType), typeof(TextEditBase));
+            DependencyProperty.Register("MaskType", typeof(MaskType), typeof(TextEditBase),
+                new FrameworkPropertyMetadata(MaskType.None, (d, e) => ((TextEditBase)d).OnFormatChanged()));
         public static readonly DependencyProperty MaskUseAsDisplayFormatProperty =
-            DependencyProperty.Register("MaskUseAsDisplayFormat", typeof(bool), typeof(TextEditBase));
+            DependencyProperty.Register("MaskUseAsDisplayFormat", typeof(bool), typeof(TextEditBase),
+                new FrameworkPropertyMetadata(false, (d, e) => ((TextEditBase)d).OnFormatChanged()));
 
         private bool syncing;
 
@@ -341,12 +330,19 @@ namespace DevExpress.Xpf.Editors
             finally { syncing = false; }
         }
 
+        // Text entered into the editor becomes its value, unless EditValueChanging refuses it.
         private void OnTextChanged(string text)
         {
             if (syncing)
                 return;
+            object value = ParseText(text);
+            if (!AcceptEditValue(value))
+            {
+                SyncText();
+                return;
+            }
             syncing = true;
-            try { EditValue = ParseText(text); }
+            try { EditValue = value; }
             finally { syncing = false; }
         }
 
@@ -450,11 +446,6 @@ namespace DevExpress.Xpf.Editors
         {
             IsPopupOpen = true;
         }
-
-        public void ClosePopup()
-        {
-            IsPopupOpen = false;
-        }
     }
 
     public class ListItemCollection : ObservableCollection<object>
@@ -526,7 +517,7 @@ namespace DevExpress.Xpf.Editors
         public event RoutedEventHandler SelectedIndexChanged;
 
         // The items the editor offers, in order.
-        public IList GetItems()
+        internal IList GetItems()
         {
             object source = ItemsSource;
             if (source == null)
@@ -556,17 +547,17 @@ namespace DevExpress.Xpf.Editors
             return property == null ? null : property.GetValue(item);
         }
 
-        public object GetValueFromItem(object item)
+        private object GetValueFromItem(object item)
         {
             return GetMember(item, ValueMember);
         }
 
-        public object GetDisplayValueFromItem(object item)
+        private object GetDisplayValueFromItem(object item)
         {
             return GetMember(item, DisplayMember);
         }
 
-        public override string DisplayText
+        protected override string DisplayText
         {
             get
             {
@@ -615,24 +606,26 @@ namespace DevExpress.Xpf.Editors
                         index = i;
                         break;
                     }
-            Select(index, items);
+            Select(index, items, false);
         }
 
         private void OnSelectedIndexChanged(int index)
         {
             if (selecting)
                 return;
-            Select(index, GetItems());
+            Select(index, GetItems(), true);
         }
 
         private void OnSelectedItemChanged(object item)
         {
             if (selecting)
                 return;
-            Select(item == null ? -1 : GetItems().IndexOf(item), GetItems());
+            IList items = GetItems();
+            Select(item == null ? -1 : items.IndexOf(item), items, true);
         }
 
-        private void Select(int index, IList items)
+        // Selects the item at index; a selection made by index or item sets EditValue to its value.
+        private void Select(int index, IList items, bool setValue)
         {
             int oldIndex = SelectedIndex;
             object item = index >= 0 && index < items.Count ? items[index] : null;
@@ -643,10 +636,8 @@ namespace DevExpress.Xpf.Editors
             {
                 SelectedIndex = index;
                 SelectedItem = item;
-                if (item != null)
-                    EditValue = GetValueFromItem(item);
-                else if (oldIndex != -1 && EditValue != null && GetItems().Count > 0)
-                    EditValue = null;
+                if (setValue)
+                    EditValue = item == null ? null : GetValueFromItem(item);
                 SyncText();
             }
             finally
@@ -670,13 +661,15 @@ namespace DevExpress.Xpf.Editors
         }
     }
 
-    // EditValue holds a DateTime (or null); DateTime gives it typed.
+    // EditValue holds a DateTime (or null); DateTime gives it typed, DateTime.MinValue for none.
     public class DateEdit : PopupBaseEdit
     {
         public static readonly DependencyProperty DateTimeProperty =
             DependencyProperty.Register("DateTime", typeof(DateTime), typeof(DateEdit),
                 new FrameworkPropertyMetadata(DateTime.MinValue, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
-                    (d, e) => ((DateEdit)d).EditValue = e.NewValue));
+                    (d, e) => ((DateEdit)d).OnDateTimeChanged((DateTime)e.NewValue)));
+
+        private bool dateSync;
 
         public DateEdit()
         {
@@ -694,19 +687,27 @@ namespace DevExpress.Xpf.Editors
             get { return string.IsNullOrEmpty(base.EffectiveDisplayFormat) ? "d" : base.EffectiveDisplayFormat; }
         }
 
+        private void OnDateTimeChanged(DateTime value)
+        {
+            if (!dateSync)
+                EditValue = value;
+        }
+
         protected override void OnEditValueChanged(object oldValue, object newValue)
         {
-            if (newValue is DateTime)
-                DateTime = (DateTime)newValue;
-            else if (newValue is string)
+            string text = newValue as string;
+            if (text != null)
             {
-                object parsed = ParseText((string)newValue);
+                object parsed = ParseText(text);
                 if (parsed is DateTime)
                 {
                     EditValue = parsed;
                     return;
                 }
             }
+            dateSync = true;
+            try { DateTime = newValue is DateTime ? (DateTime)newValue : DateTime.MinValue; }
+            finally { dateSync = false; }
             base.OnEditValueChanged(oldValue, newValue);
         }
     }

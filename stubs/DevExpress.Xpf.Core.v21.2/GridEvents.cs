@@ -22,8 +22,7 @@ namespace DevExpress.Xpf.Grid
     {
         DisplayError,
         ThrowException,
-        NoAction,
-        Ignore
+        NoAction
     }
 
     public class RowEventArgs : RoutedEventArgs
@@ -126,7 +125,7 @@ namespace DevExpress.Xpf.Grid
     public class GridRowValidationEventArgs : ValidationEventArgs
     {
         public GridRowValidationEventArgs(object value, int rowHandle, object row)
-            : base(value, CultureInfo.CurrentCulture)
+            : base(value)
         {
             RowHandle = rowHandle;
             Row = row;
