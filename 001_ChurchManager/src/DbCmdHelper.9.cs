@@ -367,7 +367,7 @@ from rdb$database
         /// <summary>
         /// 코드 정보를 가져오기
         /// </summary>
-        protected internal bool mCodeDefine_Select(DataTable argDt, bool? argUsed, string argCdCode, string argCdText, string argCdValue)
+        protected internal bool mCodeDefine_Select(DataTable argDt, bool? argUsed, string argCdCode, string argCdText = null, string argCdValue = null)
         {
             // A null table throws before any query is built or a connection is made.
             if (argDt == null) { throw new Exception("데이터 설정이 잘못되었습니다. 프로그램을 재기동하여 주세요."); }
