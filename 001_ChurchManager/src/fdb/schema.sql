@@ -1607,3 +1607,26 @@ FROM SYS_WEEKCOUNT_MONTH GROUP BY S_YEAR;
 
 COMMIT;
 
+
+/* ==== Message pages (ViewWindow/Message): the sent and reserved message list ====
+   One row per send call accepted by the messaging service (DbCmdHelper.Message.cs:
+   f_message_list_insert / message_list_select / message_list_delete).
+   STATUS: 1 reserved, 2 sent. RESERVE_DATE is null for a send at once.
+   The linked messaging account is kept in CODE_DEFINE under CD_CODE 'MSGLINKUSER'. */
+CREATE TABLE MESSAGE_LIST (
+    UUID                               VARCHAR(36) NOT NULL,
+    RECEPTION_NO                       VARCHAR(40),
+    MSG_TYPE                           VARCHAR(10),
+    IS_ADS                             SMALLINT,
+    RESERVE_DATE                       TIMESTAMP,
+    SEND_NUM                           VARCHAR(30),
+    SUBJECT                            VARCHAR(200),
+    CONTENTS                           BLOB SUB_TYPE TEXT,
+    MSG_CNT                            INTEGER,
+    ATTACH_FILE                        VARCHAR(500),
+    STATUS                             SMALLINT,
+    REG_DATE                           TIMESTAMP,
+    CONSTRAINT PK_MESSAGE_LIST PRIMARY KEY (UUID)
+);
+
+COMMIT;

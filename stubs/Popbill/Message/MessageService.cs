@@ -64,47 +64,47 @@ namespace Popbill.Message
             return new List<SenderNumber>();
         }
 
-        public string SendSMS(string CorpNum, string sendNum, string receiveNum, string receiveName, string contents, DateTime? reserveDT, bool adsYN, string UserID)
+        public string SendSMS(string CorpNum, string sendNum, string receiveNum, string receiveName, string contents, DateTime? reserveDT, bool adsYN, string UserID, string requestNum = null)
         {
             return Send(CorpNum, MessageType.SMS, 1, reserveDT);
         }
 
-        public string SendSMS(string CorpNum, string sendNum, string contents, List<Message> messages, DateTime? reserveDT, bool adsYN, string UserID)
+        public string SendSMS(string CorpNum, string sendNum, string contents, List<Message> messages, DateTime? reserveDT, bool adsYN, string UserID, string requestNum = null)
         {
             return Send(CorpNum, MessageType.SMS, Count(messages), reserveDT);
         }
 
-        public string SendSMS(string CorpNum, List<Message> messages, DateTime? reserveDT, bool adsYN, string UserID)
+        public string SendSMS(string CorpNum, List<Message> messages, DateTime? reserveDT, bool adsYN, string UserID, string requestNum = null)
         {
             return Send(CorpNum, MessageType.SMS, Count(messages), reserveDT);
         }
 
-        public string SendLMS(string CorpNum, string sendNum, string receiveNum, string receiveName, string subject, string contents, DateTime? reserveDT, bool adsYN, string UserID)
+        public string SendLMS(string CorpNum, string sendNum, string receiveNum, string receiveName, string subject, string contents, DateTime? reserveDT, bool adsYN, string UserID, string requestNum = null)
         {
             return Send(CorpNum, MessageType.LMS, 1, reserveDT);
         }
 
-        public string SendLMS(string CorpNum, string sendNum, string subject, string contents, List<Message> messages, DateTime? reserveDT, bool adsYN, string UserID)
+        public string SendLMS(string CorpNum, string sendNum, string subject, string contents, List<Message> messages, DateTime? reserveDT, bool adsYN, string UserID, string requestNum = null)
         {
             return Send(CorpNum, MessageType.LMS, Count(messages), reserveDT);
         }
 
-        public string SendLMS(string CorpNum, List<Message> messages, DateTime? reserveDT, bool adsYN, string UserID)
+        public string SendLMS(string CorpNum, List<Message> messages, DateTime? reserveDT, bool adsYN, string UserID, string requestNum = null)
         {
             return Send(CorpNum, MessageType.LMS, Count(messages), reserveDT);
         }
 
-        public string SendMMS(string CorpNum, string sendNum, string receiveNum, string receiveName, string subject, string contents, string imageFilePath, DateTime? reserveDT, bool adsYN, string UserID)
+        public string SendMMS(string CorpNum, string sendNum, string receiveNum, string receiveName, string subject, string contents, string imageFilePath, DateTime? reserveDT, bool adsYN, string UserID, string requestNum = null)
         {
             return Send(CorpNum, MessageType.MMS, 1, reserveDT);
         }
 
-        public string SendMMS(string CorpNum, string sendNum, string subject, string contents, List<Message> messages, string imageFilePath, DateTime? reserveDT, bool adsYN, string UserID)
+        public string SendMMS(string CorpNum, string sendNum, string subject, string contents, List<Message> messages, string imageFilePath, DateTime? reserveDT, bool adsYN, string UserID, string requestNum = null)
         {
             return Send(CorpNum, MessageType.MMS, Count(messages), reserveDT);
         }
 
-        public string SendMMS(string CorpNum, List<Message> messages, string imageFilePath, DateTime? reserveDT, bool adsYN, string UserID)
+        public string SendMMS(string CorpNum, List<Message> messages, string imageFilePath, DateTime? reserveDT, bool adsYN, string UserID, string requestNum = null)
         {
             return Send(CorpNum, MessageType.MMS, Count(messages), reserveDT);
         }

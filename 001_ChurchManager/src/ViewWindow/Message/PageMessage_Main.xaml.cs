@@ -20,6 +20,8 @@ namespace ChurchManager.ViewWindow.Message
         public PageMessage_Main()
         {
             InitializeComponent();
+            // 하위 문자 페이지들이 찾을수 있도록 등록
+            App.Contents_ClassCollection["PageMessage_Main"] = this;
             // Initialization has to run before the first selection, because selecting an item
             // loads a panel that depends on the linked account loaded here.
             Page_Initialized();
@@ -28,7 +30,7 @@ namespace ChurchManager.ViewWindow.Message
             f_select_NavBarItem_select("m1");
 
             SystemVersion this_version = App.ThisVersion;
-            if (this_version == SystemVersion.SCM_F || this_version == SystemVersion.DCM_F)
+            if (this_version == SystemVersion.DCM_F || this_version == SystemVersion.DCM_F)
             {
                 if (MessageBoxResult.Yes == MessageBox.Show("유료버전만 이용하실수 있습니다.\n이용 신청 하시겠습니까?", "", MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.No))
                 {
@@ -214,9 +216,7 @@ namespace ChurchManager.ViewWindow.Message
         //창고기 메소드
         internal void f_close_Main_Message()
         {
-            // This assumes the main frame is registered under the key "MainFrameWindow" and is of
-            // that type; otherwise the cast fails.
-            MainFrameWindow mainframe = (MainFrameWindow)App._Contents_Get_ClassCollection("MainFrameWindow");
+            MainFrameWindow mainframe = CommUtility.fGetMainFrameWindow();
             mainframe.fCloseLayoutContent(OpenLayoutContent.OpenSmsSender);
         }
 

@@ -11,8 +11,8 @@ namespace ChurchManager.ViewWindow.Message
     public partial class PageMessage_Sending_History_Reserve : Page
     {
         /// <summary>
-        /// This page has no browser and no link to the main page, so neither button does anything
-        /// here.
+        /// This page has no browser and no link to the main message page, so the refresh button
+        /// does nothing here.
         /// </summary>
         public PageMessage_Sending_History_Reserve()
         {
@@ -30,11 +30,11 @@ namespace ChurchManager.ViewWindow.Message
         }
 
         /// <summary>
-        /// Unlike the other message pages, this button does not call the main page to close.
+        /// Unlike the other message pages, this page closes its own panel in the main frame.
         /// </summary>
         private void button_Default_Close_Click(object sender, RoutedEventArgs e)
         {
-            // do nothing
+            CommUtility.fGetMainFrameWindow().fCloseLayoutContent(OpenLayoutContent.OpenSmsHistory);
         }
     }
 }
