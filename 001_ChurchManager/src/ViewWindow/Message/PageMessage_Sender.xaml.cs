@@ -216,6 +216,7 @@ namespace ChurchManager.ViewWindow.Message
                 {
                     this.cm_List_Filter.ar_VarietySearch = this.textBox_ChirstList_Filter.Text.Trim().Replace("'", "");
                 }
+                App.dbCmdHelper.fChristMemberSelect(this.dtChrist, null, this.cm_List_Filter);
             }
             catch (Exception errMsg)
             {

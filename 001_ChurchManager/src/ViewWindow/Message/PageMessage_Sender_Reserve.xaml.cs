@@ -122,7 +122,7 @@ namespace ChurchManager.ViewWindow.Message
                     // rows have it set, the last one wins.
                     if ((bool)row[1] == true)
                     {
-                        this.comboBoxEdit_SendNumber.SelectedItem = row.Row;
+                        this.comboBoxEdit_SendNumber.SelectedItem = row;
                     }
                 }
             }
@@ -188,10 +188,11 @@ namespace ChurchManager.ViewWindow.Message
             this.textBlock_list_agree.Text = "0";
             this.textBlock_list_all.Text = "0";
 
-            // dtChrist is cleared before the check at line 278, so that check always returns early
-            // here. The recipient list and both counters then stay at zero.
+            // Every member (the filter is cleared at setup) is read into dtChrist; with no members
+            // the check below returns early and the recipient list and both counters stay at zero.
             this.dtChrist.Clear();
             this.dtRecipient.Clear();
+            App.dbCmdHelper.fChristMemberSelect(this.dtChrist, null, this.cm_List_Filter);
 
 
             DataRow row;
@@ -278,9 +279,9 @@ namespace ChurchManager.ViewWindow.Message
             if (dtSendMessage != null)
                 dtSendMessage.Clear();
             bol_grid_SendList_Check_All = false;
-            // The list is replaced by a new table from the query, so a grid already bound to the
-            // old table keeps showing that one until ItemsSource is set again.
+            // The list is replaced by a new table from the query, so the grid is bound to it again.
             dtSendMessage = App.dbCmdHelper.message_list_select(null, null, null, true, null, null, null, null);
+            this.sendingList_GridControl.ItemsSource = dtSendMessage.DefaultView;
         }
 
         /// <summary>
@@ -310,9 +311,9 @@ namespace ChurchManager.ViewWindow.Message
                     MessageBox.Show("예약발송 시간정보가 필요합니다.\n새로고침 후 다시 시도하여 주세요. ", "", MessageBoxButton.OK, MessageBoxImage.Information);
                     return false;
                 }
-                // The selected batch is refused if any reservation time is more than 15 minutes in
-                // the past. Nothing is cancelled when one row fails this check.
-                if ((DateTime)row["RESERVE_DATE"] < dt.AddMinutes(-15))
+                // The selected batch is refused if any reservation time is less than 15 minutes
+                // ahead. Nothing is cancelled when one row fails this check.
+                if ((DateTime)row["RESERVE_DATE"] < dt.AddMinutes(15))
                 {
                     MessageBox.Show("예약취소는 발송 15분전에 가능합니다.\n새로고침 후 다시 시도하여 주세요. ", "", MessageBoxButton.OK, MessageBoxImage.Information);
                     return false;
@@ -944,9 +945,8 @@ namespace ChurchManager.ViewWindow.Message
                 bol_grid_SendList_Check_All = false;
             if (sender == null)
                 return;
-            // This checks the recipient table, not the send list. With no recipients, every click
-            // ends with all rows checked.
-            if (this.dtRecipient.Rows.Count < 1)
+            // With an empty send list the flag is reset first, so the click leaves it set.
+            if (this.dtSendMessage.Rows.Count < 1)
                 bol_grid_SendList_Check_All = false;
 
             // The stored state is flipped on each click, and every row in the send list is set to
