@@ -86,6 +86,14 @@ namespace ChurchManager.Message
         }
         #endregion
 
+        /// <summary>
+        /// 연동회원 가입 여부 확인 (code 1 : 가입)
+        /// </summary>
+        public Popbill.Response CheckIsMember()
+        {
+            return messageService.CheckIsMember(linkUser.CorpNum, linkUser.LinkID);
+        }
+
         #region 사이트 URL
         /// <summary>
         /// 사이트 로그인 URL

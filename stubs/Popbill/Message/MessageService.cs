@@ -127,6 +127,15 @@ namespace Popbill.Message
             }
         }
 
+        /// <summary>
+        /// Whether the business number is a member under the link ID; this machine has no members,
+        /// so the answer is always "not a member" (code 0).
+        /// </summary>
+        public Response CheckIsMember(string CorpNum, string LinkID)
+        {
+            return new Response { code = 0, message = "Not a member." };
+        }
+
         // The site's pages need a linked sign-in, which this machine has none of.
         public string GetAccessURL(string CorpNum, string UserID)
         {
