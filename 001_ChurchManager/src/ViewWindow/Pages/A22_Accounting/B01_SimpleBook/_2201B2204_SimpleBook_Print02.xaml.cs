@@ -11,7 +11,6 @@ using FirebirdSql.Data.FirebirdClient;
 using DevExpress.Xpf.Editors;
 using DevExpress.Data;
 using DevExpress.Xpf.Grid;
-using DevExpress.Data.Filtering;
 using DevExpress.Xpf.Printing;
 using DevExpress.XtraPrinting;
 using DevExpress.Spreadsheet;
@@ -22,7 +21,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
     /// <summary>
     /// 간편장부 인쇄
     /// </summary>
-    public partial class SimpleBookPrint01 : UserControl
+    public partial class SimpleBookPrint02 : UserControl
     {
         /// <summary>
         /// Set once by the constructor and cleared by the first Loaded event. A control can be
@@ -33,13 +32,13 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
         bool _IsFireEvent = false;
 
         /// <summary>
-        /// Report code now in the viewer ("a01".."a04"). It stays empty until the first load, and
-        /// the year field's Enter and Escape keys reload this code.
+        /// Report code now in the viewer. This screen's buttons offer only "a03" and "a04". It
+        /// stays empty until the first load.
         /// </summary>
         string str_excel_type = "";
 
 
-        public SimpleBookPrint01()
+        public SimpleBookPrint02()
         {
             InitializeComponent();
             win_is_class_Initialized_Proc = true;
@@ -67,8 +66,8 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 
                 m_Initialize_Class();
 
-                // The screen opens on the "a01" report.
-                getExcelDocument("a01");
+                // This screen opens on the "a04" summary.
+                getExcelDocument("a04");
             }
             finally
             {
@@ -136,6 +135,8 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
         }
         private void button_c_reflash_Click(object sender, RoutedEventArgs e)
         {
+            // Reloads the report now shown.
+            if (!string.IsNullOrEmpty(str_excel_type)) getExcelDocument(str_excel_type);
         }
 
         #endregion
@@ -146,7 +147,8 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
         private string[] mGet_FileUrl(string str_DocType)
         {
             // Slot 0 is the template path, slot 1 the raw year text, slot 2 the title. An unknown
-            // code leaves the path and title empty.
+            // code leaves the path and title empty. All four codes map here, though this screen's
+            // buttons send only two.
             string[] rtnStr = { "", "", "" };
             string FileUrl = "";
             string strYear = "";
@@ -229,8 +231,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
                 // These view settings are applied only after a successful load.
                 this.dxExcel.Options.View.ShowColumnHeaders = false;
                 this.dxExcel.Options.View.ShowRowHeaders = false;
-                // Only the first worksheet has its gridlines hidden. Other sheets keep the
-                // template setting.
+                // Only the first worksheet has its gridlines hidden.
                 this.dxExcel.Document.Worksheets[0].ActiveView.ShowGridlines = false;
 
             }
@@ -249,8 +250,8 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
         {
             if (sender == null) { return; }
 
-            // The control is disabled and the loading overlay shown while the file loads. The
-            // finally block undoes both even when the load throws.
+            // The control is disabled and the loading overlay shown during the load. The finally
+            // block undoes both even when the load throws.
             this.IsEnabled = false;
             CommUtility.fGetMainFrameWindow().m_LoadingShow();
             try
@@ -287,7 +288,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
             {
                 this.IsEnabled = false;
                 CommUtility.fGetMainFrameWindow().m_LoadingShow();
-                // Before any report is chosen this code is empty, and getExcelDocument returns
+                // If no report has loaded yet this code is empty, and getExcelDocument returns
                 // without loading.
                 getExcelDocument(this.str_excel_type);
             }
@@ -334,7 +335,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
             options.RawDataMode = true;
 
             // FileMode.Create overwrites an existing file. What is saved is the workbook currently
-            // in the viewer, including any edits.
+            // in the viewer.
             using (FileStream stream = new FileStream(str_FileUrl, FileMode.Create, System.IO.FileAccess.ReadWrite))
             {
                 workbook.SaveDocument(stream, DocumentFormat.Xlsx);
@@ -359,12 +360,11 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
         {
             IWorkbook workbook = this.dxExcel.Document;
 
-            // "a04" prints landscape at natural size. Every other report prints portrait, fitted
-            // to the page.
+            // "a04" prints landscape at natural size. Other reports print portrait, fitted to the
+            // page.
             if (str_excel_type == "a04")
             {
-                // These settings change the shown document, so they persist for later prints and
-                // exports until the next load.
+                // These settings change the shown document, so they persist until the next load.
                 dxExcel.Document.Worksheets[0].ActiveView.Orientation = DevExpress.Spreadsheet.PageOrientation.Landscape;
                 dxExcel.Document.Worksheets[0].PrintOptions.FitToPage = false;
             }
@@ -374,7 +374,6 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
                 dxExcel.Document.Worksheets[0].PrintOptions.FitToPage = true;
             }
 
-            // Both paths use the print settings set just above.
             if (isPrivew)
             {
                 this.dxExcel.ShowPrintPreview();

@@ -1,7 +1,6 @@
 using ChurchManager.ViewWindow.Pages.A17_Org;
 using ChurchWebServiceOldLibary;
 using DevExpress.XtraPrinting;
-using Popbill.HomeTax.Responsecode;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -11,9 +10,9 @@ using System.Windows.Media.Animation;
 namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 {
     /// <summary>
-    /// DepartmentExpenseBookPage.xaml에 대한 상호 작용 논리
+    /// DepartmentIncomeBookPage.xaml에 대한 상호 작용 논리
     /// </summary>
-    public partial class DepartmentExpenseBookPage : UserControl
+    public partial class DepartmentIncomeBookPage : UserControl
     {
         #region == Variables ==
 
@@ -29,7 +28,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
         /// <summary>
         /// 생성자
         /// </summary>
-        public DepartmentExpenseBookPage()
+        public DepartmentIncomeBookPage()
         {
             InitializeComponent();
         }
@@ -46,25 +45,23 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
         /// <param name="e"></param>
         private void userControl_Loaded_Event(object sender, RoutedEventArgs e)
         {
-            // Loaded can fire again each time the page is re-added to the visual tree; the null
-            // check keeps the panel and its settings from being rebuilt and replaced.
+            // Loaded can fire more than once for the same page; the null check keeps a single
+            // panel with its settings.
             if( ucl_sbook == null )
             {
                 ucl_sbook                                       = new SimpleBookManager();
-                // The panel is placed in the content host before it is configured, so its named
-                // parts exist when set below.
+                // The panel is placed in the content host before its named parts are configured.
                 uc_contents.Content                             = ucl_sbook;
-                ucl_sbook.text_Ucl_Title.Text                   = "부서지출";
-                // Expense view uses "2"; the flag is a string code, not a number or enum.
-                ucl_sbook.IsUsed_InOut_Type                     = "2";          // 전체 0 수입 1 지출 2
+                ucl_sbook.text_Ucl_Title.Text                   = "부서수입";
+                // Income view uses "1"; the other pages differ only in this code, the title and
+                // the org settings.
+                ucl_sbook.IsUsed_InOut_Type                     = "1";          // 전체 0 수입 1 지출 2
                 ucl_sbook.IsUsed_Depart                         = true;         // 부서사용여부
-                // Department pages show the organisation options and leave the org checkbox
-                // unchecked, the reverse of the church pages.
+                // Department pages show the organisation options with the org checkbox unchecked.
                 ucl_sbook.border_Show_Org.Visibility            = Visibility.Visible;
                 ucl_sbook.check_Show_Org_Acc.IsChecked          = false;
 
-                // Must run last, after the type, department flag and org options are set, so
-                // initialisation sees this page's settings.
+                // Must run last so initialisation sees the department income settings.
                 ucl_sbook.m_Initialize_Class();
             }
         }
