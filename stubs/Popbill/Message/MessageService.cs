@@ -1,4 +1,4 @@
-// Stands in for the Popbill SDK's Popbill.Message.MessageService: an account with no points, no members and no linked sign-in, so sends, the membership check and the site's pages are refused until points are charged.
+// Stands in for the Popbill SDK's Popbill.Message.MessageService: an account with no points, no members and no linked sign-in: sends are refused until points are charged; the membership check and the site's pages always refuse.
 using System;
 using System.Collections.Generic;
 
