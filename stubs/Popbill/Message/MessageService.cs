@@ -1,4 +1,4 @@
-// Stands in for the Popbill SDK's Popbill.Message.MessageService: an account with no points and no linked sign-in, so sends and the site's pages are refused until points are charged.
+// Stands in for the Popbill SDK's Popbill.Message.MessageService: an account with no points, no members and no linked sign-in: sends are refused until points are charged; the membership check and the site's pages always refuse.
 using System;
 using System.Collections.Generic;
 
@@ -64,47 +64,47 @@ namespace Popbill.Message
             return new List<SenderNumber>();
         }
 
-        public string SendSMS(string CorpNum, string sendNum, string receiveNum, string receiveName, string contents, DateTime? reserveDT, bool adsYN, string UserID)
+        public string SendSMS(string CorpNum, string sendNum, string receiveNum, string receiveName, string contents, DateTime? reserveDT, bool adsYN, string UserID, string requestNum = null)
         {
             return Send(CorpNum, MessageType.SMS, 1, reserveDT);
         }
 
-        public string SendSMS(string CorpNum, string sendNum, string contents, List<Message> messages, DateTime? reserveDT, bool adsYN, string UserID)
+        public string SendSMS(string CorpNum, string sendNum, string contents, List<Message> messages, DateTime? reserveDT, bool adsYN, string UserID, string requestNum = null)
         {
             return Send(CorpNum, MessageType.SMS, Count(messages), reserveDT);
         }
 
-        public string SendSMS(string CorpNum, List<Message> messages, DateTime? reserveDT, bool adsYN, string UserID)
+        public string SendSMS(string CorpNum, List<Message> messages, DateTime? reserveDT, bool adsYN, string UserID, string requestNum = null)
         {
             return Send(CorpNum, MessageType.SMS, Count(messages), reserveDT);
         }
 
-        public string SendLMS(string CorpNum, string sendNum, string receiveNum, string receiveName, string subject, string contents, DateTime? reserveDT, bool adsYN, string UserID)
+        public string SendLMS(string CorpNum, string sendNum, string receiveNum, string receiveName, string subject, string contents, DateTime? reserveDT, bool adsYN, string UserID, string requestNum = null)
         {
             return Send(CorpNum, MessageType.LMS, 1, reserveDT);
         }
 
-        public string SendLMS(string CorpNum, string sendNum, string subject, string contents, List<Message> messages, DateTime? reserveDT, bool adsYN, string UserID)
+        public string SendLMS(string CorpNum, string sendNum, string subject, string contents, List<Message> messages, DateTime? reserveDT, bool adsYN, string UserID, string requestNum = null)
         {
             return Send(CorpNum, MessageType.LMS, Count(messages), reserveDT);
         }
 
-        public string SendLMS(string CorpNum, List<Message> messages, DateTime? reserveDT, bool adsYN, string UserID)
+        public string SendLMS(string CorpNum, List<Message> messages, DateTime? reserveDT, bool adsYN, string UserID, string requestNum = null)
         {
             return Send(CorpNum, MessageType.LMS, Count(messages), reserveDT);
         }
 
-        public string SendMMS(string CorpNum, string sendNum, string receiveNum, string receiveName, string subject, string contents, string imageFilePath, DateTime? reserveDT, bool adsYN, string UserID)
+        public string SendMMS(string CorpNum, string sendNum, string receiveNum, string receiveName, string subject, string contents, string imageFilePath, DateTime? reserveDT, bool adsYN, string UserID, string requestNum = null)
         {
             return Send(CorpNum, MessageType.MMS, 1, reserveDT);
         }
 
-        public string SendMMS(string CorpNum, string sendNum, string subject, string contents, List<Message> messages, string imageFilePath, DateTime? reserveDT, bool adsYN, string UserID)
+        public string SendMMS(string CorpNum, string sendNum, string subject, string contents, List<Message> messages, string imageFilePath, DateTime? reserveDT, bool adsYN, string UserID, string requestNum = null)
         {
             return Send(CorpNum, MessageType.MMS, Count(messages), reserveDT);
         }
 
-        public string SendMMS(string CorpNum, List<Message> messages, string imageFilePath, DateTime? reserveDT, bool adsYN, string UserID)
+        public string SendMMS(string CorpNum, List<Message> messages, string imageFilePath, DateTime? reserveDT, bool adsYN, string UserID, string requestNum = null)
         {
             return Send(CorpNum, MessageType.MMS, Count(messages), reserveDT);
         }
@@ -125,6 +125,15 @@ namespace Popbill.Message
                 points[CorpNum] = Balance(CorpNum) + sent.Item2;
                 return new Response { code = 1, message = "Cancelled." };
             }
+        }
+
+        /// <summary>
+        /// Whether the business number is a member under the link ID; this machine has no members,
+        /// so the answer is always "not a member" (code 0).
+        /// </summary>
+        public Response CheckIsMember(string CorpNum, string LinkID)
+        {
+            return new Response { code = 0, message = "Not a member." };
         }
 
         // The site's pages need a linked sign-in, which this machine has none of.
