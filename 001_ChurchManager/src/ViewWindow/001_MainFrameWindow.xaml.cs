@@ -1,9 +1,5 @@
 using ChurchManager.Library;
 using ChurchManager.ViewWindow.WinLite.notice;
-using ChurchManager.ViewWindow.WinTool;
-using ChurchManager.ViewWindow.WinTool.DataBackup;
-using ChurchManager.ViewWindow.WinTool.Finacial.Manager;
-using ChurchManager.ViewWindow.WinTool.HttpServer;
 using ChurchWebServiceOldLibary;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Charts;

@@ -1,6 +1,4 @@
 using ChurchManager.ViewWindow.WinLite;
-using ChurchManager.ViewWindow.ZCommon;
-using ChurchManager.ViewWindow.ZMessageBox;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Docking;

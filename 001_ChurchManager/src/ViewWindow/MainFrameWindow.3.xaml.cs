@@ -1,4 +1,3 @@
-using ChurchWIn;
 using DevExpress.Office.Controls;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet.Commands;
@@ -32,7 +31,7 @@ namespace ChurchManager.ViewWindow
             #region 로그인
             // The login screen is not a docked tab. It is hosted in content_login and always
             // returns true, even when setting it up throws.
-            if (arg == OpenLayoutContent.OpenMainLogin)
+            if (arg == OpenLayoutContent.OpenLogin_page)
             {
                 try
                 {
@@ -1021,7 +1020,7 @@ namespace ChurchManager.ViewWindow
                         try
                         {
                             this.IsEnabled = false;
-                            WPoupList.PopSystemConnectSetup popWindow = new WPoupList.PopSystemConnectSetup(EmOptionEditMode.useUsingMode, 0, true);
+                            PopSystemConnectSetup popWindow = new PopSystemConnectSetup(EmOptionEditMode.useUsingMode, 0, true);
                             popWindow.ShowDialog();
                         }
                         finally

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Xml.Linq;
 using System.Data;
 using System.Linq;
-using ChurchManager.ViewModel.Christian;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Core;
 using System.ServiceModel;
@@ -15,8 +14,6 @@ using IContainer = DevExpress.Xpf.Docking.Base.IContainer;
 using Application = System.Windows.Application;
 using MessageBox = System.Windows.MessageBox;
 using ChurchManager.Library;
-using ChurchManager.ViewModel.Application;
-using ChurchManager.ViewModel.General;
 
 namespace ChurchManager.ViewWindow
 {

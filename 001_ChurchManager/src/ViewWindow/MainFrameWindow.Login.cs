@@ -587,6 +587,127 @@ namespace ChurchManager.ViewWindow
             DevExpress.Xpf.Core.ThemedWindow.RoundCorners = false;
         }
         #endregion
+        #region 2. 인증 서버 / 로컬 인증정보
+        /// <summary>
+        /// 로컬 인증정보를 App 상태와 맞춘다. (로그인, DB복원, 관리자설정 이후 호출)
+        /// </summary>
+        internal void mSystem_DB_User_Check_Udate()
+        {
+            if (_Lite_Certi_Version == null) { _Lite_Certi_Version = new Auth_LiteM9_Certification(); }
+            mSystem_DB_User_M8_Certi_Upgrade(ref _Lite_Certi_Version);
+        }
+
+        /// <summary>
+        /// 온라인 DB 접속정보를 인증서버에서 받아 로컬 DB에 저장한다.
+        /// "con", "error", "message"를 돌려준다. 실패시 "con"은 -300(미등록), -200(통신), -100(기타).
+        /// </summary>
+        internal Hashtable mSystem_DB_NetworkConnectInfo_Select()
+        {
+            Hashtable mHtable = new Hashtable();
+            mHtable.Add("con", "");
+            mHtable.Add("error", false);
+            mHtable.Add("message", "");
+
+            ChurchWebServiceOldLibary.WcfService_CMS_M8 service_Client = new ChurchWebServiceOldLibary.WcfService_CMS_M8();
+            try
+            {
+                if (service_Client._proxy.State != CommunicationState.Opened) { service_Client._proxy.Open(); }
+
+                ChurchWebServiceOldLibary.ServiceReference_CMS_Auth_M8.CMS_Auth_Info _Auth_Send = service_Client._proxy.NewClass_CMS_Auth_Info();
+                _Auth_Send._Auth_Id = App.customerID;
+                ChurchWebServiceOldLibary.ServiceReference_CMS_Auth_M8.CMS_Auth_Info _Auth_Info = service_Client._proxy.CMS_Auth_Info(_Auth_Send);
+
+                if (service_Client._proxy.State != CommunicationState.Closed) { service_Client._proxy.Close(); }
+
+                if (_Auth_Info == null || _Auth_Info.process_Result._ResultComplate == false)
+                {
+                    mHtable["error"] = true;
+                    mHtable["message"] = "온라인 접속정보를 가져올수 없습니다." + (_Auth_Info == null ? "" : "\n" + _Auth_Info.process_Result._ResultCode + " " + _Auth_Info.process_Result._ResultMessage);
+                    mHtable["con"] = -300;
+                    return mHtable;
+                }
+
+                SystemDbConnectorInfomation dbNetworkInfo = new SystemDbConnectorInfomation();
+                dbNetworkInfo.strDbSourceIP = _Auth_Info._Auth_User_Table["C_DB_IP"].ToString();
+                dbNetworkInfo.strPort = int.Parse(_Auth_Info._Auth_User_Table["C_DB_PORT"].ToString());
+                dbNetworkInfo.strDbDbName = _Auth_Info._Auth_User_Table["C_DB_NAME"].ToString();
+                dbNetworkInfo.strDbID = _Auth_Info._Auth_User_Table["C_DB_ID"].ToString();
+                dbNetworkInfo.strDbPwd = _Auth_Info._Auth_User_Table["C_DB_PWD"].ToString();
+                dbNetworkInfo.strUserID = App.customerID;
+                dbNetworkInfo.IsRemoteConnect = true;
+
+                DbConnectorHelper localHelper = App.dbConnectLocalDataHelper ?? new DbConnectorHelper(DataServerType.FbEmbed);
+                new DbCmdHelper_CodeDefine(localHelper).fSystem_Db_ConnectionInfo_Update(dbNetworkInfo);
+            }
+            catch (CommunicationException mex)
+            {
+                mHtable["error"] = true;
+                mHtable["message"] = "인증서버에 접속할수 없습니다." + "\n" + "인터넷 연결 상태를 확인하여 주세요." + "\n\n" + mex.Message;
+                mHtable["con"] = -200;
+            }
+            catch (Exception mex)
+            {
+                mHtable["error"] = true;
+                mHtable["message"] = mex.Message;
+                mHtable["con"] = -100;
+            }
+            finally
+            {
+                if (service_Client._proxy.State != CommunicationState.Closed) { service_Client._proxy.Close(); }
+            }
+            return mHtable;
+        }
+
+        /// <summary>
+        /// 프로그램 아이디의 가입여부. [0] 확인성공, [1] 가입된 아이디, [2] 오류내용.
+        /// </summary>
+        internal Hashtable mSystem_M8_IsRegistedID(string argID)
+        {
+            Hashtable ht = new Hashtable();
+            ht.Add(0, false);
+            ht.Add(1, false);
+            ht.Add(2, "");
+
+            ChurchWebServiceOldLibary.WcfService_CMS_M8 service_Client = new ChurchWebServiceOldLibary.WcfService_CMS_M8();
+            try
+            {
+                if (service_Client._proxy.State != CommunicationState.Opened) { service_Client._proxy.Open(); }
+
+                ChurchWebServiceOldLibary.ServiceReference_CMS_Auth_M8.CMS_Auth_RegistedID wSend = service_Client._proxy.NewClass_CMS_Auth_RegistedID();
+                wSend._Auth_Id = argID;
+                ChurchWebServiceOldLibary.ServiceReference_CMS_Auth_M8.CMS_Auth_RegistedID wRecived = service_Client._proxy.CMS_Auth_RegistedID(wSend);
+
+                if (wRecived == null || wRecived.process_Result._ResultComplate == false)
+                {
+                    ht[2] = "아이디 확인에 실패하였습니다. 인터넷접속 상태를 확인 하신후 다시 시도하여 주세요." + (wRecived == null ? "" : "\n" + wRecived.process_Result._ResultCode + " " + wRecived.process_Result._ResultMessage);
+                    return ht;
+                }
+                ht[0] = true;
+                ht[1] = wRecived._Auth_Is_RegistedID;
+            }
+            catch (Exception ex)
+            {
+                ht[2] = "아이디 확인에 실패하였습니다.\n인터넷 상태를 확인하신후 다시 시도하여 주세요.\n\n" + ex.Message;
+            }
+            finally
+            {
+                if (service_Client._proxy.State != CommunicationState.Closed) { service_Client._proxy.Close(); }
+            }
+            return ht;
+        }
+
+        /// <summary>
+        /// 로그인시 사용량(교인수, 최대 수입금액)을 확인한다. 무료버전은 사용한도를 넘으면 안내창을 연다.
+        /// </summary>
+        private void mSystem_DB_User_M8_login_log(int arg_Christ_Cnt, long argImport_MaxAmount, bool arg_OpenIs_ShowDialog, string arg_Unique_PC, string arg_Unique_HDD)
+        {
+            if (App.ThisVersion == SystemVersion.DCM_F)
+            {
+                ucms_lite_Set_Limit_Free(arg_OpenIs_ShowDialog, arg_Christ_Cnt, argImport_MaxAmount);
+            }
+        }
+        #endregion
+
         private void mSystem_LocalDB_ChristMemberSEQ_Check_Udate()
         {
             App.dbCmdHelper.mCustomer_SeqModify_("CUSTOMER_MEMBER", "SEQ_CHRIST_MEMBER");

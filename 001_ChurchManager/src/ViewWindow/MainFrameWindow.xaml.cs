@@ -10,27 +10,10 @@ using DevExpress.Xpf.Editors.DragDrop.Native;
 using ChurchManager.ViewWindow.WinLite;
 using ChurchManager.ViewWindow.Pages;
 using ChurchManager.ViewWindow.Pages.A20_Login;
-using ChurchManager.ViewWindow.Pages.P20_Christ;
-using ChurchManager.ViewWindow.Pages.P30_Offering;
-using ChurchManager.ViewWindow.Pages.P40_Goods;
-using ChurchManager.ViewWindow.Pages.P50_Nursing;
-using ChurchManager.ViewWindow.Pages.P60_Note;
-using ChurchManager.ViewWindow.Pages.P70_Finance;
-using ChurchManager.ViewWindow.Pages.P80_Report;
-using ChurchManager.ViewWindow.Pages.P90_Sale;
-using ChurchManager.ViewWindow.Pages.P91_Sms;
-using ChurchManager.ViewWindow.Pages.P91_Smtp;
-using ChurchManager.ViewWindow.Pages.P92_Print;
-using ChurchManager.ViewWindow.Pages.P93_Mail;
-using ChurchManager.ViewWindow.Pages.P94_Phone;
-using ChurchManager.ViewWindow.Pages.P99_AddressBook;
-using ChurchManager.ViewWindow.WinCustomerPleaseHistory;
-using ChurchManager.ViewWindow.Pages.P40_Goods.Sub;
-using ChurchManager.ViewWindow.Pages.P60_Note.Sub.Register;
 using System.Windows.Controls.Primitives;
-using ChurchManager.ViewWindow.Pages.P20_Christ.Sub;
-using ChurchManager.ViewWindow.Pages.P60_Note.Sub.Operate;
-using CustomerManager.CustomerService;
+using System.Collections;
+using System.ComponentModel;
+using System.Windows.Threading;
 
 namespace ChurchManager.ViewWindow
 {
@@ -39,7 +22,254 @@ namespace ChurchManager.ViewWindow
     /// </summary>
     public partial class MainFrameWindow : DevExpress.Xpf.Core.ThemedWindow
     {
+        #region 프레임 초기화
+        // 인증정보 ( 로그인, 버전업, 복원화면에서 함께 사용 )
+        internal Auth_LiteM9_Certification _Lite_Certi_Version;
+        // 로그인 화면
+        A20_Ucl_Login ucl_a20_Login;
+        // 열려 있는 문서패널의 컨텐츠 ( 패널이름 : 컨텐츠 )
+        Hashtable _dxPanelContentCollection;
+
+        public MainFrameWindow()
+        {
+            InitializeComponent();
+
+            _Lite_Certi_Version = new Auth_LiteM9_Certification();
+            _dxPanelContentCollection = new Hashtable();
+
+            // 다른 화면에서 App._Contents_Get_ClassCollection("MainFrameWindow")로 찾는다.
+            App.Contents_ClassCollection["MainFrameWindow"] = this;
+        }
+
+        private void DxMainFrameWindow_Loaded(object sender, RoutedEventArgs e)
+        {
+            // 프로그램 중복실행 확인
+            if (umcs_IsRuning())
+            {
+                MessageBox.Show("프로그램이 이미 실행중입니다.", "", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                App.ThisDeEnd = true;
+                CommUtility.f_App_Terminate_Shutdown();
+                return;
+            }
+
+            // 업데이트 확인
+            if (ucms_isUpdate())
+            {
+                MessageBox.Show("새 버전이 있습니다. 업데이트후 이용하여 주세요.", "", MessageBoxButton.OK, MessageBoxImage.Information);
+            }
+
+            // 로그인 화면
+            fShowLayoutContent(OpenLayoutContent.OpenLogin_page);
+
+            // 데모 실행
+            if (App._WIndow_Demo_Go)
+            {
+                mUser_Demo_Process();
+            }
+        }
+
+        private void DXRibbonWindow_Closing(object sender, CancelEventArgs e)
+        {
+            // 로그인 전이거나 재시작/종료 처리중이면 묻지 않고 닫는다.
+            if (App.IsMemberLogin == false || App.ThisReStart || App.IsSystemShutdown)
+            {
+                return;
+            }
+
+            ArrayList isExitApp = new ArrayList();
+            Window popExit;
+            if (App.ThisVersion == SystemVersion.DCM_N)
+            {
+                popExit = new WinNetwork.PopUcmsExit(isExitApp);
+            }
+            else
+            {
+                popExit = new PopUcmsExit(isExitApp);
+            }
+            popExit.Owner = this;
+            popExit.ShowDialog();
+
+            if (isExitApp.Count < 1 || (bool)isExitApp[0] == false)
+            {
+                e.Cancel = true;
+            }
+        }
+
+        /// <summary>
+        /// DB 접속후 시스템 테이블, 코드, 예산기준일, 화폐단위, 인증정보를 확인한다.
+        /// </summary>
+        private void WindowLoaded_FirebirdSql()
+        {
+            mSystem_DB_Table_Check_Update();
+            mSystem_DB_SysteCode_Check_Update();
+            mSystem_DB_Budget_CHeck_Update();
+            mSystem_DB_CurrencyPoint_CHeck_Update();
+            mSystem_DB_User_Check_Udate();
+            mSystem_LocalDB_ChristMemberSEQ_Check_Udate();
+        }
+        #endregion
+
+        #region 로딩 / 로그인 화면
+        internal void m_LoadingShow()
+        {
+            grid_Loading.Visibility = Visibility.Visible;
+            Dispatcher.CurrentDispatcher.Invoke(DispatcherPriority.Background, new System.Threading.ThreadStart(delegate { }));
+        }
+
+        internal void m_LoadingHidden()
+        {
+            grid_Loading.Visibility = Visibility.Collapsed;
+            Dispatcher.CurrentDispatcher.Invoke(DispatcherPriority.Background, new System.Threading.ThreadStart(delegate { }));
+        }
+
+        internal void m_LoadingReflash()
+        {
+            Dispatcher.CurrentDispatcher.Invoke(DispatcherPriority.Background, new System.Threading.ThreadStart(delegate { }));
+        }
+
+        internal void m_ShowLogin(bool argIsShow)
+        {
+            if (argIsShow)
+            {
+                grid_login.Visibility = Visibility.Visible;
+            }
+            else
+            {
+                grid_login.Visibility = Visibility.Collapsed;
+            }
+        }
+
+        internal string ucms_dxTheme_Get_name()
+        {
+            return ThemeManager.GetThemeName(this);
+        }
+        #endregion
+
+        #region 메뉴 이동
+        private void btn_Menu_Click(object sender, RoutedEventArgs e)
+        {
+            if (sender == null) return;
+            object menuNo = ((Button)sender).CommandParameter;
+            if (menuNo == null) return;
+
+            fMenuProcess_Go(menuNo.ToString().Trim());
+        }
+
+        /// <summary>
+        /// 메뉴번호(모듈3자리 + 메뉴3자리 + 서브메뉴3자리)로 화면을 연다.
+        /// 열린 화면에 좌측메뉴(commonLeftMenu)가 있으면 메뉴그룹과 선택메뉴를 표시한다.
+        /// </summary>
+        internal void fMenuProcess_Go(string argMenuNo)
+        {
+            if (string.IsNullOrWhiteSpace(argMenuNo)) return;
+
+            OpenLayoutContent openContent;
+            switch (argMenuNo)
+            {
+                case "101000000": openContent = OpenLayoutContent.OpenMainHome; break;
+                case "100000000": openContent = OpenLayoutContent.OpenMain100; break;
+                case "200000000": openContent = OpenLayoutContent.OpenMain200; break;
+                case "300000000": openContent = OpenLayoutContent.OpenMain300; break;
+                case "400000000": openContent = OpenLayoutContent.OpenMain400; break;
+                case "500000000": openContent = OpenLayoutContent.OpenMain500; break;
+                case "119000000": openContent = OpenLayoutContent.OpenCsHmoe; break;
+                case "900000000": openContent = OpenLayoutContent.OpenSetup_User; break;
+                case "111": openContent = OpenLayoutContent.OpenMain100; break;
+                case "113": openContent = OpenLayoutContent.OpenMain200; break;
+                case "117": openContent = OpenLayoutContent.OpenSetup_User; break;
+
+                // 교인
+                case "111101101": openContent = OpenLayoutContent.OpenChristianManage; break;
+                case "111101102": openContent = OpenLayoutContent.OpenChristianBirthday; break;
+                case "111101103": openContent = OpenLayoutContent.OpenChristianNewMember; break;
+                // 출석
+                case "111102101": openContent = OpenLayoutContent.OpenAdminAttendance; break;
+                case "111102102": openContent = OpenLayoutContent.OpenAdminAttendance_Static; break;
+                case "111102103": openContent = OpenLayoutContent.OpenAdminSchedule; break;
+                // 심방
+                case "111103101": openContent = OpenLayoutContent.OpenAdminLocalWorship; break;
+                case "111103102": openContent = OpenLayoutContent.OpenAdminLocalWorshipMemberSetup; break;
+                case "111103103": openContent = OpenLayoutContent.OpenAdminLocalWorshipSchedule; break;
+                // 헌금자
+                case "112101101": openContent = OpenLayoutContent.OpenFinanceChristianList; break;
+                case "112101102": openContent = OpenLayoutContent.OpenFinanceOfferingReceipt; break;
+                // 교육
+                case "112102101": openContent = OpenLayoutContent.OpenAdminEducation1; break;
+                case "112102102": openContent = OpenLayoutContent.OpenAdminEducation2; break;
+                case "112102103": openContent = OpenLayoutContent.OpenAdminEducation3; break;
+                // 조직
+                case "113102101": openContent = OpenLayoutContent.OpenOrgHome; break;
+                case "113102102": openContent = OpenLayoutContent.OpenOrgCradle; break;
+                case "113102103": openContent = OpenLayoutContent.OpenOrgMemberOrganize; break;
+                case "113102104": openContent = OpenLayoutContent.OpenOrgOrganize; break;
+                case "113102105": openContent = OpenLayoutContent.btnSubOrgOrganizeCopy; break;
+                case "113102106": openContent = OpenLayoutContent.OpenOrgSetup; break;
+                // 직분 / 신급
+                case "116101": openContent = OpenLayoutContent.OpenAdminDuty; break;
+                case "116102": openContent = OpenLayoutContent.OpenAdminDuty2; break;
+                case "116103": openContent = OpenLayoutContent.OpenAdminGrade; break;
+                case "116104": openContent = OpenLayoutContent.OpenAdminGrade2; break;
+                // 설정
+                case "117101101": openContent = OpenLayoutContent.OpenSetup_User; break;
+                case "117101102": openContent = OpenLayoutContent.OpenSetup_System; break;
+                case "117101103": openContent = OpenLayoutContent.OpenSetup_Online; break;
+                case "117102101": openContent = OpenLayoutContent.OpenSystemUserManager; break;
+                case "117102102": openContent = OpenLayoutContent.OpenSystem_DepartUserManager; break;
+                case "117104101": openContent = OpenLayoutContent.OpenSetupAccount_C1; break;
+                case "117104102": openContent = OpenLayoutContent.OpenSetupAccount_C2; break;
+                case "117104103": openContent = OpenLayoutContent.OpenSetupAccount_C3; break;
+                case "117104104": openContent = OpenLayoutContent.OpenSetupAccount_C6; break;
+                case "117106": openContent = OpenLayoutContent.OpenSetupImportC1; break;
+                // 장부 / 예산 / 재정 / 계정
+                case "118": openContent = OpenLayoutContent.OpenMain400; break;
+                case "118101101": openContent = OpenLayoutContent.OpenA22SimpleBook_c_in; break;
+                case "118101102": openContent = OpenLayoutContent.OpenA22SimpleBook_c_ex; break;
+                case "118101104": openContent = OpenLayoutContent.OpenA22Accounting_07; break;
+                case "118102101": openContent = OpenLayoutContent.OpenBudget_In; break;
+                case "118102102": openContent = OpenLayoutContent.OpenBudget_Expense; break;
+                case "118102103": openContent = OpenLayoutContent.OpenFinanceReport01; break;
+                case "118104101": openContent = OpenLayoutContent.OpenFinanceReport02; break;
+                case "118104102": openContent = OpenLayoutContent.OpenFinanceReport03; break;
+                case "118105101": openContent = OpenLayoutContent.OpenA22Accounting_09; break;
+                case "118105102": openContent = OpenLayoutContent.OpenA22Accounting_10; break;
+                default:
+                    MessageBox.Show("지원하지 않는 기능입니다.", "[경고]", MessageBoxButton.OK, MessageBoxImage.Warning);
+                    return;
+            }
+
+            if (!fShowLayoutContent(openContent)) return;
+
+            // 좌측메뉴 표시
+            string strPanelName = "doc_" + ((int)openContent).ToString();
+            if (_dxPanelContentCollection == null || !_dxPanelContentCollection.ContainsKey(strPanelName)) return;
+
+            FrameworkElement pageContent = _dxPanelContentCollection[strPanelName] as FrameworkElement;
+            if (pageContent == null) return;
+
+            object leftMenu = pageContent.FindName("commonLeftMenu");
+            if (leftMenu is Ucl_Left_Menu)
+            {
+                ((Ucl_Left_Menu)leftMenu)._visibleMenu = argMenuNo.Substring(0, 3);
+                ((Ucl_Left_Menu)leftMenu)._activeMenu = argMenuNo;
+            }
+            else if (leftMenu is Pages.A22_Accounting.LeftMenuControl)
+            {
+                ((Pages.A22_Accounting.LeftMenuControl)leftMenu)._visibleMenu = argMenuNo.Substring(0, 3);
+                ((Pages.A22_Accounting.LeftMenuControl)leftMenu)._activeMenu = argMenuNo;
+            }
+            else if (leftMenu is Pages.A17_Org.LeftMenuControl)
+            {
+                ((Pages.A17_Org.LeftMenuControl)leftMenu)._visibleMenu = argMenuNo.Substring(0, 3);
+                ((Pages.A17_Org.LeftMenuControl)leftMenu)._activeMenu = argMenuNo;
+            }
+        }
+        #endregion
         #region 클라우드 홈페이지로 이동
+        public void fn_App_HomePage_Open()
+        {
+            //홈페이지
+            this.Dispatcher.Invoke(new System.Threading.ThreadStart(() => { try { System.Diagnostics.Process.Start("https://software-vendor.example"); } catch (Exception ex) { MessageBox.Show(ex.Message, "", MessageBoxButton.OK, MessageBoxImage.Error); } }), System.Windows.Threading.DispatcherPriority.Normal);
+        }
         public void fn_App_HomePage_Regist()
         {
             //회원가입이동

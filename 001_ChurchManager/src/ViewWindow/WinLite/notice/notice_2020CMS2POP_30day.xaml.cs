@@ -5,7 +5,7 @@ using System.Windows.Controls;
 namespace ChurchManager.ViewWindow.WinLite.notice
 {
     /// <summary>
-    /// notice_2020CMS2POP_9m.xaml에 대한 상호 작용 논리
+    /// notice_2020CMS2POP_30day.xaml에 대한 상호 작용 논리
     /// </summary>
     public partial class notice_2020CMS2POP_30day : Window
     {

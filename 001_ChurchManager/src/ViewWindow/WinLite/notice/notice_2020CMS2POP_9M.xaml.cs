@@ -4,7 +4,7 @@ using System.Windows.Controls;
 namespace ChurchManager.ViewWindow.WinLite.notice
 {
     /// <summary>
-    /// _20190820_notice_2020CMS2POP_9M.xaml에 대한 상호 작용 논리
+    /// notice_2020CMS2POP_9M.xaml에 대한 상호 작용 논리
     /// </summary>
     public partial class notice_2020CMS2POP_9M : Window
     {
