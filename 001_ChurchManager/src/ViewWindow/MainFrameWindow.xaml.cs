@@ -32,6 +32,9 @@ namespace ChurchManager.ViewWindow
 
         public MainFrameWindow()
         {
+            // 시작화면
+            DXSplashScreen.Show<SplashScreenWindow>();
+
             InitializeComponent();
 
             _Lite_Certi_Version = new Auth_LiteM9_Certification();
@@ -56,6 +59,12 @@ namespace ChurchManager.ViewWindow
             if (ucms_isUpdate())
             {
                 MessageBox.Show("새 버전이 있습니다. 업데이트후 이용하여 주세요.", "", MessageBoxButton.OK, MessageBoxImage.Information);
+            }
+
+            // 시작화면 닫기
+            if (DXSplashScreen.IsActive)
+            {
+                DXSplashScreen.Close();
             }
 
             // 로그인 화면

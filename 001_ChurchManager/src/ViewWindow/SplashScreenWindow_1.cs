@@ -3,7 +3,7 @@ using System.Windows;
 
 namespace ChurchManager.ViewWindow
 {
-    public partial class SplashScreenWindow : System.Windows.Window, DevExpress.Xpf.Core.ISplashScreen, System.Windows.Markup.IComponentConnector
+    public partial class SplashScreenWindow : System.Windows.Window, DevExpress.Xpf.Core.ISplashScreen
     {
         public void Progress(double value)
         {
