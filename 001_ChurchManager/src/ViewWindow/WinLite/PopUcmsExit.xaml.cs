@@ -7,8 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 
-using ChurchManager.comm;
-using ChurchManager.Properties;
 using FirebirdSql.Data.FirebirdClient;
 using FirebirdSql.Data.Services;
 

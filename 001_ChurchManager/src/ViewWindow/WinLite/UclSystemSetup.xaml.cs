@@ -1,5 +1,3 @@
-using ChurchManager.Common;
-using ChurchManager.Dao;
 using ChurchManager.ViewWindow.Pages.A20_Login.WinLite;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.LayoutControl;

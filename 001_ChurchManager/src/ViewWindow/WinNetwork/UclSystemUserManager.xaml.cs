@@ -1,4 +1,3 @@
-using ChurchManager.comm;
 using System;
 using System.Data;
 using System.Windows;

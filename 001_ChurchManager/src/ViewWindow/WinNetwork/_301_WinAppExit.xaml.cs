@@ -2,8 +2,6 @@ using System.Collections;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using ChurchManager.comm;
-using ChurchManager.Properties;
 
 namespace ChurchManager.ViewWindow.WinNetwork
 {

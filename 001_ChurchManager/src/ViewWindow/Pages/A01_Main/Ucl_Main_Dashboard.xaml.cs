@@ -1,5 +1,4 @@
 using ChurchManager.Library.SimpleBook;
-using ChurchManager.System;
 using DevExpress.Xpf.Data;
 using DevExpress.Xpf.Grid;
 using System;

@@ -1,4 +1,3 @@
-using ChurchManager.Dao;
 using ChurchWebServiceOldLibary;
 using ChurchWebServiceOldLibary.ServiceReference_CMS_Auth_M8;
 using System.Windows;

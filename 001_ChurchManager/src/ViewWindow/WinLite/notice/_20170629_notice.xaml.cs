@@ -1,5 +1,3 @@
-using ChurchManager.Common;
-using ChurchManager.Dao;
 using System.Windows;
 using System.Windows.Controls;
 

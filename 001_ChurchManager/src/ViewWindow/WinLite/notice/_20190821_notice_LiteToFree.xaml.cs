@@ -1,4 +1,3 @@
-using ChurchManager.Dao;
 using ChurchWebServiceOldLibary;
 using System;
 using System.Windows;

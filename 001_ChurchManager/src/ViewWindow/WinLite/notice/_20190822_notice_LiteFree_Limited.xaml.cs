@@ -1,4 +1,3 @@
-using ChurchManager.Dao;
 using System.Windows;
 using System.Windows.Controls;
 
