@@ -105,7 +105,7 @@ namespace ChurchManager.ViewWindow
         }
 
         /// <summary>
-        /// DB 접속후 시스템 테이블, 코드, 예산기준일, 화폐단위, 인증정보를 확인한다.
+        /// DB 접속후 시스템 테이블(인덱스), 교적코드, 예산기준일, 화폐단위, 교인번호 시퀀스를 확인한다.
         /// </summary>
         private void WindowLoaded_FirebirdSql()
         {
@@ -113,7 +113,6 @@ namespace ChurchManager.ViewWindow
             mSystem_DB_SysteCode_Check_Update();
             mSystem_DB_Budget_CHeck_Update();
             mSystem_DB_CurrencyPoint_CHeck_Update();
-            mSystem_DB_User_Check_Udate();
             mSystem_LocalDB_ChristMemberSEQ_Check_Udate();
         }
         #endregion
