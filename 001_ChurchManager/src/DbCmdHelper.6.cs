@@ -5,13 +5,11 @@ using System.Data;
 using System.Security.Cryptography;
 using System.Windows;
 using System.Windows.Controls;
-using DevExpress.Xpf.Grid.Native;
 
 namespace ChurchManager
 {
-    public class DbCmdHelper
+    public partial class DbCmdHelper
     {
-        private DbConnectorHelper dbConDataHelper;
         protected internal int mChrist_Attend_UpateToInsert(DataRow dtRow)
         {
             if (dtRow == null)

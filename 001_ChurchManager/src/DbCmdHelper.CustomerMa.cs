@@ -1,4 +1,3 @@
-using ChurchManager.Entity;
 using FirebirdSql.Data.FirebirdClient;
 using Microsoft.Win32;
 using System;
@@ -7,7 +6,6 @@ using System.Data.Odbc;
 using System.Linq;
 using System.Text;
 using System.Windows;
-using static DevExpress.XtraPrinting.Native.ExportOptionsPropertiesNames;
 
 namespace ChurchManager
 {
