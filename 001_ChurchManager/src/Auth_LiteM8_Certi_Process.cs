@@ -1,4 +1,3 @@
-using DevExpress.Office.Utils;
 using System.IO;
 using System.Security.Permissions;
 using System.Xml.Serialization;

@@ -2,7 +2,6 @@ using ChurchManager.ViewWindow.WinLite;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Docking;
-using DevExpress.Xpf.Docking.Resizing;
 using System;
 using System.Diagnostics;
 using System.Windows;

@@ -1,6 +1,4 @@
-using DevExpress.Office.Controls;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
 using FirebirdSql.Data.FirebirdClient;
 using System;
 using System.Collections;

@@ -10,7 +10,6 @@ using System.ServiceModel;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.Xpf.LayoutControl;
-using IContainer = DevExpress.Xpf.Docking.Base.IContainer;
 using Application = System.Windows.Application;
 using MessageBox = System.Windows.MessageBox;
 using ChurchManager.Library;

@@ -6,7 +6,6 @@ using TabControl = System.Windows.Controls.TabControl;
 using TabItem = System.Windows.Controls.TabItem;
 using DevExpress.Xpf.LayoutControl;
 using System.Windows.Controls;
-using DevExpress.Xpf.Editors.DragDrop.Native;
 using ChurchManager.ViewWindow.WinLite;
 using ChurchManager.ViewWindow.Pages;
 using ChurchManager.ViewWindow.Pages.A20_Login;

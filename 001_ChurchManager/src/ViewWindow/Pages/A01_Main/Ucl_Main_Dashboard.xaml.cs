@@ -1,5 +1,4 @@
 using ChurchManager.Library.SimpleBook;
-using DevExpress.Xpf.Data;
 using DevExpress.Xpf.Grid;
 using System;
 using System.Collections.Generic;

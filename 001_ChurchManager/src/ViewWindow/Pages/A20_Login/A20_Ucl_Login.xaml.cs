@@ -3,7 +3,6 @@ using ChurchManager.Library;
 using ChurchManager.ServiceReference_CMS_Auth_M9;
 using ChurchWebServiceOldLibary;
 using ChurchWebServiceOldLibary.IntranetService4;
-using DevExpress.Xpf.Printing.PreviewControlInternal;
 using FirebirdSql.Data.FirebirdClient;
 using Microsoft.Win32;
 using System;
