@@ -7,9 +7,13 @@ namespace ChurchManager.ViewWindow
 {
     public partial class SplashScreenWindow : Window, DevExpress.Xpf.Core.ISplashScreen
     {
+        // The fade storyboard is a window resource; resources get no generated field.
+        internal Storyboard board;
+
         public SplashScreenWindow()
         {
             this.InitializeComponent();
+            this.board = (Storyboard)this.FindResource("board");
             if (App._WIndow_Demo_Go)
             {
                 this.image_loading.Source = (System.Windows.Media.ImageSource)new System.Windows.Media.Imaging.BitmapImage(new Uri("pack://application:,,,/Resource/Images/loading_p2_demo.png"));
