@@ -2,7 +2,6 @@
 using ChurchManager.Library;
 using ChurchManager.ServiceReference_CMS_Auth_M9;
 using ChurchWebServiceOldLibary;
-using ChurchWebServiceOldLibary.IntranetService4;
 using FirebirdSql.Data.FirebirdClient;
 using Microsoft.Win32;
 using System;

@@ -196,10 +196,10 @@ namespace ChurchManager.ViewWindow.Pages.A20_Login
 
 
                 //인증 DB약관 설정처리 - Start
-                ServiceReference_CMS_Auth_M8.CMS_Certified_Update_Info ret_Certified_Update_Info =
+                ChurchWebServiceOldLibary.ServiceReference_CMS_Auth_M8.CMS_Certified_Update_Info ret_Certified_Update_Info =
                                                                               WcfService_CMS_Auth_M8._proxy.NewClass_CMS_Certified_Update_Info();
 
-                ServiceReference_CMS_Auth_M8.CMS_Certified_Update_Info _Certified_Update_Info =
+                ChurchWebServiceOldLibary.ServiceReference_CMS_Auth_M8.CMS_Certified_Update_Info _Certified_Update_Info =
                                                                               WcfService_CMS_Auth_M8._proxy.NewClass_CMS_Certified_Update_Info();
 
                 _Certified_Update_Info._Auth_Id = App.customerID;
