@@ -246,7 +246,9 @@ namespace ChurchManager.ViewWindow
 
             if (!fShowLayoutContent(openContent)) return;
 
-            // 좌측메뉴 표시
+            // 좌측메뉴 표시 ( 상단메뉴 "xxx000000"는 좌측메뉴를 그대로 둔다 )
+            if (argMenuNo.EndsWith("000000")) return;
+
             string strPanelName = "doc_" + ((int)openContent).ToString();
             if (_dxPanelContentCollection == null || !_dxPanelContentCollection.ContainsKey(strPanelName)) return;
 
