@@ -45,6 +45,12 @@ namespace ChurchManager.ViewWindow
 
         private void DxMainFrameWindow_Loaded(object sender, RoutedEventArgs e)
         {
+            // 시작화면 닫기
+            if (DXSplashScreen.IsActive)
+            {
+                DXSplashScreen.Close();
+            }
+
             // 프로그램 중복실행 확인
             if (umcs_IsRuning())
             {
@@ -58,12 +64,6 @@ namespace ChurchManager.ViewWindow
             if (ucms_isUpdate())
             {
                 MessageBox.Show("새 버전이 있습니다. 업데이트후 이용하여 주세요.", "", MessageBoxButton.OK, MessageBoxImage.Information);
-            }
-
-            // 시작화면 닫기
-            if (DXSplashScreen.IsActive)
-            {
-                DXSplashScreen.Close();
             }
 
             // 로그인 화면
