@@ -45,13 +45,9 @@ namespace DevExpress.Xpf.Grid
             DependencyProperty.Register("RowStyle", typeof(Style), typeof(DataViewBase));
 
         private object focusedRow;
+        private bool keepingFocus;
 
-        public DataControlBase DataControl { get; internal set; }
-
-        public GridControl Grid
-        {
-            get { return DataControl as GridControl; }
-        }
+        internal DataControlBase DataControl { get; set; }
 
         public int FocusedRowHandle
         {
@@ -59,14 +55,9 @@ namespace DevExpress.Xpf.Grid
             set { SetValue(FocusedRowHandleProperty, value); }
         }
 
-        public object FocusedRow
+        internal object FocusedRow
         {
             get { return DataControl == null ? null : DataControl.GetRow(FocusedRowHandle); }
-            set
-            {
-                if (DataControl != null)
-                    FocusedRowHandle = DataControl.FindRow(value);
-            }
         }
 
         public ColumnBase FocusedColumn
@@ -105,14 +96,18 @@ namespace DevExpress.Xpf.Grid
 
         private void OnFocusedRowHandleChanged(int oldHandle, int newHandle)
         {
+            if (keepingFocus)
+                return;
             if (oldHandle == DataControlBase.NewItemRowHandle && DataControl != null && DataControl.PendingNewRow != null)
             {
-                // Leaving the new item row puts the new row into the list.
-                object row = DataControl.PendingNewRow;
+                // Leaving the new item row puts the new row into the list; an invalid row keeps the focus.
                 if (!CommitNewRow())
+                {
+                    keepingFocus = true;
+                    try { FocusedRowHandle = oldHandle; }
+                    finally { keepingFocus = false; }
                     return;
-                if (newHandle == DataControlBase.NewItemRowHandle)
-                    newHandle = DataControl.FindRow(row);
+                }
             }
             FocusedRowHandleChanged?.Invoke(this, new FocusedRowHandleChangedEventArgs(newHandle));
             UpdateFocusedRow();
@@ -239,10 +234,6 @@ namespace DevExpress.Xpf.Grid
         {
         }
 
-        public void HideEditor()
-        {
-        }
-
         // Ends the edit of the focused row: a new row is validated and put into the list.
         public bool CommitEditing()
         {
@@ -288,6 +279,12 @@ namespace DevExpress.Xpf.Grid
         {
             return true;
         }
+
+        // The shown rows' handles, in order.
+        internal virtual IList<int> OrderRowHandles()
+        {
+            return DataControl.ListRowHandles();
+        }
     }
 
     public abstract class GridViewBase : DataViewBase
@@ -327,11 +324,11 @@ namespace DevExpress.Xpf.Grid
                 throw new InvalidOperationException(invalid.ErrorText);
             if (invalid.ExceptionMode == ExceptionMode.DisplayError)
                 MessageBox.Show(invalid.ErrorText, invalid.WindowCaption ?? string.Empty);
-            return invalid.ExceptionMode == ExceptionMode.Ignore;
+            return false;
         }
     }
 
-    public class TableView : GridViewBase
+    public partial class TableView : GridViewBase
     {
         public static readonly DependencyProperty AutoWidthProperty =
             DependencyProperty.Register("AutoWidth", typeof(bool), typeof(TableView));
@@ -355,7 +352,8 @@ namespace DevExpress.Xpf.Grid
             AddNewRow(true);
         }
 
-        // Starts a new row in the new item row and raises InitNewRow for it; focusNewRow moves the focus there.
+        // Starts a new row in the new item row and raises InitNewRow for it; focusNewRow moves the focus
+        // there. While a new row is pending, there is nothing to start.
         public void AddNewRow(bool focusNewRow)
         {
             if (DataControl == null || !DataControl.BeginNewRow())
@@ -381,11 +379,14 @@ namespace DevExpress.Xpf.Grid
     public class TreeListView : DataViewBase
     {
         public static readonly DependencyProperty KeyFieldNameProperty =
-            DependencyProperty.Register("KeyFieldName", typeof(string), typeof(TreeListView));
+            DependencyProperty.Register("KeyFieldName", typeof(string), typeof(TreeListView),
+                new FrameworkPropertyMetadata(null, (d, e) => ((TreeListView)d).OnTreeChanged()));
         public static readonly DependencyProperty ParentFieldNameProperty =
-            DependencyProperty.Register("ParentFieldName", typeof(string), typeof(TreeListView));
+            DependencyProperty.Register("ParentFieldName", typeof(string), typeof(TreeListView),
+                new FrameworkPropertyMetadata(null, (d, e) => ((TreeListView)d).OnTreeChanged()));
         public static readonly DependencyProperty AutoExpandAllNodesProperty =
-            DependencyProperty.Register("AutoExpandAllNodes", typeof(bool), typeof(TreeListView));
+            DependencyProperty.Register("AutoExpandAllNodes", typeof(bool), typeof(TreeListView),
+                new FrameworkPropertyMetadata(false, (d, e) => ((TreeListView)d).OnTreeChanged()));
 
         private bool expanded;
 
@@ -414,12 +415,20 @@ namespace DevExpress.Xpf.Grid
         public void ExpandAllNodes()
         {
             expanded = true;
-            OnDataChanged(false);
+            OnTreeChanged();
         }
 
         public void CollapseAllNodes()
         {
             expanded = false;
+            OnTreeChanged();
+        }
+
+        private void OnTreeChanged()
+        {
+            if (DataControl == null)
+                return;
+            DataControl.InvalidateRows();
             OnDataChanged(false);
         }
 
@@ -428,19 +437,13 @@ namespace DevExpress.Xpf.Grid
             return value == null || value == DBNull.Value ? null : Convert.ToString(value, CultureInfo.InvariantCulture);
         }
 
-        internal IList<int> GetVisibleRowHandles()
+        internal override IList<int> OrderRowHandles()
         {
             List<int> result = new List<int>();
             DataControlBase data = DataControl;
-            if (data == null)
-                return result;
             int count = data.DataList.Count;
             if (string.IsNullOrEmpty(KeyFieldName) || string.IsNullOrEmpty(ParentFieldName))
-            {
-                for (int i = 0; i < count; i++)
-                    result.Add(i);
-                return result;
-            }
+                return data.ListRowHandles();
             HashSet<string> keys = new HashSet<string>();
             for (int i = 0; i < count; i++)
             {
@@ -452,6 +455,8 @@ namespace DevExpress.Xpf.Grid
             List<int> roots = new List<int>();
             for (int i = 0; i < count; i++)
             {
+                if (data.IsPendingNewRow(i))
+                    continue;
                 string parent = KeyText(data.GetCellValue(i, ParentFieldName));
                 if (parent == null || !keys.Contains(parent) || parent == KeyText(data.GetCellValue(i, KeyFieldName)))
                     roots.Add(i);

@@ -1,6 +1,3 @@
-using ChurchManager.Script;
-using ChurchManager.ValueClass;
-using ChurchManager.ViewWindow.a22_Acct.accounting;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraPrinting;
 using Microsoft.Win32;
@@ -67,6 +64,8 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 
         private void button_c_reflash_Click(object sender, RoutedEventArgs e)
         {
+            // Reloads the report now shown.
+            if (!string.IsNullOrEmpty(str_excel_type)) getExcelDocument(str_excel_type);
         }
 
         /// <summary>
