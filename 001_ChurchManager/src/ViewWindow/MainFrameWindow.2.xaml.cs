@@ -1,10 +1,7 @@
 using ChurchManager.ViewWindow.WinLite;
-using ChurchManager.ViewWindow.ZCommon;
-using ChurchManager.ViewWindow.ZMessageBox;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Docking;
-using DevExpress.Xpf.Docking.Resizing;
 using System;
 using System.Diagnostics;
 using System.Windows;
