@@ -29,7 +29,7 @@ namespace ChurchManager.ViewWindow
             #region 로그인
             // The login screen is not a docked tab. It is hosted in content_login and always
             // returns true, even when setting it up throws.
-            if (arg == OpenLayoutContent.OpenLogin_page)
+            if (arg == OpenLayoutContent.OpenMainLogin)
             {
                 try
                 {

@@ -67,7 +67,7 @@ namespace ChurchManager.ViewWindow
             }
 
             // 로그인 화면
-            fShowLayoutContent(OpenLayoutContent.OpenLogin_page);
+            fShowLayoutContent(OpenLayoutContent.OpenMainLogin);
 
             // 데모 실행
             if (App._WIndow_Demo_Go)
