@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
-using static ChurchManager.fFnc_Collection;
 
 namespace ChurchManager.ViewWindow.Pages.A17_Org
 {
@@ -175,7 +174,7 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
             if (argMenuNo == null || string.IsNullOrWhiteSpace(argMenuNo))
                 return;
 
-            fFnc_Main.CommUtility.fGetMainFrameWindow().fMenuProcess_Go(argMenuNo);
+            CommUtility.fGetMainFrameWindow().fMenuProcess_Go(argMenuNo);
         }
     }
 }

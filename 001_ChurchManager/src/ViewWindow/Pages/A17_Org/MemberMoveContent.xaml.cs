@@ -1316,7 +1316,7 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
 
             // The dialog receives the member keys already in the department and returns its result
             // by adding a DataTable to rArr; an empty rArr means it was cancelled.
-            Win_ChristMultiSearch mTreasureMemberSearchEntity = new Win_ChristMultiSearch(rArr, false, chkKeyList); // 팝업
+            Win_ChristMultiSearch mTreasureMemberSearchEntity = new Win_ChristMultiSearch(rArr, false, chkKeyList, null, null, null); // 팝업
             mTreasureMemberSearchEntity.ShowActivated = true;
             mTreasureMemberSearchEntity.Owner = Window.GetWindow(this);
             mTreasureMemberSearchEntity.ShowDialog();

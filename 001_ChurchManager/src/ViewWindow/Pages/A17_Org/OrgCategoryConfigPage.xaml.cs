@@ -1,6 +1,3 @@
-using ChurchManager.CommDialog;
-using ChurchManager.CommWindow;
-using ChurchService.service.task.work.A4_Live;
 using System;
 using System.Threading.Tasks;
 using System.Windows;

@@ -1,8 +1,4 @@
 using ChurchManager.Library;
-using ChurchManager.Library.Db_Manager;
-using ChurchManager.PopupWindow.FolderPopup;
-using ChurchManager.ViewWindow.Pages.A15_Conf;
-using ChurchManager.ViewWindow.Pages.A16_Family;
 using DevExpress.Xpf.WindowsUI;
 using System;
 using System.Threading;
@@ -32,7 +28,7 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
                 // The page is disabled and the main window's loading indicator shown before the
                 // work is queued; the finally block restores both.
                 this.IsEnabled = false;
-                fFnc_Main.CommUtility.fGetMainFrameWindow().m_LoadingShow();
+                CommUtility.fGetMainFrameWindow().m_LoadingShow();
 
                 // The shared control's initialization is queued on the dispatcher at Normal
                 // priority, so it runs after this constructor and InitializeComponent have
@@ -49,7 +45,7 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
             finally
             {
                 this.IsEnabled = true;
-                fFnc_Main.CommUtility.fGetMainFrameWindow().m_LoadingHidden();
+                CommUtility.fGetMainFrameWindow().m_LoadingHidden();
             }
         }
     }

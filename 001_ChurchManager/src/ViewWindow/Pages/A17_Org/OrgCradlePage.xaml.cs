@@ -962,7 +962,7 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
 
 			try
 			{
-				App.dbCmdHelper.fAttend_StaticDataTo_Month_Select(dtChristAttend, "C01", (short)(dateEdit_Add_Attendance_Year.DateTime.Year), argCmSeq);
+				App.dbCmdHelper.fAttend_StaticDataTo_Month_Select(dtChristAttend, "C01", (short)(dateEdit_Add_Attendance_Year.DateTime.Year), argCmSeq, null);
 			}
 			catch (Exception ex)
 			{

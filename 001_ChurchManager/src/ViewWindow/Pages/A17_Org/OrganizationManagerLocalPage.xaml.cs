@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using ChurchManager.Library;
-using ChurchManager.PopupWindow.Member;
-using ChurchManager.Library.Db_Manager;
 
 namespace ChurchManager.ViewWindow.Pages.A17_Org
 {

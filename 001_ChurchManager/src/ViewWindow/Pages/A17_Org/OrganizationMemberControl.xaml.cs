@@ -7,7 +7,6 @@ using Microsoft.Win32;
 using ChurchManager.Library;
 using DevExpress.XtraPrinting;
 using System.Data;
-using ChurchManager.Library.Utility;
 
 
 namespace ChurchManager.ViewWindow.Pages.A17_Org

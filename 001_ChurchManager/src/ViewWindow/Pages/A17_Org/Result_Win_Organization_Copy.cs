@@ -1,9 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Core;
-using ChurchManager.Library.Db_Manager;
 using ChurchManager.Library;
-using ChurchManager.Library.Utils;
 
 namespace ChurchManager.ViewWindow.Pages.A17_Org
 {

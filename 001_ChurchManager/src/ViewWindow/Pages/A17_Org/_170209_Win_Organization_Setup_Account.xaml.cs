@@ -1,4 +1,3 @@
-using ChurchManager.ViewModels;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using ChurchManager.Library;
-using ChurchManager.UserControls;
 using DevExpress.Xpf.Grid;
 using FirebirdSql.Data.FirebirdClient;
 

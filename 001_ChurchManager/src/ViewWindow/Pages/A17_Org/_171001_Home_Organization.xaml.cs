@@ -1,5 +1,4 @@
 using ChurchManager.ViewWindow.Pages.A22_Accounting;
-using DevExpress.Utils.Extensions;
 using System;
 using System.Threading;
 using System.Windows;
