@@ -7,14 +7,11 @@ using ChurchManager.Library;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Printing;
-using ChurchManager.WebService;
-using ChurchManager.com.serviceWs;
-using ChurchManager.popupWindow.Pages.Popup;
 
 
 namespace ChurchManager.ViewWindow.Pages
 {
-    public partial class ChristDetailPage : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector
+    public partial class ChristDetailPage : System.Windows.Controls.UserControl
     {
 
         #region - 교인 정보 등록 함수 : private bool mUsr_Insert_Christian() -
