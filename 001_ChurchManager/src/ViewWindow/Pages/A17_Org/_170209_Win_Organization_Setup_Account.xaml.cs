@@ -8,7 +8,7 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
     /// </summary>
     public partial class OrganizationSetupAccountWindow : Window
     {
-        internal ConfigCodePage pageOC1;
+        internal CodeConfigPage pageOC1;
 
         public OrganizationSetupAccountWindow()
         {
@@ -26,7 +26,7 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
         {
             if (null == pageOC1)
             {
-                pageOC1 = new ConfigCodePage();
+                pageOC1 = new CodeConfigPage();
                 pageOC1.mUser_SelectAccType("d1");              // 계정과 2단계 부서계정 조회화면 출력하게끔 강제설정한다.
 
                 this.ucl_contents.Content = pageOC1;

@@ -8,7 +8,7 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
     /// </summary>
     public partial class OrganizationSetupAccountPage : UserControl
     {
-        ConfigCodePage pageOC1;
+        CodeConfigPage pageOC1;
 
         public OrganizationSetupAccountPage()
         {
@@ -24,11 +24,11 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
         {
             textBlock_selectTitle.Text = "조직계정";
 
-            // An existing ConfigCodePage is reused, so its state survives re-initialization; the
+            // An existing CodeConfigPage is reused, so its state survives re-initialization; the
             // refresh button clears it first to force a new one.
             if (pageOC1 == null)
             {
-                pageOC1 = new ConfigCodePage();
+                pageOC1 = new CodeConfigPage();
 
                 // "d1" selects the account type the code page lists.
                 pageOC1.mUser_SelectAccType("d1");
