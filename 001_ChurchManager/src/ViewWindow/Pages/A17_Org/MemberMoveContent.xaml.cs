@@ -1444,8 +1444,52 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
         #endregion
 
         #region --> 테스트
+        /// <summary>
+        /// Gives the checked members of the right-hand list the position chosen in the position
+        /// combo, then reloads that list.
+        /// </summary>
         private void button_Change_Click(object sender, RoutedEventArgs e)
         {
+            if (sender == null) return;
+            DataRowView drvPosition = this.combobox_Insert_Position.SelectedItem as DataRowView;
+            if (drvPosition == null || string.IsNullOrWhiteSpace(drvPosition["CD_CODE"].ToString()))
+            {
+                MessageBox.Show("변경할 직분을 선택하여 주세요.", "", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                return;
+            }
+
+            List<string[]> chkKey = new List<string[]>();
+            foreach (DataRowView item in this.dtMembers_R.DefaultView)
+            {
+                if (item["GRID_CHECKED"] as bool? == true)
+                {
+                    chkKey.Add(new string[] { item["OM_UID"].ToString(), drvPosition["CD_CODE"].ToString() });
+                }
+            }
+            if (chkKey.Count == 0)
+            {
+                MessageBox.Show("변경할 교인을 선택하여 주세요.", "", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                return;
+            }
+
+            this.IsEnabled = false;
+            CommUtility.fGetMainFrameWindow().m_LoadingShow();
+            try
+            {
+                this.dbCmdHelper.mOrgMember_PositionUpdate(chkKey);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show($"변경에 실패하였습니다.\n{ex}", "", MessageBoxButton.OK, MessageBoxImage.Hand);
+                return;
+            }
+            finally
+            {
+                this.IsEnabled = true;
+                CommUtility.fGetMainFrameWindow().m_LoadingHidden();
+            }
+
+            this.lookup_Org_R_SelectedIndexChanged(lookup_Org_R, null);
         }
         #endregion
     }

@@ -678,10 +678,82 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
 
         private void image_Account_MoveUp_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
+            mUser_OrgCode_Move(false);
         }
 
         private void image_Account_MoveDown_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
+            mUser_OrgCode_Move(true);
+        }
+
+        /// <summary>
+        /// Swaps the focused entry's CD_SORT_NO with that of its nearest sibling (same parent)
+        /// above or below, then reloads the tree and refocuses the moved entry.
+        /// </summary>
+        private void mUser_OrgCode_Move(bool argIsDown)
+        {
+            DataRowView focusedRow = CodegridControl.GetFocusedRow() as DataRowView;
+            if (focusedRow == null || dvGrid == null)
+            {
+                MessageBox.Show("이동할 항목을 선택하여 주세요");
+                return;
+            }
+            DataRowView orgType = comboBoxEdit_SelectOrgType.SelectedItem as DataRowView;
+            if (orgType == null)
+            {
+                return;
+            }
+            string tableName = dbCmdHelper.mOrg_Get_DbName(orgType["CD_VALUE"].ToString(), dateEdit_Search_OM_YEAR.DateTime.Year.ToString());
+
+            int focusSort;
+            if (!int.TryParse(focusedRow["CD_SORT_NO"].ToString(), out focusSort))
+            {
+                return;
+            }
+            string parentSeq = focusedRow["CD_PARENT_CD_SEQ"].ToString();
+            DataRowView changeRow = null;
+            int changeSort = 0;
+            foreach (DataRowView item in dvGrid)
+            {
+                int sortNo;
+                if (item["CD_PARENT_CD_SEQ"].ToString() != parentSeq || !int.TryParse(item["CD_SORT_NO"].ToString(), out sortNo))
+                {
+                    continue;
+                }
+                if (argIsDown ? (sortNo > focusSort && (changeRow == null || sortNo < changeSort))
+                              : (sortNo < focusSort && (changeRow == null || sortNo > changeSort)))
+                {
+                    changeRow = item;
+                    changeSort = sortNo;
+                }
+            }
+            // The first entry cannot move up and the last cannot move down.
+            if (changeRow == null)
+            {
+                return;
+            }
+
+            int focusSeq = (int)focusedRow["CD_SEQ"];
+            try
+            {
+                dbCmdHelper.mCodeYear_Update(tableName, focusedRow.Row, focusSeq, null, null, null, null, changeSort, null);
+                dbCmdHelper.mCodeYear_Update(tableName, changeRow.Row, (int)changeRow["CD_SEQ"], null, null, null, null, focusSort, null);
+
+                dtOrgDepart.Clear();
+                dbCmdHelper.mCodeYear_Select(tableName, dtOrgDepart, null, null, null);
+                CodeList_TableView.ExpandAllNodes();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("순서를 변경할수 없습니다.\n" + ex.Message, "", MessageBoxButton.OK, MessageBoxImage.Hand);
+                return;
+            }
+
+            int rowHandle = CodegridControl.FindRowByValue("CD_SEQ", focusSeq);
+            if (rowHandle >= 0)
+            {
+                CodegridControl.View.FocusedRowHandle = rowHandle;
+            }
         }
 
         private void button_Account_Del_Click(object sender, RoutedEventArgs e)
@@ -1105,6 +1177,12 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
 
         private void buttonModyMovUp_Click(object sender, RoutedEventArgs e)
         {
+            if (sender == null)
+            {
+                return;
+            }
+            // The up and down buttons share this handler.
+            mUser_OrgCode_Move(sender == buttonModyMovDown);
         }
 
         private void btn_Move_Org_Click(object sender, RoutedEventArgs e)
