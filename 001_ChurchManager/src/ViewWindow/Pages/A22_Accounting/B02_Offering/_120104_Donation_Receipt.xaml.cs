@@ -1,8 +1,3 @@
-using ChurchManager.Control;
-using ChurchManager.Manager;
-using ChurchManager.Utility;
-using ChurchManager.ViewWindow._Common;
-using ChurchManager.ViewWindow.Pages._Common;
 using DevExpress.Xpf.Ribbon;
 using Popbill;
 using System.Drawing.Imaging;
@@ -84,6 +79,7 @@ namespace ChurchManager.ViewWindow.Pages.A12_Finance
 
         private void border_Dash_MouseLeave(object sender, MouseEventArgs e)
         {
+            m_DashBoard_Hidden();
         }
 
 
