@@ -300,6 +300,7 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
                                 // IsUsed_Depart switches the shared offering screen into
                                 // department use.
                                 OfferingPage.IsUsed_Depart = true;
+                                OfferingPage.m_Initialize_Class();
                             }
                             this.nav_frame.Navigate(OfferingPage);
                             break;
@@ -325,6 +326,7 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
                                 // Shows the department option box with its checkbox starting
                                 // unchecked.
                                 DepartIncomePage.check_Show_Org_Acc.IsChecked = false;
+                                DepartIncomePage.m_Initialize_Class();
                             }
                             this.nav_frame.Navigate(DepartIncomePage);
                             break;
@@ -344,6 +346,7 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
 
                                 DepartExpensePage.border_Show_Org.Visibility = Visibility.Visible;
                                 DepartExpensePage.check_Show_Org_Acc.IsChecked = false;
+                                DepartExpensePage.m_Initialize_Class();
                             }
                             this.nav_frame.Navigate(DepartExpensePage);
                             break;
