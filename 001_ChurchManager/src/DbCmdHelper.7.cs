@@ -15,7 +15,7 @@ namespace ChurchManager
         /// rate. Returns true on success; every failure is rethrown as an exception instead of
         /// returning false.
         /// </summary>
-        protected internal bool fAttend_StaticDataTo_Month_Select(DataTable argData, string argWorshipWT, short argYear, long? argCmSeq, int? argCwsSeq)
+        protected internal bool fAttend_StaticDataTo_Month_Select(DataTable argData, string argWorshipWT, short argYear, long? argCmSeq, int? argCwsSeq = null)
         {
             if (argData == null)
             {
@@ -336,7 +336,7 @@ select log1.c_uid, log1.cm_seq, log1.cm_name, log1.cws_seq, cws.cws_name, log1.c
                 {
                     // A count above zero means at least one row exists for this day and service.
                     // The update then rewrites every such row.
-                    int _exist = (int)_fbcmdCheck.ExecuteScalar();
+                    int _exist = Convert.ToInt32(_fbcmdCheck.ExecuteScalar());
                     if (_exist > 0)
                     {
                         _fbcmdExec.CommandText = _UPDESQL;
