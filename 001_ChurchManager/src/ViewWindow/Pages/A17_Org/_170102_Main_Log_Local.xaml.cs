@@ -47,6 +47,17 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
             {
                 try
                 {
+                    // The local organizations' logins and permissions: the category view in
+                    // department mode on account type "o2". It is built once per initialization.
+                    if (pg01 == null)
+                    {
+                        OrgCategoryConfigView page = new OrgCategoryConfigView();
+                        page.m_Initialize_Class();
+                        page._v_Func_Type = "2";
+                        page.mUser_SelectAccType("o2");
+                        pg01 = page;
+                    }
+                    nav_frame1.Navigate(pg01);
                 }
                 catch (Exception ex)
                 {
