@@ -1,5 +1,4 @@
 using ChurchManager.Library;
-using ChurchManager.ViewWindow.Popup;
 using System;
 using System.Data;
 using System.Linq;

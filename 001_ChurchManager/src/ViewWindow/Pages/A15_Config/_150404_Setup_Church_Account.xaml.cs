@@ -5,8 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using ChurchManager.Library;
-using ChurchManager.UserControls;
-using ChurchManager.User_Component;
 using FirebirdSql.Data.FirebirdClient;
 
 namespace ChurchManager.ViewWindow.Pages.A15_Config

@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
 using ChurchManager.Library;
-using ChurchManager.UserControls;
 
 namespace ChurchManager.ViewWindow.Pages.A15_Config
 {

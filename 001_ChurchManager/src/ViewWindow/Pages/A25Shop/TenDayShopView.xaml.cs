@@ -5,15 +5,11 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using ChurchManager.Control;
 using System.Xml.Serialization;
-using ChurchManager.ViewWindow._Common;
 using System.Windows.Controls.Primitives;
 using Microsoft.Web.WebView2.Wpf;
 using DevExpress.Xpf.Printing;
 using DevExpress.Xpf.Ribbon;
-using ChurchManager.Manager;
-using ChurchManager.Utility;
 
 namespace ChurchManager.ViewWindow.Pages.A25Shop
 {

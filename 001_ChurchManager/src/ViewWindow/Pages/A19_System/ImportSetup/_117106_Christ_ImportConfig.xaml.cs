@@ -1,8 +1,6 @@
-using ChurchManager.Win.Base;
 using DevExpress.Spreadsheet;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.NavBar;
-using Elsafen_cms.Service;
 using System;
 using System.Data;
 using System.IO;
@@ -10,7 +8,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using ChurchWebServiceOldLibary;
-using ChurchManager.ViewWindow.Extends.A01011;
 
 namespace ChurchManager.ViewWindow.Pages.A19_System.ImportSetup
 {

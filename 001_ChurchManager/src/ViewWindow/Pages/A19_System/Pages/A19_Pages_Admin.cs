@@ -1,5 +1,4 @@
 using ChurchManager.Library;
-using ChurchManager.Library.BackInfo;
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.WindowsUI;
 using System;

@@ -1,5 +1,3 @@
-using ChurchManager.Win.Base;
-using Elsafen_cms.Service;
 using FirebirdSql.Data.FirebirdClient;
 using FirebirdSql.Data.Services;
 using System;
@@ -241,9 +239,9 @@ namespace ChurchManager.ViewWindow.Pages.A19_System.Network
                 // the backup file was made with.
                 restoreSvc.PageSize = 8192;
                 // Replace lets the restore overwrite the database that is currently configured;
-                // with CreateNewDB alone the restore would fail because the target file already
+                // with Create alone the restore would fail because the target file already
                 // exists.
-                restoreSvc.Options = FbRestoreFlags.CreateNewDB | FbRestoreFlags.Replace;
+                restoreSvc.Options = FbRestoreFlags.Create | FbRestoreFlags.Replace;
                 // Any pooled connection still attached to the live database would keep the restore
                 // from replacing the file, so all pools are cleared first.
                 FbConnection.ClearAllPools();
