@@ -665,7 +665,7 @@ namespace ChurchManager.ViewWindow.Pages
 		private void buttonInfo_Pop_Search_DEBTOR_CM_Click(System.Object sender, System.Windows.RoutedEventArgs e)
 		{
 			System.Collections.ArrayList selectedMem_SEQ = new System.Collections.ArrayList();
-			ChurchManager.Library.PopChristSearchSingle PopSch = new ChurchManager.Library.PopChristSearchSingle(this, selectedMem_SEQ);
+			ChurchManager.ViewWindow.PopChristSearchSingle PopSch = new ChurchManager.ViewWindow.PopChristSearchSingle(this, selectedMem_SEQ);
 			PopSch.Owner = System.Windows.Window.GetWindow(this);
 			PopSch.Owner.IsEnabled = false;
 			PopSch.ShowActivated = true;
