@@ -5,8 +5,8 @@ namespace ChurchManager.ViewWindow.Pages
 	/// </summary>
 	public partial class Win_SystemUserDetail : System.Windows.Window
 	{
-		private ChurchManager.EmInputPopUpMode _winMode;
-		private ChurchManager.EmPageAdminEditMode _winProcessMode;
+		private ChurchManager.Library.EmInputPopUpMode _winMode;
+		private ChurchManager.Library.EmPageAdminEditMode _winProcessMode;
 		private ChurchManager.Library.DsUCMS dsUcms;
 		private System.Data.DataTable christ_mini;
 		private System.Data.DataTable _dtMember;
@@ -14,7 +14,7 @@ namespace ChurchManager.ViewWindow.Pages
 		private string _strMemberId;
 		private ChurchManager.Library.DbCmdHelper_Manager _dbManagerHelper;
 
-		public Win_SystemUserDetail(ChurchManager.EmInputPopUpMode argWinMode, ChurchManager.EmPageAdminEditMode argProccesMode, string argID, System.Data.DataTable argDtMember, System.Data.DataRow argDrMember)
+		public Win_SystemUserDetail(ChurchManager.Library.EmInputPopUpMode argWinMode, ChurchManager.Library.EmPageAdminEditMode argProccesMode, string argID, System.Data.DataTable argDtMember, System.Data.DataRow argDrMember)
 		{
 			Window_Fast_Initalized(argWinMode, argProccesMode, argID, argDtMember, argDrMember);
 			InitializeComponent();
@@ -30,7 +30,7 @@ namespace ChurchManager.ViewWindow.Pages
 
 		}
 
-		private void Window_Fast_Initalized(ChurchManager.EmInputPopUpMode argWinMode, ChurchManager.EmPageAdminEditMode argProccesMode, string argID, System.Data.DataTable argDtMember, System.Data.DataRow argDrMember)
+		private void Window_Fast_Initalized(ChurchManager.Library.EmInputPopUpMode argWinMode, ChurchManager.Library.EmPageAdminEditMode argProccesMode, string argID, System.Data.DataTable argDtMember, System.Data.DataRow argDrMember)
 		{
 			_winMode = argWinMode;
 			_winProcessMode = argProccesMode;
@@ -40,8 +40,8 @@ namespace ChurchManager.ViewWindow.Pages
 
 			switch (argProccesMode)
 			{
-				case ChurchManager.EmPageAdminEditMode.modeId:
-					if (_winMode == ChurchManager.EmInputPopUpMode.None)
+				case ChurchManager.Library.EmPageAdminEditMode.modeId:
+					if (_winMode == ChurchManager.Library.EmInputPopUpMode.None)
 					{
 						throw new System.Exception("불가능한 기능입니다. [AM80]" + "\n" + "데이터를 확인하여 주세요.");
 					}
@@ -53,9 +53,9 @@ namespace ChurchManager.ViewWindow.Pages
 					}
 
 					break;
-				case ChurchManager.EmPageAdminEditMode.modeDt:
-					if (this._winMode == ChurchManager.EmInputPopUpMode.Update ||
-						this._winMode == ChurchManager.EmInputPopUpMode.View)
+				case ChurchManager.Library.EmPageAdminEditMode.modeDt:
+					if (this._winMode == ChurchManager.Library.EmInputPopUpMode.Update ||
+						this._winMode == ChurchManager.Library.EmInputPopUpMode.View)
 					{
 						if (this._drMember == null)
 						{
@@ -92,7 +92,7 @@ namespace ChurchManager.ViewWindow.Pages
 
 			switch (this._winMode)
 			{
-				case ChurchManager.EmInputPopUpMode.Insert:
+				case ChurchManager.Library.EmInputPopUpMode.Insert:
 					mUser_Init_Clear_Insert();
 
 					if (this._dtMember.Rows.Count >= App.MaxConnectUserNo)
@@ -102,14 +102,14 @@ namespace ChurchManager.ViewWindow.Pages
 					}
 
 					break;
-				case ChurchManager.EmInputPopUpMode.Update:
+				case ChurchManager.Library.EmInputPopUpMode.Update:
 					mUser_Init_Clear_Update();
 					mUserDb_AdminPermission_Select();
 					mUser_Init_Binding_Field();
 
 					this.passwordBox_AdminPwd.Password = "";
 					break;
-				case ChurchManager.EmInputPopUpMode.View:
+				case ChurchManager.Library.EmInputPopUpMode.View:
 					mUser_Init_Clear_View();
 					mUserDb_AdminPermission_Select();
 					mUser_Init_Binding_Field();
@@ -380,10 +380,10 @@ namespace ChurchManager.ViewWindow.Pages
 			{
 				switch (_winProcessMode)
 				{
-					case ChurchManager.EmPageAdminEditMode.modeId:
+					case ChurchManager.Library.EmPageAdminEditMode.modeId:
 						this._dbManagerHelper.fManager_Select(this._drMember, this._strMemberId);
 						break;
-					case ChurchManager.EmPageAdminEditMode.modeDt:
+					case ChurchManager.Library.EmPageAdminEditMode.modeDt:
 						this._dbManagerHelper.fManager_Select(this._drMember, this._drMember["AM_ID"].ToString());
 						break;
 				}
@@ -640,7 +640,7 @@ namespace ChurchManager.ViewWindow.Pages
 			{
 				System.Windows.MessageBox.Show("부관리자 등록이 완료되었습니다.", "", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
 
-				this._winMode = ChurchManager.EmInputPopUpMode.Insert;
+				this._winMode = ChurchManager.Library.EmInputPopUpMode.Insert;
 				this._drMember = null;
 				this.Window_Fast_Initalized(this._winMode, this._winProcessMode, this._strMemberId, this._dtMember, this._drMember);
 				this.mUser_Window_Initialzed_Event();
