@@ -7,6 +7,11 @@ namespace ChurchManager.ViewWindow
 {
     public partial class Pop_InfoWebPage : Window
     {
+        public Pop_InfoWebPage()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Every key, including unknown ones, currently navigates to the same address.
         /// </summary>

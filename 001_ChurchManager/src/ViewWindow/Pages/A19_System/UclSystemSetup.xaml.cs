@@ -318,6 +318,22 @@ namespace ChurchManager.ViewWindow.Pages.A19_System.Network
 
         private void button_c_reflash_Click(object sender, RoutedEventArgs e)
         {
+            try
+            {
+                this.IsEnabled = false;
+                CommUtility.fGetMainFrameWindow().m_LoadingShow();
+
+                fUserInitControl();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("새로고침중 오류가 발생하였습니다.\n" + ex.Message, "", MessageBoxButton.OK, MessageBoxImage.Error);
+            }
+            finally
+            {
+                CommUtility.fGetMainFrameWindow().m_LoadingHidden();
+                this.IsEnabled = true;
+            }
         }
     }
 }

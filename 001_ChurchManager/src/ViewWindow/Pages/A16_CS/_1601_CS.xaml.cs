@@ -49,6 +49,16 @@ namespace ChurchManager.ViewWindow.SiteConnect
             btn_login_Click(null, null); // 로그인 처리...!!
         }
 
+        /// <summary>
+        /// Hooks the browser's navigation events to the handlers below: a finished navigation
+        /// gives the browser the focus, a loaded document ends the login step.
+        /// </summary>
+        private void f_init_Event()
+        {
+            this.wpost.Navigated += (s, e) => { object url = e.Uri; axBrowser_NavigateComplete2(this.wpost, ref url); };
+            this.wpost.LoadCompleted += (s, e) => { object url = e.Uri; axBrowser_DocumentCompleted(this.wpost, ref url); };
+        }
+
         private void UserControl_Initialized(object sender, EventArgs e)
         {
         }
