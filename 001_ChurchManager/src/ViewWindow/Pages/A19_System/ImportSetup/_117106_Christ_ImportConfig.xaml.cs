@@ -182,19 +182,27 @@ namespace ChurchManager.ViewWindow.Pages.A19_System.ImportSetup
 
             DataRow dr = dtOriginal.NewRow();
             dtOriginal.Rows.Add(dr);
-            int vERow = SheetCur.Columns.LastUsedIndex;
-            int vEColumn = SheetCur.Rows.LastUsedIndex;
+            int vERow = SheetCur.Rows.LastUsedIndex;
+            int vEColumn = SheetCur.Columns.LastUsedIndex;
             string vField = "";
-            for(int i = 0; i<vERow; i++)
+            for(int i = 0; i<=vERow; i++)
             {
-                vField = i.ToString();
-                // Cell addresses join a column letter with the loop index, e.g. i = 3 gives B3 and
-                // C3.
+                vField = (i + 1).ToString();
+                // Cell addresses join a column letter with the sheet row number, e.g. i = 2 gives
+                // B3 and C3. Rows with both B and C filled are copied into the preview.
                 if(!SheetCur["B" + vField].Value.IsEmpty)
                 {
                     if(!SheetCur["C"+vField].Value.IsEmpty)
                     {
-
+                        DataRow drSheet = dtOriginal.NewRow();
+                        drSheet["a"] = SheetCur["A" + vField].Value.ToString();
+                        drSheet["b"] = SheetCur["B" + vField].Value.ToString();
+                        drSheet["c"] = SheetCur["C" + vField].Value.ToString();
+                        drSheet["d"] = SheetCur["D" + vField].Value.ToString();
+                        drSheet["e"] = SheetCur["E" + vField].Value.ToString();
+                        drSheet["f"] = SheetCur["F" + vField].Value.ToString();
+                        drSheet["g"] = SheetCur["G" + vField].Value.ToString();
+                        dtOriginal.Rows.Add(drSheet);
                     }
                 }
             }
