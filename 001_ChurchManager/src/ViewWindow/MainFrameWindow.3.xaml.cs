@@ -1,7 +1,4 @@
-using ChurchWIn;
-using DevExpress.Office.Controls;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
 using FirebirdSql.Data.FirebirdClient;
 using System;
 using System.Collections;
@@ -32,7 +29,7 @@ namespace ChurchManager.ViewWindow
             #region 로그인
             // The login screen is not a docked tab. It is hosted in content_login and always
             // returns true, even when setting it up throws.
-            if (arg == OpenLayoutContent.OpenMainLogin)
+            if (arg == OpenLayoutContent.OpenLogin_page)
             {
                 try
                 {
@@ -1021,7 +1018,7 @@ namespace ChurchManager.ViewWindow
                         try
                         {
                             this.IsEnabled = false;
-                            WPoupList.PopSystemConnectSetup popWindow = new WPoupList.PopSystemConnectSetup(EmOptionEditMode.useUsingMode, 0, true);
+                            PopSystemConnectSetup popWindow = new PopSystemConnectSetup(EmOptionEditMode.useUsingMode, 0, true);
                             popWindow.ShowDialog();
                         }
                         finally
