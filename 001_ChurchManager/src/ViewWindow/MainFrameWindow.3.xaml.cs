@@ -1,7 +1,4 @@
-using ChurchWIn;
-using DevExpress.Office.Controls;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
 using FirebirdSql.Data.FirebirdClient;
 using System;
 using System.Collections;
@@ -1021,7 +1018,7 @@ namespace ChurchManager.ViewWindow
                         try
                         {
                             this.IsEnabled = false;
-                            WPoupList.PopSystemConnectSetup popWindow = new WPoupList.PopSystemConnectSetup(EmOptionEditMode.useUsingMode, 0, true);
+                            PopSystemConnectSetup popWindow = new PopSystemConnectSetup(EmOptionEditMode.useUsingMode, 0, true);
                             popWindow.ShowDialog();
                         }
                         finally

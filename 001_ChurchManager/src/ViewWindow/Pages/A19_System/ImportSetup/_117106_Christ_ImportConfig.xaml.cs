@@ -1,8 +1,6 @@
-using ChurchManager.Win.Base;
 using DevExpress.Spreadsheet;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.NavBar;
-using Elsafen_cms.Service;
 using System;
 using System.Data;
 using System.IO;
@@ -10,7 +8,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using ChurchWebServiceOldLibary;
-using ChurchManager.ViewWindow.Extends.A01011;
 
 namespace ChurchManager.ViewWindow.Pages.A19_System.ImportSetup
 {
@@ -185,19 +182,27 @@ namespace ChurchManager.ViewWindow.Pages.A19_System.ImportSetup
 
             DataRow dr = dtOriginal.NewRow();
             dtOriginal.Rows.Add(dr);
-            int vERow = SheetCur.Columns.LastUsedIndex;
-            int vEColumn = SheetCur.Rows.LastUsedIndex;
+            int vERow = SheetCur.Rows.LastUsedIndex;
+            int vEColumn = SheetCur.Columns.LastUsedIndex;
             string vField = "";
-            for(int i = 0; i<vERow; i++)
+            for(int i = 0; i<=vERow; i++)
             {
-                vField = i.ToString();
-                // Cell addresses join a column letter with the loop index, e.g. i = 3 gives B3 and
-                // C3.
+                vField = (i + 1).ToString();
+                // Cell addresses join a column letter with the sheet row number, e.g. i = 2 gives
+                // B3 and C3. Rows with both B and C filled are copied into the preview.
                 if(!SheetCur["B" + vField].Value.IsEmpty)
                 {
                     if(!SheetCur["C"+vField].Value.IsEmpty)
                     {
-
+                        DataRow drSheet = dtOriginal.NewRow();
+                        drSheet["a"] = SheetCur["A" + vField].Value.ToString();
+                        drSheet["b"] = SheetCur["B" + vField].Value.ToString();
+                        drSheet["c"] = SheetCur["C" + vField].Value.ToString();
+                        drSheet["d"] = SheetCur["D" + vField].Value.ToString();
+                        drSheet["e"] = SheetCur["E" + vField].Value.ToString();
+                        drSheet["f"] = SheetCur["F" + vField].Value.ToString();
+                        drSheet["g"] = SheetCur["G" + vField].Value.ToString();
+                        dtOriginal.Rows.Add(drSheet);
                     }
                 }
             }
