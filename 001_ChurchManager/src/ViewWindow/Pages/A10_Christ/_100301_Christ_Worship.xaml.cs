@@ -958,7 +958,7 @@ namespace ChurchManager.ViewWindow.Pages
 
         private void button_Select_Delete_Click(object sender, RoutedEventArgs e)
         {
-            MessageBox.Show("선택삭제 버튼 클릭 이벤트");
+            button_Worship_Delete_Click(sender, e);
         }
 
         private void checkBox_Chk_Attend_Checked(object sender, RoutedEventArgs e)
