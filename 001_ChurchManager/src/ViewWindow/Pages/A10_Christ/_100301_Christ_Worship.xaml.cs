@@ -572,6 +572,7 @@ namespace ChurchManager.ViewWindow.Pages
             {
                 return;
             }
+            WorshipList_Show_InfoWin();
         }
 
 
