@@ -244,10 +244,10 @@ namespace ChurchManager.ViewWindow.Pages
                 this.bol_grid_Check_All = false;
                 this.dtLocalWorShip.Clear();
 
-                if (string.IsNullOrWhiteSpace(this.dateEdit_Search_End_LW_DATE.Text) || string.IsNullOrWhiteSpace(this.dateEdit_Search_End_LW_DATE.Text))
+                if (string.IsNullOrWhiteSpace(this.dateEdit_Search_Start_LW_DATE.Text) || string.IsNullOrWhiteSpace(this.dateEdit_Search_End_LW_DATE.Text))
                 {
-                    this.dateEdit_Search_End_LW_DATE.EditValue = new DateTime(App.appDateTimeNowInit.Year, App.appDateTimeNowInit.Month, 1);
-                    this.dateEdit_Search_End_LW_DATE.EditValue = this.dateEdit_Search_End_LW_DATE.DateTime.AddMonths(1).AddDays(-1);
+                    this.dateEdit_Search_Start_LW_DATE.EditValue = new DateTime(App.appDateTimeNowInit.Year, App.appDateTimeNowInit.Month, 1);
+                    this.dateEdit_Search_End_LW_DATE.EditValue = this.dateEdit_Search_Start_LW_DATE.DateTime.AddMonths(1).AddDays(-1);
                 }
 
                 ArrayList Search_orgCode = null;
@@ -316,10 +316,10 @@ namespace ChurchManager.ViewWindow.Pages
 
         private void mUser_Summary_Select()
         {
-            if (string.IsNullOrWhiteSpace(this.dateEdit_Search_End_LW_DATE.Text) || string.IsNullOrWhiteSpace(this.dateEdit_Search_End_LW_DATE.Text))
+            if (string.IsNullOrWhiteSpace(this.dateEdit_Search_Start_LW_DATE.Text) || string.IsNullOrWhiteSpace(this.dateEdit_Search_End_LW_DATE.Text))
             {
-                this.dateEdit_Search_End_LW_DATE.EditValue = new DateTime(App.appDateTimeNowInit.Year, App.appDateTimeNowInit.Month, 1);
-                this.dateEdit_Search_End_LW_DATE.EditValue = this.dateEdit_Search_End_LW_DATE.DateTime.AddMonths(1).AddDays(-1);
+                this.dateEdit_Search_Start_LW_DATE.EditValue = new DateTime(App.appDateTimeNowInit.Year, App.appDateTimeNowInit.Month, 1);
+                this.dateEdit_Search_End_LW_DATE.EditValue = this.dateEdit_Search_Start_LW_DATE.DateTime.AddMonths(1).AddDays(-1);
             }
 
             string StartDate = dateEdit_Search_Start_LW_DATE.DateTime.ToString("yyyy-MM-dd");
