@@ -49,6 +49,8 @@ namespace DevExpress.Xpf.Bars
             set { SetValue(ContentProperty, value); }
         }
 
+        public bool IsVisible { get; set; } = true;
+
         public event ItemClickEventHandler ItemClick;
 
         // A click on the item raises ItemClick; a disabled item does nothing.

@@ -40,6 +40,30 @@ namespace DevExpress.Xpf.Core
         }
     }
 
+    // Shows one splash window at a time; closing hands over to the window's own CloseSplashScreen.
+    public static class DXSplashScreen
+    {
+        private static Window current;
+
+        public static bool IsActive { get { return current != null; } }
+
+        public static void Show<T>() where T : Window, new()
+        {
+            current = new T();
+            current.Show();
+        }
+
+        public static void Close()
+        {
+            ISplashScreen splash = current as ISplashScreen;
+            if (splash != null)
+                splash.CloseSplashScreen();
+            else if (current != null)
+                current.Close();
+            current = null;
+        }
+    }
+
     public interface ISplashScreen
     {
         void Progress(double value);
