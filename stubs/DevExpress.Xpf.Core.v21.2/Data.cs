@@ -4,11 +4,6 @@ namespace DevExpress.Data
     public enum UnboundColumnType
     {
         Bound,
-        Integer,
-        Decimal,
-        DateTime,
-        String,
-        Boolean,
-        Object
+        Integer
     }
 }

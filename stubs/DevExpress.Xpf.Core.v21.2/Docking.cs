@@ -193,9 +193,6 @@ namespace DevExpress.Xpf.Docking
     public enum ClosePageButtonShowMode
     {
         Default,
-        InActiveTabPageHeader,
-        InAllTabPageHeaders,
-        InActiveTabPageAndTabControlHeader,
         InAllTabPagesAndTabControlHeader,
         InTabControlHeader,
         NoWhere
@@ -473,20 +470,13 @@ namespace DevExpress.Xpf.Layout.Core
 {
     public enum DockType
     {
-        None,
         Left,
-        Right,
-        Top,
-        Bottom,
-        Fill
+        Top
     }
 
     public enum TabHeaderLayoutType
     {
         Default,
-        Trim,
-        Scroll,
-        MultiLine,
-        Stretch
+        MultiLine
     }
 }

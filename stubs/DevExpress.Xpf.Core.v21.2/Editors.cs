@@ -59,26 +59,17 @@ namespace DevExpress.Xpf.Editors
         RegEx,
         Numeric,
         DateTime,
-        DateTimeAdvancingCaret,
-        TimeSpan
+        DateTimeAdvancingCaret
     }
 
     public enum GlyphKind
     {
         None,
-        User,
-        Apply,
         Cancel,
-        Edit,
         Search,
         Refresh,
         Left,
-        Right,
-        Up,
-        Down,
-        DropDown,
-        Plus,
-        Minus
+        Right
     }
 
     public class ButtonInfoBase : DependencyObject

@@ -9,10 +9,7 @@ namespace DevExpress.Xpf.Editors.DateNavigator
 {
     public enum DateNavigatorCalendarView
     {
-        Month,
-        Year,
-        Years,
-        YearsRange
+        Month
     }
 
     // Focusing a date selects it, as a click on the date would.

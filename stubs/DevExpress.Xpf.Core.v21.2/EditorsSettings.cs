@@ -9,8 +9,7 @@ namespace DevExpress.Xpf.Editors.Settings
         Default,
         Left,
         Right,
-        Center,
-        Stretch
+        Center
     }
 
     public class BaseEditSettings : DependencyObject

@@ -4,8 +4,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     public enum ErrorType
     {
         None,
-        Default,
-        Information,
         Warning,
         Critical
     }

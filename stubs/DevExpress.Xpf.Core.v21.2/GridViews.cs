@@ -12,7 +12,6 @@ namespace DevExpress.Xpf.Grid
 {
     public enum GridViewNavigationStyle
     {
-        None,
         Row,
         Cell
     }

@@ -59,7 +59,6 @@ namespace DevExpress.Spreadsheet
 {
     public enum DocumentFormat
     {
-        Undefined,
         Xlsx,
         OpenXml = Xlsx
     }

@@ -45,7 +45,6 @@ namespace DevExpress.XtraRichEdit
 {
     public enum DocumentFormat
     {
-        Undefined,
         OpenXml
     }
 
