@@ -12,11 +12,6 @@ namespace DevExpress.Xpf.Bars
 
     public class ItemClickEventArgs : RoutedEventArgs
     {
-        public ItemClickEventArgs(BarItem item)
-        {
-            Item = item;
-        }
-
         public BarItem Item { get; private set; }
     }
 
@@ -52,13 +47,6 @@ namespace DevExpress.Xpf.Bars
         public bool IsVisible { get; set; } = true;
 
         public event ItemClickEventHandler ItemClick;
-
-        // A click on the item raises ItemClick; a disabled item does nothing.
-        public void PerformClick()
-        {
-            if (IsEnabled)
-                ItemClick?.Invoke(this, new ItemClickEventArgs(this));
-        }
     }
 
     public class BarButtonItem : BarItem

@@ -104,13 +104,6 @@ namespace DevExpress.Xpf.Editors
         }
 
         public event RoutedEventHandler Click;
-
-        // A press of the button raises Click; a disabled button does nothing.
-        public void RaiseClick()
-        {
-            if (IsEnabled)
-                Click?.Invoke(this, new RoutedEventArgs());
-        }
     }
 
     public class ButtonInfoCollection : ObservableCollection<ButtonInfoBase>
@@ -383,11 +376,6 @@ namespace DevExpress.Xpf.Editors
             int textLength = (Text ?? string.Empty).Length;
             SelectionStart = Math.Max(0, Math.Min(start, textLength));
             SelectionLength = Math.Max(0, Math.Min(length, textLength - SelectionStart));
-        }
-
-        public void SelectAll()
-        {
-            Select(0, (Text ?? string.Empty).Length);
         }
     }
 

@@ -42,11 +42,6 @@ namespace DevExpress.Xpf.Editors.DateNavigator
 
         public ObservableCollection<DayOfWeek> Workdays { get; }
 
-        public IList<DateTime> SelectedDates
-        {
-            get { return selectedDates.AsReadOnly(); }
-        }
-
         public event EventHandler SelectedDatesChanged;
 
         private void SelectDate(DateTime date)

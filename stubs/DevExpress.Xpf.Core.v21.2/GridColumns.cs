@@ -33,16 +33,6 @@ namespace DevExpress.Xpf.Grid
             return new GridColumnWidth(value, GridColumnUnitType.Pixel);
         }
 
-        public static implicit operator double(GridColumnWidth width)
-        {
-            return width.Value;
-        }
-
-        public static implicit operator GridColumnWidth(GridLength length)
-        {
-            return new GridColumnWidth(length.Value, length.IsStar ? GridColumnUnitType.Star : GridColumnUnitType.Pixel);
-        }
-
         public override string ToString()
         {
             return IsStar ? (Value == 1 ? "*" : Value.ToString(CultureInfo.InvariantCulture) + "*") : Value.ToString(CultureInfo.InvariantCulture);
@@ -170,12 +160,6 @@ namespace DevExpress.Xpf.Grid
         }
 
         public event GridCellValidationEventHandler Validate;
-
-        internal bool RaiseValidate(GridCellValidationEventArgs e)
-        {
-            Validate?.Invoke(this, e);
-            return e.IsValid;
-        }
     }
 
     public class GridColumn : ColumnBase
@@ -206,8 +190,6 @@ namespace DevExpress.Xpf.Grid
         public static readonly DependencyProperty WidthProperty =
             DependencyProperty.Register("Width", typeof(GridColumnWidth), typeof(GridControlBand),
                 new FrameworkPropertyMetadata(new GridColumnWidth(double.NaN, GridColumnUnitType.Pixel)));
-        public static readonly DependencyProperty VisibleProperty =
-            DependencyProperty.Register("Visible", typeof(bool), typeof(GridControlBand), new FrameworkPropertyMetadata(true));
 
         public GridControlBand()
         {
@@ -226,12 +208,6 @@ namespace DevExpress.Xpf.Grid
         {
             get { return (GridColumnWidth)GetValue(WidthProperty); }
             set { SetValue(WidthProperty, value); }
-        }
-
-        public bool Visible
-        {
-            get { return (bool)GetValue(VisibleProperty); }
-            set { SetValue(VisibleProperty, value); }
         }
     }
 

@@ -97,18 +97,7 @@ namespace DevExpress.Xpf.Grid
 
     public class ShowingEditorEventArgs : RoutedEventArgs
     {
-        public ShowingEditorEventArgs(int rowHandle, object row, ColumnBase column, object value)
-        {
-            RowHandle = rowHandle;
-            Row = row;
-            Column = column;
-            Value = value;
-        }
-
-        public int RowHandle { get; private set; }
         public object Row { get; private set; }
-        public ColumnBase Column { get; private set; }
-        public object Value { get; private set; }
         public bool Cancel { get; set; }
     }
 
@@ -137,15 +126,13 @@ namespace DevExpress.Xpf.Grid
 
     public class GridCellValidationEventArgs : GridRowValidationEventArgs
     {
-        public GridCellValidationEventArgs(object value, int rowHandle, object row, ColumnBase column, object cellValue)
+        public GridCellValidationEventArgs(object value, int rowHandle, object row, ColumnBase column)
             : base(value, rowHandle, row)
         {
             Column = column;
-            CellValue = cellValue;
         }
 
         public ColumnBase Column { get; private set; }
-        public object CellValue { get; private set; }
     }
 
     public class InvalidRowExceptionEventArgs : RowEventArgs
@@ -178,14 +165,7 @@ namespace DevExpress.Xpf.Grid
 
     public class ColumnHeaderClickEventArgs : RoutedEventArgs
     {
-        public ColumnHeaderClickEventArgs(ColumnBase column)
-        {
-            Column = column;
-            AllowSorting = true;
-        }
-
         public ColumnBase Column { get; private set; }
-        public bool AllowSorting { get; set; }
     }
 }
 
@@ -204,9 +184,5 @@ namespace DevExpress.Xpf.Grid.TreeList
 
     public class TreeListShowingEditorEventArgs : ShowingEditorEventArgs
     {
-        public TreeListShowingEditorEventArgs(int rowHandle, object row, ColumnBase column, object value)
-            : base(rowHandle, row, column, value)
-        {
-        }
     }
 }
