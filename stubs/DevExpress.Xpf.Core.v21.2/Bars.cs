@@ -1,9 +1,7 @@
 // Stands in for DevExpress WPF controls: bar manager, bar items and their links.
-using System;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Input;
 using System.Windows.Markup;
 
 namespace DevExpress.Xpf.Bars

@@ -1,6 +1,5 @@
 // Stands in for DevExpress WPF controls: editor settings that grid columns and bar items take.
 using System.Windows;
-using DevExpress.Xpf.Editors;
 
 namespace DevExpress.Xpf.Editors.Settings
 {

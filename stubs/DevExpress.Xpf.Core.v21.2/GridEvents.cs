@@ -1,6 +1,5 @@
 // Stands in for DevExpress WPF controls: event arguments and handlers of the grid.
 using System;
-using System.Globalization;
 using System.Windows;
 using DevExpress.Xpf.Editors;
 

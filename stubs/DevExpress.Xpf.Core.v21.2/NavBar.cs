@@ -1,7 +1,6 @@
 // Stands in for DevExpress WPF controls: NavBarControl, NavBarGroup and NavBarItem.
 using System;
 using System.Collections.ObjectModel;
-using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
 

@@ -1,7 +1,5 @@
 // Stands in for DevExpress WPF controls: RichEditControl, RichEditDocumentServer and their bar items (they keep their document and draw nothing).
-using System.IO;
 using System.Windows.Controls;
-using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;
 
 namespace DevExpress.Xpf.RichEdit

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Text;
 using W = DocumentFormat.OpenXml.Wordprocessing;
