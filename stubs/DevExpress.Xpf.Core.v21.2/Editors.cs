@@ -21,11 +21,9 @@ namespace DevExpress.Xpf.Editors
     {
         public EditValueChangedEventArgs(object oldValue, object newValue)
         {
-            OldValue = oldValue;
             NewValue = newValue;
         }
 
-        public object OldValue { get; private set; }
         public object NewValue { get; private set; }
     }
 
@@ -148,9 +146,6 @@ namespace DevExpress.Xpf.Editors
             set { SetValue(DisplayFormatStringProperty, value); }
         }
 
-        public bool HasValidationError { get; private set; }
-        public object ValidationError { get; private set; }
-
         public event EditValueChangedEventHandler EditValueChanged;
         public event EditValueChangingEventHandler EditValueChanging;
         public event ValidationEventHandler Validate;
@@ -213,15 +208,12 @@ namespace DevExpress.Xpf.Editors
         {
             ValidationEventArgs args = new ValidationEventArgs(EditValue);
             Validate?.Invoke(this, args);
-            HasValidationError = !args.IsValid;
-            ValidationError = args.IsValid ? null : args.ErrorContent;
             return args.IsValid;
         }
 
+        // No error is shown, so there is none to clear.
         public void ClearError()
         {
-            HasValidationError = false;
-            ValidationError = null;
         }
     }
 

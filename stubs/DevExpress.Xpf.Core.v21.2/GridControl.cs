@@ -40,7 +40,7 @@ namespace DevExpress.Xpf.Grid
         public static readonly DependencyProperty SelectedItemProperty =
             DependencyProperty.Register("SelectedItem", typeof(object), typeof(DataControlBase),
                 new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
-                    (d, e) => ((DataControlBase)d).OnSelectedItemChanged(e.OldValue, e.NewValue)));
+                    (d, e) => ((DataControlBase)d).OnSelectedItemChanged(e.NewValue)));
         public static readonly DependencyProperty SelectionModeProperty =
             DependencyProperty.Register("SelectionMode", typeof(MultiSelectMode), typeof(DataControlBase));
         public static readonly DependencyProperty AutoGenerateColumnsProperty =
@@ -395,11 +395,11 @@ namespace DevExpress.Xpf.Grid
                 ActiveView.FocusedRowHandle = handle;
         }
 
-        private void OnSelectedItemChanged(object oldItem, object newItem)
+        private void OnSelectedItemChanged(object newItem)
         {
             if (newItem != null)
                 FocusItem(newItem);
-            SelectedItemChanged?.Invoke(this, new SelectedItemChangedEventArgs(oldItem, newItem));
+            SelectedItemChanged?.Invoke(this, new SelectedItemChangedEventArgs());
         }
     }
 

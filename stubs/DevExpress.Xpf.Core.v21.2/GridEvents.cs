@@ -26,20 +26,18 @@ namespace DevExpress.Xpf.Grid
 
     public class RowEventArgs : RoutedEventArgs
     {
-        public RowEventArgs(int rowHandle, object row)
+        public RowEventArgs(object row)
         {
-            RowHandle = rowHandle;
             Row = row;
         }
 
-        public int RowHandle { get; private set; }
         public object Row { get; private set; }
     }
 
     public class CellValueEventArgs : RowEventArgs
     {
-        public CellValueEventArgs(int rowHandle, object row, ColumnBase column, object value)
-            : base(rowHandle, row)
+        public CellValueEventArgs(object row, ColumnBase column, object value)
+            : base(row)
         {
             Column = column;
             Value = value;
@@ -51,8 +49,8 @@ namespace DevExpress.Xpf.Grid
 
     public class CellValueChangedEventArgs : CellValueEventArgs
     {
-        public CellValueChangedEventArgs(int rowHandle, object row, ColumnBase column, object value, object oldValue)
-            : base(rowHandle, row, column, value)
+        public CellValueChangedEventArgs(object row, ColumnBase column, object value, object oldValue)
+            : base(row, column, value)
         {
             OldValue = oldValue;
         }
@@ -62,35 +60,25 @@ namespace DevExpress.Xpf.Grid
 
     public class FocusedRowChangedEventArgs : RoutedEventArgs
     {
-        public FocusedRowChangedEventArgs(object oldRow, object newRow)
+        public FocusedRowChangedEventArgs(object newRow)
         {
-            OldRow = oldRow;
             NewRow = newRow;
         }
 
-        public object OldRow { get; private set; }
         public object NewRow { get; private set; }
     }
 
     public class FocusedRowHandleChangedEventArgs : RoutedEventArgs
     {
-        public FocusedRowHandleChangedEventArgs(int rowHandle)
-        {
-            RowHandle = rowHandle;
-        }
-
-        public int RowHandle { get; private set; }
     }
 
     public class FocusedColumnChangedEventArgs : RoutedEventArgs
     {
-        public FocusedColumnChangedEventArgs(ColumnBase oldColumn, ColumnBase newColumn)
+        public FocusedColumnChangedEventArgs(ColumnBase newColumn)
         {
-            OldColumn = oldColumn;
             NewColumn = newColumn;
         }
 
-        public ColumnBase OldColumn { get; private set; }
         public ColumnBase NewColumn { get; private set; }
     }
 
@@ -102,12 +90,6 @@ namespace DevExpress.Xpf.Grid
 
     public class InitNewRowEventArgs : RoutedEventArgs
     {
-        public InitNewRowEventArgs(int rowHandle)
-        {
-            RowHandle = rowHandle;
-        }
-
-        public int RowHandle { get; private set; }
     }
 
     public class GridRowValidationEventArgs : ValidationEventArgs
@@ -136,30 +118,20 @@ namespace DevExpress.Xpf.Grid
 
     public class InvalidRowExceptionEventArgs : RowEventArgs
     {
-        public InvalidRowExceptionEventArgs(int rowHandle, object row, string errorText, Exception exception)
-            : base(rowHandle, row)
+        public InvalidRowExceptionEventArgs(object row, string errorText)
+            : base(row)
         {
             ErrorText = errorText;
-            Exception = exception;
             ExceptionMode = ExceptionMode.DisplayError;
         }
 
         public string ErrorText { get; set; }
         public string WindowCaption { get; set; }
-        public Exception Exception { get; private set; }
         public ExceptionMode ExceptionMode { get; set; }
     }
 
     public class SelectedItemChangedEventArgs : RoutedEventArgs
     {
-        public SelectedItemChangedEventArgs(object oldItem, object newItem)
-        {
-            OldItem = oldItem;
-            NewItem = newItem;
-        }
-
-        public object OldItem { get; private set; }
-        public object NewItem { get; private set; }
     }
 
     public class ColumnHeaderClickEventArgs : RoutedEventArgs
@@ -175,8 +147,8 @@ namespace DevExpress.Xpf.Grid.TreeList
 
     public class TreeListCellValueChangedEventArgs : CellValueChangedEventArgs
     {
-        public TreeListCellValueChangedEventArgs(int rowHandle, object row, ColumnBase column, object value, object oldValue)
-            : base(rowHandle, row, column, value, oldValue)
+        public TreeListCellValueChangedEventArgs(object row, ColumnBase column, object value, object oldValue)
+            : base(row, column, value, oldValue)
         {
         }
     }

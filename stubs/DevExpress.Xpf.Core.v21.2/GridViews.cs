@@ -32,7 +32,7 @@ namespace DevExpress.Xpf.Grid
         public static readonly DependencyProperty FocusedColumnProperty =
             DependencyProperty.Register("FocusedColumn", typeof(ColumnBase), typeof(DataViewBase),
                 new FrameworkPropertyMetadata(null, (d, e) => ((DataViewBase)d).FocusedColumnChanged?.Invoke(d,
-                    new FocusedColumnChangedEventArgs((ColumnBase)e.OldValue, (ColumnBase)e.NewValue))));
+                    new FocusedColumnChangedEventArgs((ColumnBase)e.NewValue))));
         public static readonly DependencyProperty AllowEditingProperty =
             DependencyProperty.Register("AllowEditing", typeof(bool), typeof(DataViewBase), new FrameworkPropertyMetadata(true));
         public static readonly DependencyProperty ShowIndicatorProperty =
@@ -108,7 +108,7 @@ namespace DevExpress.Xpf.Grid
                     return;
                 }
             }
-            FocusedRowHandleChanged?.Invoke(this, new FocusedRowHandleChangedEventArgs(newHandle));
+            FocusedRowHandleChanged?.Invoke(this, new FocusedRowHandleChangedEventArgs());
             UpdateFocusedRow();
         }
 
@@ -122,7 +122,7 @@ namespace DevExpress.Xpf.Grid
             focusedRow = newRow;
             if (DataControl != null)
                 DataControl.OnFocusedRowChanged(newRow);
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(oldRow, newRow));
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(newRow));
         }
 
         // The rows changed: a new source focuses its first row; otherwise the focus follows its row.
@@ -305,9 +305,9 @@ namespace DevExpress.Xpf.Grid
         public event GridCellValidationEventHandler ValidateCell;
         public event InvalidRowExceptionEventHandler InvalidRowException;
 
-        protected void RaiseInitNewRow(int rowHandle)
+        protected void RaiseInitNewRow()
         {
-            InitNewRow?.Invoke(this, new InitNewRowEventArgs(rowHandle));
+            InitNewRow?.Invoke(this, new InitNewRowEventArgs());
         }
 
         internal override bool ValidateRowCore(int rowHandle, object row)
@@ -317,7 +317,7 @@ namespace DevExpress.Xpf.Grid
             if (args.IsValid)
                 return true;
             string error = Convert.ToString(args.ErrorContent, CultureInfo.CurrentCulture);
-            InvalidRowExceptionEventArgs invalid = new InvalidRowExceptionEventArgs(rowHandle, row, error, null);
+            InvalidRowExceptionEventArgs invalid = new InvalidRowExceptionEventArgs(row, error);
             InvalidRowException?.Invoke(this, invalid);
             if (invalid.ExceptionMode == ExceptionMode.ThrowException)
                 throw new InvalidOperationException(invalid.ErrorText);
@@ -364,7 +364,7 @@ namespace DevExpress.Xpf.Grid
                 else
                     FocusedRowHandle = DataControlBase.NewItemRowHandle;
             }
-            RaiseInitNewRow(DataControlBase.NewItemRowHandle);
+            RaiseInitNewRow();
         }
 
         // Edits are made in the cells, never in an edit form: there is no form to close.

@@ -1,4 +1,4 @@
-// Stands in for DevExpress WPF controls: document preview, printing links and export options (they keep what they are given and draw nothing).
+// Stands in for DevExpress WPF controls: document preview, printing links and export options (links keep their settings; nothing is drawn).
 using System;
 using System.Drawing.Printing;
 using System.Windows;
@@ -17,10 +17,7 @@ namespace DevExpress.Xpf.Printing
     {
         public LinkPreviewModel(LinkBase link)
         {
-            Link = link;
         }
-
-        public LinkBase Link { get; private set; }
     }
 
     public abstract class LinkBase
@@ -46,13 +43,6 @@ namespace DevExpress.Xpf.Printing
 
     public class CreateAreaEventArgs : EventArgs
     {
-        public CreateAreaEventArgs(int detailIndex)
-        {
-            DetailIndex = detailIndex;
-        }
-
-        public int DetailIndex { get; private set; }
-
         public object Data { get; set; }
     }
 
@@ -80,7 +70,7 @@ namespace DevExpress.Xpf.Printing
         {
             for (int i = 0; i < DetailCount; i++)
             {
-                CreateDetail?.Invoke(this, new CreateAreaEventArgs(i));
+                CreateDetail?.Invoke(this, new CreateAreaEventArgs());
             }
         }
     }
@@ -90,10 +80,7 @@ namespace DevExpress.Xpf.Printing
     {
         public LegacyPrintableComponentLink(IPrintable component)
         {
-            Component = component;
         }
-
-        public IPrintable Component { get; private set; }
     }
 }
 

@@ -62,34 +62,25 @@ namespace DevExpress.XtraRichEdit.API.Native
 
     public class CharacterProperties
     {
-        internal CharacterProperties(DocumentRange range)
+        internal CharacterProperties()
         {
-            Range = range;
         }
-
-        internal DocumentRange Range { get; private set; }
 
         public System.Drawing.Color? BackColor { get; set; }
     }
 
     public class DocumentImage
     {
-        internal DocumentImage(DocumentPosition position, System.Drawing.Image image)
+        internal DocumentImage()
         {
-            Position = position;
-            Image = image;
         }
-
-        public DocumentPosition Position { get; private set; }
-
-        public System.Drawing.Image Image { get; private set; }
     }
 
     public class DocumentImageCollection : List<DocumentImage>
     {
         public DocumentImage Insert(DocumentPosition position, System.Drawing.Image image)
         {
-            DocumentImage inserted = new DocumentImage(position, image);
+            DocumentImage inserted = new DocumentImage();
             Add(inserted);
             return inserted;
         }
@@ -316,7 +307,7 @@ namespace DevExpress.XtraRichEdit.API.Native
 
         public CharacterProperties BeginUpdateCharacters(DocumentRange range)
         {
-            return new CharacterProperties(range);
+            return new CharacterProperties();
         }
 
         // Keeps the properties set on the range.

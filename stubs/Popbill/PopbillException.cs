@@ -1,15 +1,12 @@
-// Stands in for the Popbill SDK's PopbillException: a refused call, with the service's code and message.
+// Stands in for the Popbill SDK's PopbillException: a refused call, with the service's message.
 using System;
 
 namespace Popbill
 {
     public class PopbillException : Exception
     {
-        public PopbillException(long code, string Message) : base(Message)
+        public PopbillException(string Message) : base(Message)
         {
-            this.code = code;
         }
-
-        public long code { get; private set; }
     }
 }

@@ -16,12 +16,8 @@ namespace Popbill.Message
 
         public MessageService(string LinkID, string SecretKey)
         {
-            this.LinkID = LinkID;
-            this.SecretKey = SecretKey;
         }
 
-        public string LinkID { get; private set; }
-        public string SecretKey { get; private set; }
         public bool IsTest { get; set; }
 
         /// <summary>Adds points to the account, as a payment on the site would.</summary>
@@ -119,7 +115,7 @@ namespace Popbill.Message
                 Tuple<string, double, DateTime?> sent;
                 if (receiptNum == null || !receipts.TryGetValue(receiptNum, out sent) || sent.Item1 != CorpNum || sent.Item3 == null || sent.Item3 <= DateTime.Now)
                 {
-                    throw new PopbillException(-99999999, "No reserved send to cancel under that receipt number.");
+                    throw new PopbillException("No reserved send to cancel under that receipt number.");
                 }
                 receipts.Remove(receiptNum);
                 points[CorpNum] = Balance(CorpNum) + sent.Item2;
@@ -154,14 +150,14 @@ namespace Popbill.Message
 
         static PopbillException NotLinked()
         {
-            return new PopbillException(-99999999, "The account is not linked; sign-in is refused.");
+            return new PopbillException("The account is not linked; sign-in is refused.");
         }
 
         static int Count(List<Message> messages)
         {
             if (messages == null || messages.Count == 0)
             {
-                throw new PopbillException(-99999999, "No receiver.");
+                throw new PopbillException("No receiver.");
             }
             return messages.Count;
         }
@@ -185,7 +181,7 @@ namespace Popbill.Message
                 double balance = Balance(CorpNum);
                 if (balance <= 0 || balance < needed)
                 {
-                    throw new PopbillException(-99999999, "Not enough points; the account is unpaid.");
+                    throw new PopbillException("Not enough points; the account is unpaid.");
                 }
                 points[CorpNum] = balance - needed;
                 string receiptNum = DateTime.Now.ToString("yyyyMMdd") + (++lastReceipt).ToString("D10");
