@@ -1,5 +1,4 @@
 // Stands in for DevExpress WPF controls: event arguments and handlers of the grid.
-using System;
 using System.Windows;
 using DevExpress.Xpf.Editors;
 
