@@ -796,6 +796,33 @@ namespace ChurchManager.ViewWindow
 
                         strPanelName = "doc_" + ((int)arg).ToString();
                         break;
+                    case OpenLayoutContent.OpenOrgOrganize_Depart:
+                        caption = "운영조직 인원이동편성";
+                        captionImage = new BitmapImage(new Uri(fromIcon_m2, UriKind.Relative));
+                        strGroupName = "documentHostChristian";
+                        oDXLayoutContainer = this.DockContainerChristian;
+                        oDXDocumentGroup = DevExpress.Xpf.Docking.DockLayoutManagerExtension.GetItem(oDXLayoutContainer, strGroupName) as DevExpress.Xpf.Docking.DocumentGroup;
+                        fPageName = "ViewWindow\\Pages\\A17_Org\\_170603_Org_Member_ToMove_Depart.xaml";
+                        strPanelName = "doc_" + ((int)arg).ToString();
+                        break;
+                    case OpenLayoutContent.OpenOrgOrganize_Local:
+                        caption = "지역조직 인원이동편성";
+                        captionImage = new BitmapImage(new Uri(fromIcon_m2, UriKind.Relative));
+                        strGroupName = "documentHostChristian";
+                        oDXLayoutContainer = this.DockContainerChristian;
+                        oDXDocumentGroup = DevExpress.Xpf.Docking.DockLayoutManagerExtension.GetItem(oDXLayoutContainer, strGroupName) as DevExpress.Xpf.Docking.DocumentGroup;
+                        fPageName = "ViewWindow\\Pages\\A17_Org\\_170605_Org_Member_ToMove_Local.xaml";
+                        strPanelName = "doc_" + ((int)arg).ToString();
+                        break;
+                    case OpenLayoutContent.OpenOrgOrganize_Mission:
+                        caption = "선교회 인원이동편성";
+                        captionImage = new BitmapImage(new Uri(fromIcon_m2, UriKind.Relative));
+                        strGroupName = "documentHostChristian";
+                        oDXLayoutContainer = this.DockContainerChristian;
+                        oDXDocumentGroup = DevExpress.Xpf.Docking.DockLayoutManagerExtension.GetItem(oDXLayoutContainer, strGroupName) as DevExpress.Xpf.Docking.DocumentGroup;
+                        fPageName = "ViewWindow\\Pages\\A17_Org\\_170604_Org_Member_ToMove_Mission.xaml";
+                        strPanelName = "doc_" + ((int)arg).ToString();
+                        break;
 
 
                     case OpenLayoutContent.OpenOrgSetup:

@@ -204,7 +204,8 @@ namespace ChurchManager.ViewWindow
                 case "112102101": openContent = OpenLayoutContent.OpenAdminEducation1; break;
                 case "112102102": openContent = OpenLayoutContent.OpenAdminEducation2; break;
                 case "112102103": openContent = OpenLayoutContent.OpenAdminEducation3; break;
-                // 조직
+                // 조직 ( 6자리 상위메뉴는 첫 하위메뉴를 연다 )
+                case "113102": openContent = OpenLayoutContent.OpenOrgHome; break;
                 case "113102101": openContent = OpenLayoutContent.OpenOrgHome; break;
                 case "113102102": openContent = OpenLayoutContent.OpenOrgCradle; break;
                 case "113102103": openContent = OpenLayoutContent.OpenOrgMemberOrganize; break;
@@ -229,14 +230,18 @@ namespace ChurchManager.ViewWindow
                 case "117106": openContent = OpenLayoutContent.OpenSetupImportC1; break;
                 // 장부 / 예산 / 재정 / 계정
                 case "118": openContent = OpenLayoutContent.OpenMain400; break;
+                case "118101": openContent = OpenLayoutContent.OpenA22SimpleBook_c_in; break;
                 case "118101101": openContent = OpenLayoutContent.OpenA22SimpleBook_c_in; break;
                 case "118101102": openContent = OpenLayoutContent.OpenA22SimpleBook_c_ex; break;
                 case "118101104": openContent = OpenLayoutContent.OpenA22Accounting_07; break;
+                case "118102": openContent = OpenLayoutContent.OpenBudget_In; break;
                 case "118102101": openContent = OpenLayoutContent.OpenBudget_In; break;
                 case "118102102": openContent = OpenLayoutContent.OpenBudget_Expense; break;
                 case "118102103": openContent = OpenLayoutContent.OpenFinanceReport01; break;
+                case "118104": openContent = OpenLayoutContent.OpenFinanceReport02; break;
                 case "118104101": openContent = OpenLayoutContent.OpenFinanceReport02; break;
                 case "118104102": openContent = OpenLayoutContent.OpenFinanceReport03; break;
+                case "118105": openContent = OpenLayoutContent.OpenA22Accounting_09; break;
                 case "118105101": openContent = OpenLayoutContent.OpenA22Accounting_09; break;
                 case "118105102": openContent = OpenLayoutContent.OpenA22Accounting_10; break;
                 default:

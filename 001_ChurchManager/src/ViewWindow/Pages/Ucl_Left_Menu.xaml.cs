@@ -205,19 +205,18 @@ namespace ChurchManager.ViewWindow.Pages {
 
         private void btn_Click(object sender, RoutedEventArgs e) {
             bool bExecute = true;
-            // Only six-digit numbers are second-level headers: clicking one opens the first
-            // visible child under "stack_sub_" plus that number instead of a page of its own.
-            // Three-digit group headers and nine-digit leaf items go straight to mUser_MovePage.
+            // A six-digit header with a "stack_sub_" panel opens the first visible child in it
+            // instead of a page of its own. Six-digit items without such a panel (116101 to
+            // 116104), three-digit group headers and nine-digit items go straight to mUser_MovePage.
             string buttonNo = (sender as Button).CommandParameter.ToString();
 
             if (buttonNo.Length == 6) {
-                bExecute = false;
                 object obj = this.FindName("stack_sub_" + buttonNo);
                 if (obj != null) {
+                    bExecute = false;
                     FrameworkElement FEwindow = obj as FrameworkElement;
                     // Children are walked in XAML order, so the first Visible button wins. With
-                    // none visible, or no matching stack_sub panel (as for 112101, 115102,
-                    // 117101), bExecute stays false and the click does nothing.
+                    // none visible, bExecute stays false and the click does nothing.
                     int num = VisualTreeHelper.GetChildrenCount(FEwindow);
                     for (int i = 0; i < num; i++) {
                         FrameworkElement fe = VisualTreeHelper.GetChild(FEwindow, i) as FrameworkElement;
