@@ -1,5 +1,3 @@
-using ChurchManager.Control;
-using ChurchManager.ViewWindow._Common;
 using DevExpress.Xpf.Ribbon;
 using System.Windows;
 using System.Windows.Controls;
@@ -34,6 +32,7 @@ namespace ChurchManager.ViewWindow.Pages.A24_AdminWork
 
         private void button_c_Close_Click(object sender, RoutedEventArgs e)
         {
+            CommUtility.fCloseDxPage(OpenLayoutContent.OpenMain500);
         }
     }
 }
