@@ -1,0 +1,43 @@
+using System;
+using System.Windows.Controls;
+using System.Windows.Threading;
+
+namespace ChurchManager.ViewWindow.Pages.A17_Org
+{
+	/// <summary>
+	/// 조직분류: the organization category view in organization mode ("1") on the operating
+	/// (department) organizations ("o1").
+	/// </summary>
+	public partial class _170301_Setup_Organization_Acc : UserControl
+	{
+		public _170301_Setup_Organization_Acc()
+		{
+			this.InitializeComponent();
+			this.m_Initialize_Class();
+		}
+
+		private void m_Initialize_Class()
+		{
+			try
+			{
+				base.IsEnabled = false;
+				CommUtility.fGetMainFrameWindow().m_LoadingShow();
+				this.Dispatcher.BeginInvoke(new Action(delegate
+				{
+					this.uc_contnts.m_Initialize_Class();
+					this.uc_contnts._v_Func_Type = "1";
+					this.uc_contnts.mUser_SelectAccType("o1");
+				}), DispatcherPriority.Normal);
+			}
+			catch (Exception ex)
+			{
+				throw ex;
+			}
+			finally
+			{
+				base.IsEnabled = true;
+				CommUtility.fGetMainFrameWindow().m_LoadingHidden();
+			}
+		}
+	}
+}
