@@ -235,6 +235,11 @@ namespace ChurchManager
 
 
             dsUcmsApp = new DsUCMS();
+            // The hour and minute lists that the message pages' reserve time combos show.
+            for (int hh = 0; hh < 24; hh++)
+                dsUcmsApp.Tables["EX_UTIL_HH"].Rows.Add(hh.ToString("00"), hh.ToString());
+            for (int mm = 0; mm < 60; mm++)
+                dsUcmsApp.Tables["EX_UTIL_MM"].Rows.Add(mm.ToString("00"), mm.ToString());
 
             string curPath;
             // Paths are based on the current working directory, not the folder of the executable.

@@ -110,11 +110,10 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
                 return;
             }
 
-            // The flags are cast straight to bool, so a DBNull in any CCD_USE_Dn column throws
-            // InvalidCastException here.
+            // The flags are read as 1/0, as the rest of the page reads them.
             var dvRow = dvTmpDefineList.Row;
 
-            if ((bool)dvRow["CCD_USE_D1"])
+            if (dvRow["CCD_USE_D1"].ToString() == "1")
             {
                 grid_1_disable.Visibility = System.Windows.Visibility.Visible;
                 grid_1_enable.Visibility = System.Windows.Visibility.Collapsed;
@@ -125,7 +124,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
                 grid_1_enable.Visibility = System.Windows.Visibility.Visible;
             }
 
-            if ((bool)dvRow["CCD_USE_D2"])
+            if (dvRow["CCD_USE_D2"].ToString() == "1")
             {
                 grid_2_disable.Visibility = System.Windows.Visibility.Visible;
                 grid_2_enable.Visibility = System.Windows.Visibility.Collapsed;
@@ -136,7 +135,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
                 grid_2_enable.Visibility = System.Windows.Visibility.Visible;
             }
 
-            if ((bool)dvRow["CCD_USE_D3"])
+            if (dvRow["CCD_USE_D3"].ToString() == "1")
             {
                 grid_3_disable.Visibility = System.Windows.Visibility.Visible;
                 grid_3_enable.Visibility = System.Windows.Visibility.Collapsed;
@@ -147,7 +146,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
                 grid_3_enable.Visibility = System.Windows.Visibility.Visible;
             }
 
-            if ((bool)dvRow["CCD_USE_D4"])
+            if (dvRow["CCD_USE_D4"].ToString() == "1")
             {
                 grid_4_disable.Visibility = System.Windows.Visibility.Visible;
                 grid_4_enable.Visibility = System.Windows.Visibility.Collapsed;
