@@ -1768,6 +1768,27 @@ UPDATE CHRIST_CODE SET
 /* The program's own codes take NEXT VALUE FOR SEQ_CHRIST_CODE: start past the seeded seqs. */
 SET GENERATOR SEQ_CHRIST_CODE TO 1757;
 
+/* -- Education categories (EDU_CODE, group 41): DbCmdHelper_Education.fEduSetup_Select lists only
+   the courses of category '604' (es_cate_code = '604'), and a course takes the CD_CODE of the
+   category it is added under (_180103_Edu_Setup). Nothing names its text; it can be renamed
+   (CD_SYSTEM = 0) but not deleted. */
+INSERT INTO EDU_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_USED, CD_DELETED, CD_PARENT_CD_SEQ, CD_TREE_DEPTH, CD_CAN_DELETE, CD_CAN_MODY, CD_D1, CD_SYSTEM, CD_DONATE)
+    VALUES (1, '604', 41, '604', '', 1, 1, 0, NULL, 1, 0, 1, 1, 0, 0);
+SET GENERATOR SEQ_EDU_CODE TO 1;
+
+/* -- Simple book accounts (DV_A22B0902_CODE_DATA). Its groups are not stored: the program makes
+   them in memory (DbCmdHelper_SimpleBook.f_Tbl_Data_Get_mCodeDefine: 2 수입 and 3 지출, code
+   "1" and "2", no new roots allowed (CCD_USE_D1 false), items below them). The roots '1' and '2'
+   and the offering account '101' are read by code (DbCmdHelper_SimpleBook.5 sum_in, sum_offering,
+   sum_out; 22B030101_Report_IncomExpense in_c2_code = '101'). */
+INSERT INTO DV_A22B0902_CODE_DATA (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_USED, CD_DELETED, CD_PARENT_CD_SEQ, CD_TREE_DEPTH, CD_CAN_DELETE, CD_CAN_MODY, CD_D1, CD_D2, CD_SYSTEM, CD_DONATE)
+    VALUES (1, '1', 2, '수입', '', 1, 1, 0, NULL, 1, 0, 1, 1, NULL, 1, 0);
+INSERT INTO DV_A22B0902_CODE_DATA (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_USED, CD_DELETED, CD_PARENT_CD_SEQ, CD_TREE_DEPTH, CD_CAN_DELETE, CD_CAN_MODY, CD_D1, CD_D2, CD_SYSTEM, CD_DONATE)
+    VALUES (2, '2', 3, '지출', '', 2, 1, 0, NULL, 1, 0, 1, 2, NULL, 1, 0);
+INSERT INTO DV_A22B0902_CODE_DATA (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_USED, CD_DELETED, CD_PARENT_CD_SEQ, CD_TREE_DEPTH, CD_CAN_DELETE, CD_CAN_MODY, CD_D1, CD_D2, CD_SYSTEM, CD_DONATE)
+    VALUES (3, '101', 2, '헌금', '', 1, 1, 0, 1, 2, 0, 1, 1, 3, 1, 0);
+SET GENERATOR DV_SEQ_A22B0902_CODE_DATA TO 3;
+
 COMMIT;
 
 /* ==== Message pages (ViewWindow/Message): the sent and reserved message list ====
