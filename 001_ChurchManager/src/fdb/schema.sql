@@ -1617,13 +1617,15 @@ COMMIT;
    under a header. CD_D1 is the depth-1 seq, CD_D2 the depth-2 seq (as
    DbCmdHelper_DB_INIT.mSystemDb_TextToIndexConvert_ChristCode sets them).
    Seeded codes are CD_SYSTEM = 1 ("사용자가 추가한 계정이 아니므로 ..."), used, not deleted.
-   Only rows the code names are here: no item lists beyond the items it names. */
+   Seeded are the rows the code names, and the header of each group whose items the code lists by
+   group number only (without it the settings pages cannot add those items); no item lists
+   beyond the items the code names. */
 
 /* -- Code groups. CDD_TYPE decides the settings page that lists the group: 1 교인계정 (c1, all but
    39), 2 심방계정 (c3), 14 교육조직 (e1; EducationConfigPage takes the first such row and fails
    without one), 15 교회조직계정 (d1, the position setup), 7 finance accounts (AccountCodeTreePage),
    0 a group the code reads by its number only. CCD_USE_D1/D2 allow adding headers/items. */
-    /* member codes: group numbers as the member pages pass them (EmCodeType, _100101_Christ_Manage) */
+/* member codes: group numbers as the member pages pass them (EmCodeType, _100101_Christ_Manage) */
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (1,  'SA', '성별',       1,  1, 2, 0, 1);
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (2,  'A',  '핸드폰',     1,  2, 2, 0, 1);
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (3,  'A',  '메일 도메인', 1,  3, 2, 0, 1);
@@ -1636,36 +1638,36 @@ INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (10, 'A',  '신급',       1, 10, 2, 0, 1);
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (11, 'A',  '직분',       1, 11, 2, 0, 1);
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (12, 'A',  '직분상세',    1, 12, 2, 0, 1);
-    /* 13 and 14: the code names the headers 1478 (family relations) and 1488 (gifts) but not their
-       group numbers; these are free numbers so that the settings page can list them. */
+/* 13 and 14: the code names the headers 1478 (family relations) and 1488 (gifts) but not their
+   group numbers; these are free numbers so that the settings page can list them. */
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (13, 'A',  '가족관계',    1, 13, 2, 0, 1);
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (14, 'A',  '은사',       1, 14, 2, 0, 1);
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (15, 'A',  '교인구분2',   1, 15, 2, 0, 1);
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (31, 'SA', '생일구분',    1, 31, 2, 0, 1);
-    /* visitation record (_100301_Christ_Worship_Detail): 22 visit type, 27 Bible (SA801 구약 ->
-       group 24, SA802 신약 -> group 25) */
+/* visitation record (_100301_Christ_Worship_Detail): 22 visit type, 27 Bible (SA801 구약 ->
+   group 24, SA802 신약 -> group 25) */
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (22, 'SA', '심방구분',    2, 22, 2, 0, 1);
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (24, 'SA', '구약',       2, 24, 2, 0, 1);
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (25, 'SA', '신약',       2, 25, 2, 0, 1);
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (27, 'SA', '성경',       2, 27, 2, 0, 1);
-    /* finance accounts, trees of up to three levels whose roots are the accounts themselves
-       (ImportType: 18 Offering, 28 Income, 20 Expense; 26 the worship names of offerings).
-       CDD_CODE is the prefix of new root codes (3 characters). */
+/* finance accounts, trees of up to three levels whose roots are the accounts themselves
+   (ImportType: 18 Offering, 28 Income, 20 Expense; 26 the worship names of offerings).
+   CDD_CODE is the prefix of new root codes (3 characters). */
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (18, '1',  '헌금계정',    7, 18, 3, 1, 1);
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (28, '2',  '수입계정',    7, 28, 3, 1, 1);
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (20, '3',  '지출계정',    7, 20, 3, 1, 1);
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (26, '4',  '예배',       7, 26, 1, 1, 0);
-    /* worship types (ConfigWorshipPage lists every row of group 34): C01, C02 */
+/* worship types (ConfigWorshipPage lists every row of group 34): C01, C02 */
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (34, 'C',  '예배구분',    0, 34, 1, 0, 0);
-    /* organisation: 39 the organisation types (header 1716; OrgCategoryConfigView's define row),
-       40 the member organisation groups (A21, CodeConfigPage "a21"), 46 the positions of the church
-       organisation (type 3), 47 those of the mission societies and districts (types 4, 5) */
+/* organisation: 39 the organisation types (header 1716; OrgCategoryConfigView's define row),
+   40 the member organisation groups (A21, CodeConfigPage "a21"), 46 the positions of the church
+   organisation (type 3), 47 those of the mission societies and districts (types 4, 5) */
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (39, 'D',  '조직분류',    1, 39, 2, 0, 1);
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (40, 'A',  '교적 조직그룹', 0, 40, 2, 0, 1);
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (46, 'A',  '교회조직 직책', 15, 46, 2, 0, 1);
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (47, 'A',  '선교회/구역 직책', 15, 47, 2, 0, 1);
-    /* education: 45 the participant status (A17), 41 the education categories (EDU_CODE; the
-       number is not named by the code, FastCode "E" is) */
+/* education: 45 the participant status (A17), 41 the education categories (EDU_CODE; the
+   number is not named by the code, FastCode "E" is) */
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (41, 'E',  '교육조직',    14, 41, 2, 1, 1);
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (45, 'A',  '교육상태',    0, 45, 2, 0, 1);
 
@@ -1678,8 +1680,8 @@ UPDATE CHRIST_CODE_DEFINE SET
     CCD_SHOW_MANAGE = 1, CCD_USE_D3 = IIF(CCD_TREE_DEPTH = 3, 1, 0);
 
 /* -- Headers (depth 1). Fixed seqs as the code passes them; the others from 1717 on. */
-    /* _100108_christ_excelbulk_update (c_SA1..c_A15 and the check messages), ChristCodeCategory,
-       ChristAccountSearchWindow ("SA1", "A11", "A12", "A13"), _CM_CODE_DEFINE_CODE_ */
+/* _100108_christ_excelbulk_update (c_SA1..c_A15 and the check messages), ChristCodeCategory,
+   ChristAccountSearchWindow ("SA1", "A11", "A12", "A13"), _CM_CODE_DEFINE_CODE_ */
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1497, 'SA1', 1,  '성별',     '', 1, NULL, 1);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1498, 'SA2', 6,  '결혼구분',  '', 2, NULL, 1);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1496, 'SA4', 31, '생일구분',  '', 4, NULL, 1);
@@ -1693,20 +1695,20 @@ INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1501, 'A12', 12, '직분상세',  '', 12, NULL, 1);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1487, 'A13', 10, '신급',     '', 13, NULL, 1);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1488, 'A14', 14, '은사',     '', 14, NULL, 1);
-    /* organisation types: mChristCode_Select(..., 1716) on the organisation, member, attendance
-       and offering pages */
+/* organisation types: mChristCode_Select(..., 1716) on the organisation, member, attendance
+   and offering pages */
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1716, 'A22', 39, '조직분류',  '', 1, NULL, 1);
-    /* A21: mChristCode_Select(dt, true, "A21") (_170100_Organization_Main, OrgCategoryConfigView) */
+/* A21: mChristCode_Select(dt, true, "A21") (_170100_Organization_Main, OrgCategoryConfigView) */
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1717, 'A21', 40, '교적 조직그룹', '', 1, NULL, 1);
-    /* SA8: parent of SA801/SA802 (_100301_Christ_Worship_Detail) */
+/* SA8: parent of SA801/SA802 (_100301_Christ_Worship_Detail) */
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1718, 'SA8', 27, '성경',     '', 1, NULL, 1);
-    /* A17: parent of A17002 (EduCoordinatePage), listed as group 45 */
+/* A17: parent of A17002 (EduCoordinatePage), listed as group 45 */
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1719, 'A17', 45, '교육상태',  '', 1, NULL, 1);
-    /* worship types (WorshipConfigDetail, DbCmdHelper.7 / fAttend_StaticDataTo_Month_Create) */
+/* worship types (WorshipConfigDetail, DbCmdHelper.7 / fAttend_StaticDataTo_Month_Create) */
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1720, 'C01', 34, '매주일 예배', '', 1, NULL, 1);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1721, 'C02', 34, '특별 예배',  '', 2, NULL, 1);
-    /* headers of the groups whose items the code lists by group number only, so that the
-       settings pages can add those items */
+/* headers of the groups whose items the code lists by group number only, so that the
+   settings pages can add those items */
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1722, 'A23', 2,  '핸드폰',    '', 1, NULL, 1);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1723, 'A24', 3,  '메일 도메인', '', 1, NULL, 1);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1724, 'A25', 9,  '교인상태',   '', 1, NULL, 1);
@@ -1717,36 +1719,36 @@ INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1729, 'A27', 47, '선교회/구역 직책', '', 1, NULL, 1);
 
 /* -- Items (depth 2) the code names. */
-    /* family relations: DbCmdHelper.8 (fChristFamily, [0] on each), _100102_win_christfamily_setup */
+/* family relations: DbCmdHelper.8 (fChristFamily, [0] on each), _100102_win_christfamily_setup */
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1730, 'A0301', 13, '남편', '', 1, 1478, 2);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1731, 'A0302', 13, '부인', '', 2, 1478, 2);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1732, 'A0303', 13, '조부', '', 3, 1478, 2);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1733, 'A0304', 13, '조모', '', 4, 1478, 2);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1734, 'A0305', 13, '자녀', '', 5, 1478, 2);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1735, 'A0306', 13, '손자', '', 6, 1478, 2);
-    /* member type of every simple-upload member (_100108_christ_excelbulk_update);
-       "교인구분-정규/준회원/학습/유아교육" (DbCmdHelper_SimpleBook.2) */
+/* member type of every simple-upload member (_100108_christ_excelbulk_update);
+   "교인구분-정규/준회원/학습/유아교육" (DbCmdHelper_SimpleBook.2) */
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1736, 'A0801', 8,  '정규', '', 1, 1483, 2);
-    /* gender, marriage, birthday type: the radio buttons and key shortcuts of the member pages,
-       DB_INIT's calendar conversion, the birthday queries */
+/* gender, marriage, birthday type: the radio buttons and key shortcuts of the member pages,
+   DB_INIT's calendar conversion, the birthday queries */
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1737, 'SA101', 1,  '남',   '', 1, 1497, 2);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1738, 'SA102', 1,  '여',   '', 2, 1497, 2);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1739, 'SA201', 6,  '기혼', '', 1, 1498, 2);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1740, 'SA202', 6,  '미혼', '', 2, 1498, 2);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1741, 'SA4101', 31, '양력', '', 1, 1496, 2);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1742, 'SA4102', 31, '음력', '', 2, 1496, 2);
-    /* organisation types; CD_VALUE is the type the pages switch on and mOrg_Get_DbName maps
-       ("3" 교회조직 -> T<year>_ORG_DEPART, "4" 선교회 -> _ORG_MISSION, "5" 구역 -> _ORG_LOCAL) */
+/* organisation types; CD_VALUE is the type the pages switch on and mOrg_Get_DbName maps
+   ("3" 교회조직 -> T<year>_ORG_DEPART, "4" 선교회 -> _ORG_MISSION, "5" 구역 -> _ORG_LOCAL) */
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1743, 'A2201', 39, '교회조직', '3', 1, 1716, 2);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1744, 'A2202', 39, '선교회',   '4', 2, 1716, 2);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1745, 'A2203', 39, '구역',     '5', 3, 1716, 2);
-    /* member organisation groups A2101/A2102 (_170100_Organization_Main, Ucl_Main_Dashboard) */
+/* member organisation groups A2101/A2102 (_170100_Organization_Main, Ucl_Main_Dashboard) */
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1746, 'A2101', 40, '그룹1', '', 1, 1717, 2);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1747, 'A2102', 40, '그룹2', '', 2, 1717, 2);
-    /* testaments: SA801 lists group 24, SA802 group 25 */
+/* testaments: SA801 lists group 24, SA802 group 25 */
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1748, 'SA801', 27, '구약', '', 1, 1718, 2);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1749, 'SA802', 27, '신약', '', 2, 1718, 2);
-    /* status of a new education participant (EduCoordinatePage); nothing names its text */
+/* status of a new education participant (EduCoordinatePage); nothing names its text */
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1750, 'A17002', 45, 'A17002', '', 2, 1719, 2);
 
 /* -- Codes read only by their value through joins (no list or settings page shows them):
