@@ -402,10 +402,7 @@ namespace ChurchManager {
                 FbTransaction tranBegin = cnConnct.BeginTransaction();
                 cmSelect.Transaction = tranBegin;
                 try {
-                    // CloseConnection closes the connection when the reader closes. The
-                    // transaction is committed while the reader is still open, before it is closed
-                    // below.
-                    FbDataReader dtrPass = cmSelect.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader dtrPass = cmSelect.ExecuteReader();
                     while (dtrPass.Read()) {
                         DataRow drM;
                         if (argIsMulti) {

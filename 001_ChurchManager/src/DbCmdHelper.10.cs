@@ -86,10 +86,7 @@ namespace ChurchManager
 
                 try
                 {
-                    // CloseConnection ties the connection to the reader, so closing the reader
-                    // also closes the connection. The finally block still checks the state before
-                    // closing.
-                    FbDataReader dread = vMapping2.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader dread = vMapping2.ExecuteReader();
                     while (dread.Read())
                     {
                         // argDt must already define every column assigned below; a missing column

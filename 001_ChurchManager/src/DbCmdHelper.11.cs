@@ -105,9 +105,7 @@ where (0=0)
 
 				try
 				{
-					// CloseConnection makes closing the reader also close fbCon. The finally block
-					// therefore checks State before calling Close.
-					FbDataReader dataReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+					FbDataReader dataReader = cmd.ExecuteReader();
 
 					while (dataReader.Read())
 					{
@@ -341,7 +339,7 @@ where (0=0)
 
                 try
                 {
-                    FbDataReader dataReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader dataReader = cmd.ExecuteReader();
 
                     while (dataReader.Read())
                     {

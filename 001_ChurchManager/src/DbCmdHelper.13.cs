@@ -106,9 +106,7 @@ namespace ChurchManager
                         return true;
                     }
 
-                    // CloseConnection makes closing the reader also close the connection. The
-                    // finally block still closes the connection if it is left open.
-                    FbDataReader fbDa = fbCommand.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader fbDa = fbCommand.ExecuteReader();
 
                     while (fbDa.Read())
                     {

@@ -67,7 +67,7 @@ namespace ChurchManager
 
                 try
                 {
-                    FbDataReader _FbDataReader = _FbCommand.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader _FbDataReader = _FbCommand.ExecuteReader();
                     while (_FbDataReader.Read())
                     {
                         DataRow _DataRow;
@@ -180,7 +180,7 @@ namespace ChurchManager
 
                 try
                 {
-                    FbDataReader _FbDataReader = _FbCommand.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader _FbDataReader = _FbCommand.ExecuteReader();
                     while (_FbDataReader.Read())
                     {
                         DataRow _DataRow = _dt.NewRow();

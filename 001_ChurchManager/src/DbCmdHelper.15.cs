@@ -212,7 +212,7 @@ namespace ChurchManager
 
                 try
                 {
-                    FbDataReader FbRd = FbCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader FbRd = FbCmd.ExecuteReader();
 
                     while (FbRd.Read())
                     {

@@ -293,9 +293,7 @@ where lw.lw_deleted = 0 and (cast(lw.lw_date as date) between @lw_date_s and @lw
                 FbTransaction myTrans = myConn.BeginTransaction(); // 트랜잭션 
                 cmd.Transaction = myTrans;
                 try {
-                    // CloseConnection makes closing the reader also close the connection. For this
-                    // reason the finally block checks State before it calls Close.
-                    FbDataReader myReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader myReader = cmd.ExecuteReader();
                     while (myReader.Read()) {
                         lst[0] = Int64.Parse(myReader[0].ToString());
                         lst[1] = Int64.Parse(myReader[1].ToString());

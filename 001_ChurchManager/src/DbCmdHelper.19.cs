@@ -249,9 +249,7 @@ namespace ChurchManager
 
                 try
                 {
-                    // CloseConnection makes closing the reader also close dbCon; the finally block
-                    // checks State for that reason.
-                    FirebirdSql.Data.FirebirdClient.FbDataReader dbRead = dbCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FirebirdSql.Data.FirebirdClient.FbDataReader dbRead = dbCmd.ExecuteReader();
 
                     // Only one row is expected; if more matched, the last one read would win.
                     while (dbRead.Read())

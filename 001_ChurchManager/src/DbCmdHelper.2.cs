@@ -199,9 +199,7 @@ namespace ChurchManager
 
                 try
                 {
-                    // CloseConnection makes closing the reader also close the connection. The
-                    // finally block therefore checks State before calling Close.
-                    FbDataReader dataReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader dataReader = cmd.ExecuteReader();
 
                     while (dataReader.Read())
                     {

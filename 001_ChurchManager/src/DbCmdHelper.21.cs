@@ -1035,9 +1035,7 @@ namespace ChurchManager
                 cmd.Transaction = tran;
                 try
                 {
-                    // CloseConnection makes closing the reader also close conn. That is why the
-                    // finally block checks State before calling Close.
-                    DbDataReader oReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    DbDataReader oReader = cmd.ExecuteReader();
                     while (oReader.Read())
                     {
                         object[] objData = new object[2];

@@ -742,7 +742,7 @@ ext_cm_age ");
 
                     if (argChristCearchKey.search_is_RowCount_Return == true) return 0;
                         
-                    FirebirdSql.Data.FirebirdClient.FbDataReader mysqlread = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FirebirdSql.Data.FirebirdClient.FbDataReader mysqlread = cmd.ExecuteReader();
                     while (mysqlread.Read())
                     {
                         #region ..

@@ -51,9 +51,7 @@ namespace ChurchManager
                     // From here on the result is 1, even when no rows come back. An empty member
                     // table gives 1 and an unchanged argDt.
                     mResultInt = 1;
-                    // With CloseConnection, closing the reader also closes the connection. That is
-                    // why the finally block checks State before calling Close.
-                    FirebirdSql.Data.FirebirdClient.FbDataReader reader = mSqlComm.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+                    FirebirdSql.Data.FirebirdClient.FbDataReader reader = mSqlComm.ExecuteReader();
                     while (reader.Read())
                     {
                         System.Data.DataRow dr = argDt.NewRow();
@@ -142,8 +140,6 @@ namespace ChurchManager
                 }
                 if (mDbConnect != null)
                 {
-                    // The connection may already be closed by the reader's CloseConnection
-                    // behavior, so it is closed here only if it is still open.
                     if (mDbConnect.State != System.Data.ConnectionState.Closed)
                     {
                         mDbConnect.Close();
@@ -240,7 +236,7 @@ namespace ChurchManager
                 mSqlComm.Transaction = mDbTran;
                 try
                 {
-                    FirebirdSql.Data.FirebirdClient.FbDataReader reader = mSqlComm.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+                    FirebirdSql.Data.FirebirdClient.FbDataReader reader = mSqlComm.ExecuteReader();
                     while (reader.Read())
                     {
                         System.Data.DataRow dr = argDts.NewRow();
@@ -315,7 +311,7 @@ namespace ChurchManager
                 mSqlComm.Transaction = mDbTran;
                 try
                 {
-                    FirebirdSql.Data.FirebirdClient.FbDataReader reader = mSqlComm.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+                    FirebirdSql.Data.FirebirdClient.FbDataReader reader = mSqlComm.ExecuteReader();
                     while (reader.Read())
                     {
                         System.Data.DataRow dr = argDts.NewRow();
@@ -413,7 +409,7 @@ namespace ChurchManager
                 mSqlComm.Transaction = mDbTran;
                 try
                 {
-                    FirebirdSql.Data.FirebirdClient.FbDataReader reader = mSqlComm.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+                    FirebirdSql.Data.FirebirdClient.FbDataReader reader = mSqlComm.ExecuteReader();
                     while (reader.Read())
                     {
                         System.Data.DataRow dr = argDts.NewRow();

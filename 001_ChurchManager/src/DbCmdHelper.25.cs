@@ -70,9 +70,7 @@ where cah.cah_deleted = 0 and (cah.cah_accept_date between @dateS and @dateE  )"
 
                     try
                     {
-                        // CloseConnection closes the connection as soon as the reader is closed or
-                        // disposed.
-                        FbDataReader reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                        FbDataReader reader = cmd.ExecuteReader();
                         // The aggregate query returns at most one row. Coalesce turns an empty
                         // date range into zeros instead of nulls.
                         if (reader.Read())
@@ -198,7 +196,7 @@ where cah.cah_deleted = 0 and (cah.cah_accept_date between @dateS and @dateE  )"
 
                     try
                     {
-                        FbDataReader reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                        FbDataReader reader = cmd.ExecuteReader();
                         while (reader.Read())
                         {
                             // TITLE is the month number as text followed by the trimmed suffix.
@@ -213,8 +211,6 @@ where cah.cah_deleted = 0 and (cah.cah_accept_date between @dateS and @dateE  )"
                         }
                         trans.Commit();
 
-                        // The reader was opened with CloseConnection, so closing it here also
-                        // closes the connection before the using block ends.
                         if (!reader.IsClosed)
                         {
                             reader.Close();

@@ -479,10 +479,7 @@ order by aa.b_mm, aa.b_dd "
                 f_oSqlCommand.Transaction = f_mSystem_DbTransaction;
                 try
                 {
-                    // With CommandBehavior.CloseConnection, closing the reader also closes the
-                    // connection. The finally block checks State before calling Close, so it
-                    // covers both cases.
-                    FbDataReader reader = f_oSqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader reader = f_oSqlCommand.ExecuteReader();
 
                     // If more than one row matches, the values from the last row read are kept.
                     while (reader.Read())
@@ -566,7 +563,7 @@ order by aa.b_mm, aa.b_dd "
                 f_oSqlCommand.Transaction = f_mSystem_DbTransaction;
                 try
                 {
-                    FbDataReader f_oSqlDataReader = f_oSqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader f_oSqlDataReader = f_oSqlCommand.ExecuteReader();
                     while (f_oSqlDataReader.Read())
                     {
                         // A DBNull column turns into an empty string through ToString.
@@ -656,7 +653,7 @@ order by aa.b_mm, aa.b_dd "
                 f_oSqlCommand.Transaction = f_mSystem_DbTransaction;
                 try
                 {
-                    FbDataReader f_oSqlDataReader = f_oSqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader f_oSqlDataReader = f_oSqlCommand.ExecuteReader();
                     while (f_oSqlDataReader.Read())
                     {
                         // A DBNull value gives an empty string here.

@@ -555,9 +555,7 @@ namespace ChurchManager
                 fbcom.Transaction = fbtransaction;
                 try
                 {
-                    // CloseConnection closes fbcon when the reader closes. The finally block
-                    // checks State before closing for that reason.
-                    FbDataReader fbReader = fbcom.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+                    FbDataReader fbReader = fbcom.ExecuteReader();
 
 
                     while (fbReader.Read())

@@ -108,10 +108,7 @@ namespace ChurchManager {
 
 
 
-                    // CommandBehavior.CloseConnection ties the connection's life to this reader,
-                    // so once the reader is closed the connection is closed too, and the finally
-                    // block only closes it if it is still open.
-                    FbDataReader drSelect = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader drSelect = cmd.ExecuteReader();
                     while (drSelect.Read()) {
 
                         DataRow dr;

@@ -263,10 +263,7 @@ namespace ChurchManager
 
                 try
                 {
-                    // CommandBehavior.CloseConnection closes the shared connection when this
-                    // reader is closed. The second reader is opened while the first one is still
-                    // open, because the variable is reassigned without closing it.
-                    FbDataReader drd = dbSelectInCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader drd = dbSelectInCmd.ExecuteReader();
 
                     while (drd.Read())
                     {
@@ -292,7 +289,7 @@ namespace ChurchManager
                         totalAmount_IN += dblSum_Amount_IN;
                     }
 
-                    drd = dbSelectOutCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    drd = dbSelectOutCmd.ExecuteReader();
                     while (drd.Read())
                     {
                         DataRow newRow = tableOut.NewRow();
@@ -481,7 +478,7 @@ namespace ChurchManager
 
                 try
                 {
-                    FbDataReader drd = dbSelectCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader drd = dbSelectCmd.ExecuteReader();
 
                     while (drd.Read())
                     {

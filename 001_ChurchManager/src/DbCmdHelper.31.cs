@@ -182,9 +182,7 @@ namespace ChurchManager
                 // Execution
                 try
                 {
-                    // CloseConnection makes closing the reader close the connection too. That is
-                    // why the finally block checks State before calling Close.
-                    FbDataReader dr = dcmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader dr = dcmd.ExecuteReader();
                     while (dr.Read())
                     {
                         // A Decimal is formatted and parsed back in the same current culture, so
@@ -410,8 +408,7 @@ namespace ChurchManager
                 // Execution
                 try
                 {
-                    // CloseConnection ties the connection's lifetime to the reader.
-                    FbDataReader dr = dcmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader dr = dcmd.ExecuteReader();
                     while (dr.Read())
                     {
                         htResult["m1"] = Decimal.Parse(dr["m1"].ToString());
@@ -538,7 +535,7 @@ namespace ChurchManager
                 {
                     // Closing this reader also closes the connection; the finally block checks
                     // State before closing it.
-                    FbDataReader dr = dcmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader dr = dcmd.ExecuteReader();
                     while (dr.Read())
                     {
                         // Rows are appended and argDts is never cleared, so a second call with the

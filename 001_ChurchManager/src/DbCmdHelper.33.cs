@@ -466,9 +466,7 @@ namespace ChurchManager
                         rsRetVal = int.Parse(rsObject.ToString());
                     }
 
-                    // With CloseConnection, closing the reader also closes the connection. The
-                    // finally block still checks the connection state before closing it.
-                    FbDataReader rsFirebirdDataReator = rsFBCmdArtSelectFiImport.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader rsFirebirdDataReator = rsFBCmdArtSelectFiImport.ExecuteReader();
                     while (rsFirebirdDataReator.Read())
                     {
                         DataRow rowCm;

@@ -527,7 +527,7 @@ namespace ChurchManager
                         iOut = int.Parse(objOut.ToString());
                     }
 
-                    FbDataReader reader = sqlCmd.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+                    FbDataReader reader = sqlCmd.ExecuteReader();
                     while (reader.Read())
                     {
                         System.Data.DataRow row;

@@ -128,9 +128,7 @@ namespace ChurchManager
                 dbCmd.Transaction = dbTransac;
                 try
                 {
-                    // CloseConnection ties the connection's lifetime to the reader. That is why
-                    // the finally block checks State before calling Close.
-                    FbDataReader dbReader = dbCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader dbReader = dbCmd.ExecuteReader();
                     while (dbReader.Read())
                     {
                         if (christData != null)

@@ -153,9 +153,7 @@ order by cws.cws_sort, cws.cws_name ", whereSql_Date_1, whereSql_Day_Week, where
 				mSQL_Command.Transaction = mTrans;
 				try
 				{
-					// CloseConnection makes closing the reader close the connection as well. The
-					// finally block checks State before closing again.
-					FbDataReader dataReader = mSQL_Command.ExecuteReader(CommandBehavior.CloseConnection);
+					FbDataReader dataReader = mSQL_Command.ExecuteReader();
 					while (dataReader.Read())
 					{
 						DataRow dr;

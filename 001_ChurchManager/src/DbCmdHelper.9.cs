@@ -301,9 +301,7 @@ from rdb$database
                 // 명령을 수행함
                 try
                 {
-                    // With CloseConnection, closing the reader also closes the connection. The
-                    // finally block still disposes the connection.
-                    FbDataReader dbRead = dbComm.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader dbRead = dbComm.ExecuteReader();
                     while (dbRead.Read())
                     {
                         // The three counts are collected as raw objects and interpreted after the
@@ -440,7 +438,7 @@ from rdb$database
                 // 명령을 수행함
                 try
                 {
-                    FbDataReader dbRead = dbComm.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader dbRead = dbComm.ExecuteReader();
                     while (dbRead.Read())
                     {
                         // Only these ten columns are copied, and the other selected columns are

@@ -236,9 +236,7 @@ EXT_HP_NO
 
                 try
                 {
-                    // CloseConnection closes the connection when the reader is closed; the finally
-                    // block also closes and disposes it.
-                    FbDataReader dReader = dbCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader dReader = dbCmd.ExecuteReader();
 
                     while (dReader.Read())
                     {

@@ -566,7 +566,7 @@ namespace ChurchManager
                 try
                 {
                     // 트렌젝션을 구현한다.
-                    FbDataReader Reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader Reader = cmd.ExecuteReader();
 
                     // Every returned row is copied into the same DataRow, so if there were
                     // several, the last one read wins. With no matching row, argRow keeps its

@@ -148,7 +148,7 @@ namespace ChurchManager
                 cmd.Transaction = ts;
                 try
                 {
-                    FbDataReader result = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader result = cmd.ExecuteReader();
                     while (result.Read())
                     {
                         #region 데이타 입력
@@ -388,7 +388,7 @@ namespace ChurchManager
                         // The single @cmSeq parameter is added once and serves every union branch,
                         // because each branch uses the same name.
                         cmdMs.Parameters.AddRange(listParamChild.ToArray());
-                        result = cmdMs.ExecuteReader(CommandBehavior.CloseConnection);
+                        result = cmdMs.ExecuteReader();
                         while (result.Read())
                         {
                             #region 데이타 입력
@@ -500,7 +500,7 @@ namespace ChurchManager
                 cmd.Transaction = ts;
                 try
                 {
-                    FbDataReader result = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader result = cmd.ExecuteReader();
                     while (result.Read())
                     {
                         #region 데이타 입력
@@ -669,7 +669,7 @@ namespace ChurchManager
                 cmd.Transaction = ts;
                 try
                 {
-                    FbDataReader result = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader result = cmd.ExecuteReader();
                     while (result.Read())
                     {
                         #region 데이타 입력

@@ -103,7 +103,7 @@ namespace ChurchManager
                 f_oSqlCommand.Transaction = f_mSystem_DbTransaction;
                 try
                 {
-                    FbDataReader reader = f_oSqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader reader = f_oSqlCommand.ExecuteReader();
 
                     while (reader.Read())
                     {
@@ -332,7 +332,7 @@ namespace ChurchManager
                 f_oSqlCommand.Transaction = f_mSystem_DbTransaction;
                 try
                 {
-                    FbDataReader reader = f_oSqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader reader = f_oSqlCommand.ExecuteReader();
 
                     while (reader.Read())
                     {

@@ -604,9 +604,7 @@ insert into {0} (cd_seq, cd_code, cd_cdd_fk, cd_text, cd_value, cd_sort_no, cd_u
 
                 try
                 {
-                    // CloseConnection makes closing the reader also close the connection. That is
-                    // why the finally block checks the connection state before calling Close.
-                    FbDataReader reader = myCmd.ExecuteReader(CommandBehavior.CloseConnection) as FbDataReader;
+                    FbDataReader reader = myCmd.ExecuteReader() as FbDataReader;
 
                     while (reader.Read())
                     {

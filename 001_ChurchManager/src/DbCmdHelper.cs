@@ -406,9 +406,7 @@ namespace ChurchManager
                 try
                 {
 
-                    // With CloseConnection, closing the reader also closes the connection. The
-                    // finally block then finds cn already closed and only disposes it.
-                    FbDataReader dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader dr = cmd.ExecuteReader();
 
                     while (dr.Read())
                     {

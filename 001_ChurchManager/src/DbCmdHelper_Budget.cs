@@ -203,9 +203,7 @@ namespace ChurchManager
 
                 try
                 {
-                    // With CloseConnection, closing the reader also closes fcon. The finally block
-                    // checks the connection state before closing it again.
-                    FbDataReader dReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader dReader = cmd.ExecuteReader();
 
                     while ((dReader != null) && (dReader.Read( )))
                     {
@@ -673,7 +671,7 @@ order by cccd.cdd_type, cccd.cdd_sort_no, ccm.cd_sort_no", ext_string);
                 fcmdSelect.Transaction = ftran;
                 try
                 {
-                    FbDataReader dr = fcmdSelect.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader dr = fcmdSelect.ExecuteReader();
                     DataRow drFill;
 
                     while ((dr != null) && (dr.Read()))

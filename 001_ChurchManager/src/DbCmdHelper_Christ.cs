@@ -193,9 +193,7 @@ namespace ChurchManager
 
                 try
                 {
-                    // With CloseConnection, closing the reader also closes mConn. That is why the
-                    // finally block checks State before calling Close.
-                    FbDataReader reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader reader = cmd.ExecuteReader();
                     while (reader.Read())
                     {
                         // Column 0 of the result is the empty CODE literal. The CODE column is
@@ -310,7 +308,7 @@ namespace ChurchManager
 
                 try
                 {
-                    FbDataReader reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader reader = cmd.ExecuteReader();
                     while (reader.Read())
                     {
                         DataRow itemRow = argDts.NewRow();
@@ -430,7 +428,7 @@ namespace ChurchManager
 
                 try
                 {
-                    FbDataReader reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader reader = cmd.ExecuteReader();
                     while (reader.Read())
                     {
                         result.Rows.Add(new object[]

@@ -641,10 +641,7 @@ namespace ChurchManager
 
                 try
                 {
-                    // CloseConnection ties the connection's lifetime to the reader. Closing the
-                    // reader also closes sqlConn, and the finally block below only closes it if it
-                    // is still open.
-                    FbDataReader dataReader = sqlCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader dataReader = sqlCmd.ExecuteReader();
                     // If several rows share the code, the last row read wins. A NULL option
                     // becomes "" through ToString.
                     while (dataReader.Read())

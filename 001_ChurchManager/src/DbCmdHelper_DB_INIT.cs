@@ -157,9 +157,7 @@ namespace ChurchManager
                 {
                     DataRow DR;
 
-                    // With CloseConnection, closing the reader also closes the connection. The
-                    // commit therefore happens before the reader is closed.
-                    FbDataReader Dr = cmdDisp.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader Dr = cmdDisp.ExecuteReader();
 
                     while (Dr.Read())
                     {
@@ -269,7 +267,7 @@ namespace ChurchManager
                 {
                     DataRow DR;
 
-                    FbDataReader Dr = cmdDisp.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader Dr = cmdDisp.ExecuteReader();
 
                     while (Dr.Read())
                     {
@@ -667,7 +665,7 @@ ORDER BY RF.RDB$FIELD_POSITION ;
 
                 try
                 {
-                    FbDataReader rd = cmdDisp.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader rd = cmdDisp.ExecuteReader();
                     if (rd.Read())
                     {
                         if (rd[0] == null || rd[0] == DBNull.Value || string.IsNullOrWhiteSpace(rd[0].ToString())) { vReturn[0] = ""; } else { vReturn[0] = rd[0].ToString(); }
@@ -928,7 +926,7 @@ ORDER BY RF.RDB$FIELD_POSITION ;
 
                 try
                 {
-                    FbDataReader rd = cmdDisp.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader rd = cmdDisp.ExecuteReader();
                     if (rd.Read())
                     {
                         // Returns the index name if it exists, and null when it does not.

@@ -79,9 +79,7 @@ namespace ChurchManager
 
                 try
                 {
-                    // CloseConnection shuts the connection when the reader closes. The finally
-                    // block therefore checks State before calling Close.
-                    DbDataReader vdr = cmdSql.ExecuteReader(CommandBehavior.CloseConnection);
+                    DbDataReader vdr = cmdSql.ExecuteReader();
 
                     while (vdr.Read())
                     {
@@ -220,7 +218,7 @@ namespace ChurchManager
 
                 try
                 {
-                    DbDataReader vdr = cmdSql.ExecuteReader(CommandBehavior.CloseConnection);
+                    DbDataReader vdr = cmdSql.ExecuteReader();
 
                     while (vdr.Read())
                     {
@@ -340,7 +338,7 @@ namespace ChurchManager
 
                 try
                 {
-                    DbDataReader vdr = cmdSql.ExecuteReader(CommandBehavior.CloseConnection);
+                    DbDataReader vdr = cmdSql.ExecuteReader();
 
                     while (vdr.Read())
                     {
@@ -470,7 +468,7 @@ namespace ChurchManager
 
                 try
                 {
-                    DbDataReader vdr = cmdSql.ExecuteReader(CommandBehavior.CloseConnection);
+                    DbDataReader vdr = cmdSql.ExecuteReader();
 
                     while (vdr.Read())
                     {
@@ -591,7 +589,7 @@ namespace ChurchManager
 
                 try
                 {
-                    DbDataReader vdr = cmdSql.ExecuteReader(CommandBehavior.CloseConnection);
+                    DbDataReader vdr = cmdSql.ExecuteReader();
 
                     while (vdr.Read())
                     {

@@ -184,9 +184,7 @@ from fi_summary fi
                 dbCmd.Transaction = FbTran;
                 try
                 {
-                    // With CloseConnection, closing the reader also closes dbConn. The finally
-                    // block therefore checks State before closing again.
-                    FbDataReader srdReader = dbCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader srdReader = dbCmd.ExecuteReader();
                     while (srdReader.Read())
                     {
                         DataRow dr = dt.NewRow();
@@ -448,9 +446,7 @@ from fo_summary fo
                 dbCmd.Transaction = FbTran;
                 try
                 {
-                    // With CloseConnection, closing the reader also closes dbConn. The finally
-                    // block therefore checks State first.
-                    FbDataReader srdReader = dbCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader srdReader = dbCmd.ExecuteReader();
                     while (srdReader.Read())
                     {
                         DataRow dr = dt.NewRow();

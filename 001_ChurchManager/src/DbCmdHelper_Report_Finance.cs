@@ -78,9 +78,7 @@ namespace ChurchManager
                 try
                 {
 
-                    // CommandBehavior.CloseConnection makes closing the reader also close dbCon.
-                    // The finally block only closes the connection if it is still open.
-                    FbDataReader myData = dbCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader myData = dbCmd.ExecuteReader();
 
                     while (myData.Read())
                     {
@@ -240,7 +238,7 @@ namespace ChurchManager
                 dbCmd.Transaction = _dbTran;
                 try
                 {
-                    FbDataReader myData = dbCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader myData = dbCmd.ExecuteReader();
 
                     while (myData.Read())
                     {
@@ -370,7 +368,7 @@ namespace ChurchManager
                 dbCmd.Transaction = _dbTran;
                 try
                 {
-                    FbDataReader myData = dbCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader myData = dbCmd.ExecuteReader();
 
                     // The query has no GROUP BY, so it always returns exactly one row. If nothing
                     // matches, that row's total is NULL.
@@ -518,7 +516,7 @@ order by a.cd_sort_no ");
                 try
                 {
 
-                    FbDataReader myData = dbCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader myData = dbCmd.ExecuteReader();
 
                     while (myData.Read())
                     {
@@ -645,7 +643,7 @@ order by a.cd_sort_no ");
                 try
                 {
 
-                    FbDataReader myData = dbCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader myData = dbCmd.ExecuteReader();
 
                     while (myData.Read())
                     {

@@ -476,9 +476,7 @@ namespace ChurchManager
 
                 try
                 {
-                    // With CloseConnection, closing the reader also closes the connection. The
-                    // commit therefore happens before the reader is closed.
-                    FbDataReader rd = sqlCom.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader rd = sqlCom.ExecuteReader();
 
                     while (rd.Read())
                     {

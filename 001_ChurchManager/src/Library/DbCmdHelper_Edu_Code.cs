@@ -93,10 +93,7 @@ namespace ChurchManager.Library
 
                 try
                 {
-                    // CommandBehavior.CloseConnection ties the connection to the reader. The
-                    // finally block still closes and disposes the connection in case the reader is
-                    // not closed.
-                    FbDataReader reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader reader = cmd.ExecuteReader();
 
                     while (reader.Read())
                     {
@@ -669,7 +666,7 @@ from rdb$database
 
                 try
                 {
-                    FbDataReader reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader reader = cmd.ExecuteReader();
                     while (reader.Read())
                     {
                         list.Add(reader["fi"]);
@@ -845,7 +842,7 @@ from rdb$database
 
                 try
                 {
-                    FbDataReader reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader reader = cmd.ExecuteReader();
                     while (reader.Read())
                     {
 
@@ -1247,7 +1244,7 @@ from edu_code ccm
 
                 try
                 {
-                    FbDataReader reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader reader = cmd.ExecuteReader();
                     while (reader.Read())
                     {
                         DataRow addRow = argDt.NewRow();
@@ -1438,7 +1435,7 @@ from edu_code ccm
 
                 try
                 {
-                    FbDataReader reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader reader = cmd.ExecuteReader();
                     while (reader.Read())
                     {
                         DataRow addRow = argDt.NewRow();

@@ -338,9 +338,7 @@ namespace ChurchManager.Library
              
                 try
                 {
-                    // CommandBehavior.CloseConnection makes closing the reader also close conn.
-                    // That is why the finally block checks State before calling Close.
-                    FirebirdSql.Data.FirebirdClient.FbDataReader reader = comm.ExecuteReader(CommandBehavior.CloseConnection);
+                    FirebirdSql.Data.FirebirdClient.FbDataReader reader = comm.ExecuteReader();
                     while (reader.Read())
                     {
                         DataRow dr = null;
@@ -1256,7 +1254,7 @@ namespace ChurchManager.Library
                 #region =====
                 try
                 {
-                    FirebirdSql.Data.FirebirdClient.FbDataReader reader = comm.ExecuteReader(CommandBehavior.CloseConnection);
+                    FirebirdSql.Data.FirebirdClient.FbDataReader reader = comm.ExecuteReader();
                     while (reader.Read())
                     {
                         DataRow dr = null;
@@ -1623,7 +1621,7 @@ namespace ChurchManager.Library
                 #region =====
                 try
                 {
-                    FirebirdSql.Data.FirebirdClient.FbDataReader reader = comm.ExecuteReader(CommandBehavior.CloseConnection);
+                    FirebirdSql.Data.FirebirdClient.FbDataReader reader = comm.ExecuteReader();
                     while (reader.Read())
                     {
                         DataRow dr = null;
@@ -2213,7 +2211,7 @@ namespace ChurchManager.Library
                 #region =====
                 try
                 {
-                    FirebirdSql.Data.FirebirdClient.FbDataReader reader = comm.ExecuteReader(CommandBehavior.CloseConnection);
+                    FirebirdSql.Data.FirebirdClient.FbDataReader reader = comm.ExecuteReader();
                     while (reader.Read())
                     {
                         DataRow dr = null;

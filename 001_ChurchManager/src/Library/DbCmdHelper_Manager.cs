@@ -239,7 +239,7 @@ namespace ChurchManager.Library
                 commSqlDbCmd.Transaction = fbTran;
                 try
                 {
-                    FbDataReader fRead = commSqlDbCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader fRead = commSqlDbCmd.ExecuteReader();
                     while (fRead.Read())
                     {
                         DataRow dr_MM;

@@ -87,9 +87,7 @@ namespace ChurchManager.Library.SimpleBook
                 cmd.Transaction = myTrans;
                 try
                 {
-                    // With CloseConnection, closing the reader also closes the connection. The
-                    // finally block therefore checks the state before closing it again.
-                    FbDataReader dataReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader dataReader = cmd.ExecuteReader();
                     while (dataReader.Read())
                     {
                         DataRow dr;
@@ -774,7 +772,7 @@ namespace ChurchManager.Library.SimpleBook
                 cmd.Transaction = myTrans;
                 try
                 {
-                    FbDataReader dataReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader dataReader = cmd.ExecuteReader();
                     while (dataReader.Read())
                     {
                         DataRow dr;

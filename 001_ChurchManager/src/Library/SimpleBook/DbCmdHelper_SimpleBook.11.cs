@@ -314,10 +314,7 @@ where (0=0)
 
                 try
                 {
-                    // With CommandBehavior.CloseConnection, closing the reader also closes the
-                    // connection. The finally block checks State before calling Close for that
-                    // reason.
-                    FirebirdSql.Data.FirebirdClient.FbDataReader rs = fbCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FirebirdSql.Data.FirebirdClient.FbDataReader rs = fbCmd.ExecuteReader();
                     while (rs.Read())
                     {
                         DataRow rw = argDt.NewRow();
@@ -474,7 +471,7 @@ where (0=0)
 
                 try
                 {
-                    FirebirdSql.Data.FirebirdClient.FbDataReader rs = fbCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FirebirdSql.Data.FirebirdClient.FbDataReader rs = fbCmd.ExecuteReader();
                     while (rs.Read())
                     {
                         DataRow rw = argDt.NewRow();

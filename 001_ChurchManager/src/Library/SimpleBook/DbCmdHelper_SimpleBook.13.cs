@@ -98,7 +98,7 @@ namespace ChurchManager.Library.SimpleBook
 
                 try
                 {
-                    FbDataReader sqlRead = dbCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader sqlRead = dbCmd.ExecuteReader();
 
                     DataRow row;
                     while (sqlRead.Read())
@@ -601,7 +601,7 @@ select * from budget_cte  where 0=0 {3}", tblCodeData, tblSimpleBook, sqlWhere, 
 
                 try
                 {
-                    FbDataReader sqlRead = dbCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader sqlRead = dbCmd.ExecuteReader();
 
                     DataRow row;
                     while (sqlRead.Read())

@@ -594,9 +594,7 @@ where ba.ba_year = @bm_year";
 
                 try
                 {
-                    // CloseConnection closes the connection when the reader is closed, which is
-                    // why the finally block checks the state before calling Close.
-                    FbDataReader fbReader = fbCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader fbReader = fbCmd.ExecuteReader();
 
                     while (fbReader.Read())
                     {

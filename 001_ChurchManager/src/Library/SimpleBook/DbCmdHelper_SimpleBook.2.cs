@@ -295,9 +295,7 @@ group by sbook.sbo_debtor_cm_seq, sbook.sbo_debtor_n_name ", tblArray[i], arg_in
 
                 try
                 {
-                    // CloseConnection makes closing the reader close the connection as well. The
-                    // finally block still closes and disposes whatever remains open.
-                    FbDataReader _reader = _Command.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader _reader = _Command.ExecuteReader();
 
                     while (_reader.Read())
                     {
@@ -500,7 +498,7 @@ order by scd.cd_sort_no ");
 
             try
             {
-                FbDataReader _reader = _Command.ExecuteReader(CommandBehavior.CloseConnection);
+                FbDataReader _reader = _Command.ExecuteReader();
 
                 while (_reader.Read())
                 {
@@ -721,7 +719,7 @@ with recursive
 
                 try
                 {
-                    FbDataReader _reader = _Command.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader _reader = _Command.ExecuteReader();
 
                     while (_reader.Read())
                     {

@@ -89,9 +89,7 @@ namespace ChurchManager.Library.SimpleBook
                 try
                 {
                     DataRow dr;
-                    // CloseConnection closes the connection when the reader is closed; the finally
-                    // block still closes and disposes it when the reader was never closed.
-                    FbDataReader varReader = varCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader varReader = varCmd.ExecuteReader();
                     while (varReader.Read())
                     {
                         dr = dtList.NewRow();
@@ -328,7 +326,7 @@ order by cca.cd_sort_no, ccb.cd_sort_no, ccc.cd_sort_no, ccd.cd_sort_no, cce.cd_
                 try
                 {
                     
-                    FbDataReader varReader = varCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader varReader = varCmd.ExecuteReader();
 
                     while (varReader.Read())
                     {
@@ -362,7 +360,7 @@ order by cca.cd_sort_no, ccb.cd_sort_no, ccc.cd_sort_no, ccd.cd_sort_no, cce.cd_
 					
 					//수지관계..
 
-					varReader = varCmd_out.ExecuteReader(CommandBehavior.CloseConnection);
+					varReader = varCmd_out.ExecuteReader();
                     while (varReader.Read())
                     {
                         dr = argDt_out.NewRow();
@@ -612,7 +610,7 @@ where 1=1 ");
                 varCmd.Transaction = sqlTransaction;
                 try
                 {
-                    FbDataReader varReader = varCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader varReader = varCmd.ExecuteReader();
 
                     // An aggregate without group by returns exactly one row, even when nothing
                     // matches, so one row is always added; its TOT_AMOUNT_SUM is DBNull when no

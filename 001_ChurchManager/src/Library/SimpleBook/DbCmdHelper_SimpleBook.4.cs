@@ -118,7 +118,7 @@ group by aaa.acc, cm_cca.cd_text, cm_ccb.cd_text, cm_ccc.cd_text, cm_ccd.cd_text
                 sqlCmdOut.Transaction = tran;
                 try {
                     // Rows are filled in the order the server returns them. No ORDER BY is given.
-                    FbDataReader sqlReader = sqlCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader sqlReader = sqlCmd.ExecuteReader();
                     while (sqlReader.Read()) {
                         DataRow dr1 = dtOrgIn.NewRow();
                         dr1["ex_Amount"] = sqlReader["acc_sum"];
@@ -143,7 +143,7 @@ group by aaa.acc, cm_cca.cd_text, cm_ccb.cd_text, cm_ccc.cd_text, cm_ccd.cd_text
 
                     // The expense query runs in the same transaction, so both lists read the same
                     // snapshot.
-                    sqlReader = sqlCmdOut.ExecuteReader(CommandBehavior.CloseConnection);
+                    sqlReader = sqlCmdOut.ExecuteReader();
                     while (sqlReader.Read()) {
                         DataRow dr1 = dtOrgOut.NewRow();
                         dr1["ex_Amount"] = sqlReader["acc_sum"];
@@ -314,7 +314,7 @@ select coalesce(sum(aaa.t_in), 0) t_in, coalesce(sum(aaa.t1), 0) t1, coalesce(su
                 FbTransaction tran = sqlConn.BeginTransaction();
                 sqlCmd.Transaction = tran;
                 try {
-                    FbDataReader sqlReader = sqlCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader sqlReader = sqlCmd.ExecuteReader();
                     // Only one row is expected. If reading fails partway, the earlier elements
                     // keep the values already parsed.
                     while (sqlReader.Read()) {
@@ -494,7 +494,7 @@ from fs
                 FbTransaction tran = sqlConn.BeginTransaction();
                 sqlCmd.Transaction = tran;
                 try {
-                    FbDataReader sqlReader = sqlCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader sqlReader = sqlCmd.ExecuteReader();
                     while (sqlReader.Read()) {
                         DataRow dr1 = dt.NewRow();
                         dr1["acc"] = sqlReader["acc"];

@@ -98,9 +98,7 @@ where extract(year from sbook.sb_date) = " + arg_Year.ToString()
                 cmd.Transaction = transact;
                 try
                 {
-                    // With CloseConnection, closing the reader also closes the connection; the
-                    // finally block still checks the state before closing.
-                    FbDataReader dtr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader dtr = cmd.ExecuteReader();
 
                     // The query is a single aggregate row, so this loop runs once; the coalesce
                     // calls keep each column non-null for decimal.Parse.
@@ -209,7 +207,7 @@ where bb.ba_year = " + arg_Year.ToString()
                 cmd.Transaction = transact;
                 try
                 {
-                    FbDataReader dtr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader dtr = cmd.ExecuteReader();
 
                     while (dtr.Read())
                     {
@@ -761,7 +759,7 @@ where bb.ob_year = {1} "
                 cmd.Transaction = transact;
                 try
                 {
-                    FbDataReader dtr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader dtr = cmd.ExecuteReader();
 
                     // The query returns a single aggregate row, and coalesce keeps both sums
                     // non-null for parsing.

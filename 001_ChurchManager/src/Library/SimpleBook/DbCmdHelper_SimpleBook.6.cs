@@ -279,7 +279,7 @@ from {sbookTable} " );
 				FbTransaction UpdateSqlTran = conn.BeginTransaction();
 				cmd.Transaction = UpdateSqlTran;
 				try {
-					FbDataReader rd = cmd.ExecuteReader( CommandBehavior.CloseConnection );
+					FbDataReader rd = cmd.ExecuteReader();
 					while ( rd.Read() ) {
 						// When a sum is NULL, its ToString() is empty and TryParse fails, which
 						// leaves 0 in that slot.
@@ -400,7 +400,7 @@ from fi_summary fi
 				FbTransaction UpdateSqlTran = conn.BeginTransaction();
 				cmd.Transaction = UpdateSqlTran;
 				try {
-					FbDataReader rd = cmd.ExecuteReader( CommandBehavior.CloseConnection );
+					FbDataReader rd = cmd.ExecuteReader();
 					DataRow tmp_row = null;
 					while ( rd.Read() ) {
 						tmp_row = dt.NewRow();

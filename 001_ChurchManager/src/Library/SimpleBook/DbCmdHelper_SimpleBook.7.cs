@@ -75,9 +75,7 @@ where sb_type=1 ", tblSBook);
 
                 try
                 {
-                    // CloseConnection ties the connection's lifetime to the reader: closing the
-                    // reader below also closes the connection.
-                    System.Data.IDataReader reader = sqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
+                    System.Data.IDataReader reader = sqlCommand.ExecuteReader();
                     while (reader.Read())
                     {
                         // Values are parsed from their text form, so every column must render as a
@@ -238,7 +236,7 @@ from fi_summary fi
 
                 try
                 {
-                    System.Data.IDataReader reader = sqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
+                    System.Data.IDataReader reader = sqlCommand.ExecuteReader();
                     while (reader.Read())
                     {
                         // Only the columns listed here are copied. Columns from the reader that
@@ -398,7 +396,7 @@ where sb_type=2 ", tblSBook);
 
                 try
                 {
-                    System.Data.IDataReader reader = sqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
+                    System.Data.IDataReader reader = sqlCommand.ExecuteReader();
                     while (reader.Read())
                     {
                         soValue["m1"] = decimal.Parse(reader["m1"].ToString());

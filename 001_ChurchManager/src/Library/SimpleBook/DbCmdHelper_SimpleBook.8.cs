@@ -421,9 +421,7 @@ from {tbSimpleBookName} sbook
                 fdCmdSelect.Transaction = transaction;
                 try
                 {
-                    // CloseConnection ties the connection's life to the reader. The finally block
-                    // still closes and disposes the connection on every path.
-                    FbDataReader reader = fdCmdSelect.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader reader = fdCmdSelect.ExecuteReader();
                     while (reader.Read())
                     {
                         // When dtList is null, every result row is written into the same dtRow, so

@@ -629,9 +629,7 @@ namespace ChurchManager.Library.SimpleBook
                 cmdSql.Transaction = fbTr;
                 try
                 {
-                    // With CloseConnection, closing the reader also closes the connection. The
-                    // finally block only closes it again when it is not already closed.
-                    FbDataReader fbReader = cmdSql.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+                    FbDataReader fbReader = cmdSql.ExecuteReader();
                     while (fbReader.Read())
                     {
                         objList.Add(fbReader["fi"]);

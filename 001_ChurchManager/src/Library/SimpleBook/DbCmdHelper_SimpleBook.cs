@@ -92,7 +92,7 @@ select * from budget_cte  where 0=0 {queryAddWhere} ";
                 {
                     // Closing the reader also closes the connection. The finally block closes it
                     // again only if it is still open.
-                    FbDataReader reader = qry.ExecuteReader(CommandBehavior.CloseConnection);
+                    FbDataReader reader = qry.ExecuteReader();
 
                     while (reader.Read())
                     {
