@@ -28,7 +28,7 @@ namespace ChurchManager
     public enum OpenLayoutContent : int
     {
         /// <summary>
-        /// Values run from 0 to 123 with no gaps or repeats, so a member appended at 124 leaves
+        /// Values run from 0 to 124 with no gaps or repeats, so a member appended at 125 leaves
         /// every existing number unchanged.
         /// </summary>
         OpenMainLogin=          0,
@@ -210,7 +210,9 @@ namespace ChurchManager
         //1.1.4.3 관리자화면
         OpenSystemUserManager = 121,
         OpenSystem_DepartUserManager = 122,
-        OpenSystemConnectSetup = 123
+        OpenSystemConnectSetup = 123,
+
+        OpenChurchAttend = 124
 
     }
     //1.0.1.8

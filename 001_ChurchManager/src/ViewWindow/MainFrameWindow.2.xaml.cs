@@ -72,6 +72,28 @@ namespace ChurchManager.ViewWindow
                 case "btnSubChristianManage":
                     fShowLayoutContent(OpenLayoutContent.OpenChristianManage);
                     break;
+                // 이름이 화면을 가리키는 바 항목
+                case "btnSubAdminManageLocalWorship": fShowLayoutContent(OpenLayoutContent.OpenAdminLocalWorship); break;
+                case "btnSubAdminManageAttendance": fShowLayoutContent(OpenLayoutContent.OpenAdminAttendance); break;
+                case "btnSubAdminManageBirthday": fShowLayoutContent(OpenLayoutContent.OpenChristianBirthday); break;
+                case "btnSubAdminManageGrade": fShowLayoutContent(OpenLayoutContent.OpenAdminGrade); break;
+                case "btnSubAdminManageDuty": fShowLayoutContent(OpenLayoutContent.OpenAdminDuty); break;
+                case "btnSubBar_OfferingChristianList": fShowLayoutContent(OpenLayoutContent.OpenFinanceChristianList); break;
+                case "btnSubFinanceReport": fShowLayoutContent(OpenLayoutContent.OpenFinanceReport); break;
+                case "btnSubFinanceStatistic": fShowLayoutContent(OpenLayoutContent.OpenFinanceStatistic); break;
+                case "btnSubSmsSender": fShowLayoutContent(OpenLayoutContent.OpenSmsSender); break;
+                case "btnSubSmsSendHistory": fShowLayoutContent(OpenLayoutContent.OpenSmsHistory); break;
+                case "btnSubOrg_Home": fShowLayoutContent(OpenLayoutContent.OpenOrgHome); break;
+                case "btnSubOrgLocal": fShowLayoutContent(OpenLayoutContent.OpenOrgTypeLocal); break;
+                case "btnSubOrgDepart": fShowLayoutContent(OpenLayoutContent.OpenOrgTypeDepart); break;
+                case "btnSubOrgOrganizeSetup": fShowLayoutContent(OpenLayoutContent.OpenOrgSetup); break;
+                case "btnSubOrgMemberOrganize": fShowLayoutContent(OpenLayoutContent.OpenOrgMemberOrganize); break;
+                case "btnSubOrgOrganizeCopy": fShowLayoutContent(OpenLayoutContent.btnSubOrgOrganizeCopy); break;
+                case "btnSubOrgAccountSetup": fShowLayoutContent(OpenLayoutContent.OpenOrgAccountSetup); break;
+                case "btnSubAdminSetup": fShowLayoutContent(OpenLayoutContent.OpenAdminSetup); break;
+                case "btnSubSetupAccount": fShowLayoutContent(OpenLayoutContent.OpenSetupAccount); break;
+                case "btnSubSetup": fShowLayoutContent(OpenLayoutContent.OpenSetup); break;
+                case "btnSubBar_CsHome": fShowLayoutContent(OpenLayoutContent.OpenCsHmoe); break;
 
 
                 // This runs the same edition switch as btnAbout, so a change to one should be made

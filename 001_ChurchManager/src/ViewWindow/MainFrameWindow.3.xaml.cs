@@ -273,6 +273,16 @@ namespace ChurchManager.ViewWindow
                         fPageName = "ViewWindow\\Pages\\A10_Christ\\_100201_Christ_Attend.xaml";
                         strPanelName = "doc_" + ((int)arg).ToString();
                         break;
+                    case OpenLayoutContent.OpenChurchAttend:
+                        caption = "교회출석";
+                        captionImage = new BitmapImage(new Uri(@"/Resource/Icons/4Admin/AdminManageAttendance_16x16.png", UriKind.Relative));
+                        strGroupName = "documentHostChristian";
+                        oDXLayoutContainer = this.DockContainerChristian;
+                        oDXDocumentGroup = DevExpress.Xpf.Docking.DockLayoutManagerExtension.GetItem(oDXLayoutContainer, strGroupName) as DevExpress.Xpf.Docking.DocumentGroup;
+
+                        fPageName = "ViewWindow\\Pages\\100401_Church_Attend.xaml";
+                        strPanelName = "doc_" + ((int)arg).ToString();
+                        break;
                     case OpenLayoutContent.OpenAdminAttendance_Static:
                         caption = "출석통계";
                         captionImage = new BitmapImage(new Uri(@"/Resource/Icons/4Admin/AdminManageAttendance_16x16.png", UriKind.Relative));

@@ -193,6 +193,7 @@ namespace ChurchManager.ViewWindow
                 case "111102101": openContent = OpenLayoutContent.OpenAdminAttendance; break;
                 case "111102102": openContent = OpenLayoutContent.OpenAdminAttendance_Static; break;
                 case "111102103": openContent = OpenLayoutContent.OpenAdminSchedule; break;
+                case "111102104": openContent = OpenLayoutContent.OpenChurchAttend; break;
                 // 심방
                 case "111103101": openContent = OpenLayoutContent.OpenAdminLocalWorship; break;
                 case "111103102": openContent = OpenLayoutContent.OpenAdminLocalWorshipMemberSetup; break;
@@ -212,6 +213,23 @@ namespace ChurchManager.ViewWindow
                 case "113102104": openContent = OpenLayoutContent.OpenOrgOrganize; break;
                 case "113102105": openContent = OpenLayoutContent.btnSubOrgOrganizeCopy; break;
                 case "113102106": openContent = OpenLayoutContent.OpenOrgSetup; break;
+                // 조직 관리 ( 열거형의 묶음 순서: 교회조직, 조직분류, 요람, 인원이동편성, 인원편성, 조직유형 )
+                case "113103": openContent = OpenLayoutContent.OpenOrgAccountHome; break;
+                case "113104": openContent = OpenLayoutContent.OpenOrgAccountSetup; break;
+                case "113104101": openContent = OpenLayoutContent.OpenOrgAccountSetup_Depart; break;
+                case "113104102": openContent = OpenLayoutContent.OpenOrgAccountSetup_Local; break;
+                case "113105": openContent = OpenLayoutContent.OpenOrgCandle_Depart; break;
+                case "113105101": openContent = OpenLayoutContent.OpenOrgCandle_Local; break;
+                case "113105102": openContent = OpenLayoutContent.OpenOrgCandle_Mission; break;
+                case "113106": openContent = OpenLayoutContent.OpenOrgOrganize; break;
+                case "113106101": openContent = OpenLayoutContent.OpenOrgOrganize_Depart; break;
+                case "113106102": openContent = OpenLayoutContent.OpenOrgOrganize_Local; break;
+                case "113106103": openContent = OpenLayoutContent.OpenOrgOrganize_Mission; break;
+                case "113107": openContent = OpenLayoutContent.OpenOrgDepartOpen_Depart; break;
+                case "113107101": openContent = OpenLayoutContent.OpenOrgDepartOpen_Local; break;
+                case "113107102": openContent = OpenLayoutContent.OpenOrgDepartOpen_Mission; break;
+                case "113108": openContent = OpenLayoutContent.OpenOrgTypeLocal; break;
+                case "113108101": openContent = OpenLayoutContent.OpenOrgTypeDepart; break;
                 // 직분 / 신급
                 case "116101": openContent = OpenLayoutContent.OpenAdminDuty; break;
                 case "116102": openContent = OpenLayoutContent.OpenAdminDuty2; break;

@@ -620,7 +620,7 @@ namespace ChurchManager.ViewWindow.Pages
 
         private void button_Default_Close_Click(object sender, RoutedEventArgs e)
         {
-            CommUtility.fGetMainFrameWindow().fCloseLayoutContent(OpenLayoutContent.OpenAdminAttendance);
+            CommUtility.fGetMainFrameWindow().fCloseLayoutContent(OpenLayoutContent.OpenChurchAttend);
         }
         #endregion
 
@@ -632,7 +632,7 @@ namespace ChurchManager.ViewWindow.Pages
         /// <param name="e"></param>
         private void button_c_Close_Click(object sender, RoutedEventArgs e)
         {
-            CommUtility.fCloseDxPage(OpenLayoutContent.OpenAdminAttendance);
+            CommUtility.fCloseDxPage(OpenLayoutContent.OpenChurchAttend);
         }
         /// <summary>
         /// 리프레시

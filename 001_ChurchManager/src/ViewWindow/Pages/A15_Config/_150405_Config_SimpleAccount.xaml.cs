@@ -118,7 +118,7 @@ namespace ChurchManager.ViewWindow.Pages.A15_Config
             {
                 pageCS1 = new ChurchManager.ViewWindow.Pages.A22_Accounting.AccountConfigControl();
                 // The account type is selected before the editor is placed in uc_frame.
-                pageCS1.mUser_SelectAccType("간편장부");
+                pageCS1.mUser_SelectAccType("sb");
             }
 
             uc_frame.Content = pageCS1;

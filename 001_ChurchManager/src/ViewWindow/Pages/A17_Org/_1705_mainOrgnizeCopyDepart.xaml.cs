@@ -1,43 +1,19 @@
 using System;
 using System.Windows.Controls;
-using System.Windows.Threading;
 
 namespace ChurchManager.ViewWindow.Pages.A17_Org
 {
 	/// <summary>
-	/// 조직복사: the organization category view in organization mode ("1"), whose right panel
-	/// holds the year copy, on the operating (department) organizations ("o1").
+	/// The operating-organization category page in organization mode ("1"), whose right panel
+	/// holds the year copy. The mode is set after the page's queued initialization, which would
+	/// otherwise reset the columns it shows.
 	/// </summary>
 	public partial class _1705_mainOrgnizeCopyDepart : UserControl
 	{
 		public _1705_mainOrgnizeCopyDepart()
 		{
 			this.InitializeComponent();
-			this.m_Initialize_Class();
-		}
-
-		private void m_Initialize_Class()
-		{
-			try
-			{
-				base.IsEnabled = false;
-				CommUtility.fGetMainFrameWindow().m_LoadingShow();
-				this.Dispatcher.BeginInvoke(new Action(delegate
-				{
-					this.uc_contnts.m_Initialize_Class();
-					this.uc_contnts._v_Func_Type = "1";
-					this.uc_contnts.mUser_SelectAccType("o1");
-				}), DispatcherPriority.Normal);
-			}
-			catch (Exception ex)
-			{
-				throw ex;
-			}
-			finally
-			{
-				base.IsEnabled = true;
-				CommUtility.fGetMainFrameWindow().m_LoadingHidden();
-			}
+			this.Dispatcher.BeginInvoke(new Action(() => this.page.uc_contnts._v_Func_Type = "1"));
 		}
 	}
 }
