@@ -8,6 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Markup;
 using System.Windows.Media;
+using System.Windows.Navigation;
 using DevExpress.Xpf.Docking.Base;
 using DevExpress.Xpf.Layout.Core;
 
@@ -67,27 +68,28 @@ namespace DevExpress.Xpf.Docking
 
     public class ContentItem : BaseLayoutItem
     {
-        // The control the item shows.
+        private Page hostedPage;
+
+        // The control the item shows: a page hosted in a Frame is given back itself.
         public UIElement Control
         {
-            get { return Content as UIElement; }
+            get { return Content is Frame && hostedPage != null ? hostedPage : Content as UIElement; }
         }
 
-        // A Uri given as content names a XAML page of the application; the page is loaded in its place.
+        // A Uri given as content names a XAML view of the application; the view is loaded in its
+        // place. WPF lets a Page have only a Window or a Frame as parent, so a Page goes in a Frame.
         protected override void OnContentChanged(object oldContent, object newContent)
         {
             base.OnContentChanged(oldContent, newContent);
             Uri uri = newContent as Uri;
-            if (uri != null) Content = LoadPage(uri);
-        }
-
-        internal static object LoadPage(Uri uri)
-        {
+            if (uri == null) return;
             if (!uri.IsAbsoluteUri)
             {
                 uri = new Uri(uri.OriginalString.Replace('\\', '/'), UriKind.Relative);
             }
-            return Application.LoadComponent(uri);
+            object view = Application.LoadComponent(uri);
+            hostedPage = view as Page;
+            Content = hostedPage != null ? new Frame { Content = hostedPage, NavigationUIVisibility = NavigationUIVisibility.Hidden } : view;
         }
     }
 
