@@ -35,7 +35,9 @@ namespace ChurchManager
         DCM_O = 303001,
         DCM_OP = 303002,
         DCM_OM = 303003,
-        DCM_OAM = 303004
+        DCM_OAM = 303004,
+
+        SCM_F
 
         
         

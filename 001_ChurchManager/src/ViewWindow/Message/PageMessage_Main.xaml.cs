@@ -30,7 +30,7 @@ namespace ChurchManager.ViewWindow.Message
             f_select_NavBarItem_select("m1");
 
             SystemVersion this_version = App.ThisVersion;
-            if (this_version == SystemVersion.DCM_F || this_version == SystemVersion.DCM_F)
+            if (this_version == SystemVersion.SCM_F || this_version == SystemVersion.DCM_F)
             {
                 if (MessageBoxResult.Yes == MessageBox.Show("유료버전만 이용하실수 있습니다.\n이용 신청 하시겠습니까?", "", MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.No))
                 {
