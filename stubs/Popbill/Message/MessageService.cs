@@ -1,4 +1,4 @@
-// Stands in for the Popbill SDK's Popbill.Message.MessageService: an account with no points, no members and no linked sign-in: sends are refused until points are charged; the membership check and the site's pages always refuse.
+// Stands in for the Popbill SDK's Popbill.Message.MessageService: accounts with no points, no members and no sender numbers until a test's own call adds them; sends are refused until points are charged; the site's pages are addresses on this machine.
 using System;
 using System.Collections.Generic;
 
@@ -6,9 +6,12 @@ namespace Popbill.Message
 {
     public class MessageService
     {
-        // The account state of this machine, per business number: points charged, unit costs and
-        // the reserved sends that can still be cancelled. Nothing is charged until ChargePoints.
+        // The account state of this machine, per business number: points charged, unit costs, the
+        // reserved sends that can still be cancelled, membership under a link ID and the sender
+        // numbers. Nothing is charged until ChargePoints.
         static readonly Dictionary<string, double> points = new Dictionary<string, double>();
+        static readonly HashSet<string> members = new HashSet<string>();
+        static readonly Dictionary<string, List<SenderNumber>> senderNumbers = new Dictionary<string, List<SenderNumber>>();
         static readonly Dictionary<MessageType, float> unitCosts = new Dictionary<MessageType, float>();
         static readonly Dictionary<string, Tuple<string, double, DateTime?>> receipts = new Dictionary<string, Tuple<string, double, DateTime?>>();
         static readonly object sync = new object();
@@ -26,6 +29,25 @@ namespace Popbill.Message
             lock (sync)
             {
                 points[CorpNum] = Balance(CorpNum) + amount;
+            }
+        }
+
+        /// <summary>Makes the business number a member under the link ID, as a sign-up on the site would.</summary>
+        public static void JoinMember(string CorpNum, string LinkID)
+        {
+            lock (sync)
+            {
+                members.Add(LinkID + "/" + CorpNum);
+            }
+        }
+
+        /// <summary>Registers a sender number for the account, as the site's sender number page would.</summary>
+        public static void RegistSenderNumber(string CorpNum, string number, bool representYN)
+        {
+            lock (sync)
+            {
+                if (!senderNumbers.ContainsKey(CorpNum)) senderNumbers[CorpNum] = new List<SenderNumber>();
+                senderNumbers[CorpNum].Add(new SenderNumber { number = number, representYN = representYN });
             }
         }
 
@@ -57,7 +79,11 @@ namespace Popbill.Message
 
         public List<SenderNumber> GetSenderNumberList(string CorpNum)
         {
-            return new List<SenderNumber>();
+            lock (sync)
+            {
+                List<SenderNumber> list;
+                return CorpNum != null && senderNumbers.TryGetValue(CorpNum, out list) ? new List<SenderNumber>(list) : new List<SenderNumber>();
+            }
         }
 
         public string SendSMS(string CorpNum, string sendNum, string receiveNum, string receiveName, string contents, DateTime? reserveDT, bool adsYN, string UserID, string requestNum = null)
@@ -124,33 +150,35 @@ namespace Popbill.Message
         }
 
         /// <summary>
-        /// Whether the business number is a member under the link ID; this machine has no members,
-        /// so the answer is always "not a member" (code 0).
+        /// Whether the business number is a member under the link ID: code 1 for a member, 0 otherwise.
         /// </summary>
         public Response CheckIsMember(string CorpNum, string LinkID)
         {
-            return new Response { code = 0, message = "Not a member." };
+            lock (sync)
+            {
+                return members.Contains(LinkID + "/" + CorpNum) ? new Response { code = 1, message = "Member." } : new Response { code = 0, message = "Not a member." };
+            }
         }
 
-        // The site's pages need a linked sign-in, which this machine has none of.
+        // The site's pages, as addresses on this machine.
         public string GetAccessURL(string CorpNum, string UserID)
         {
-            throw NotLinked();
+            return SiteURL("Access", CorpNum, UserID);
         }
 
         public string GetChargeURL(string CorpNum, string UserID)
         {
-            throw NotLinked();
+            return SiteURL("Charge", CorpNum, UserID);
         }
 
         public string GetSentListURL(string CorpNum, string UserID)
         {
-            throw NotLinked();
+            return SiteURL("SentList", CorpNum, UserID);
         }
 
-        static PopbillException NotLinked()
+        static string SiteURL(string page, string CorpNum, string UserID)
         {
-            return new PopbillException("The account is not linked; sign-in is refused.");
+            return "http://localhost/popbill/" + page + "?CorpNum=" + Uri.EscapeDataString(CorpNum ?? "") + "&UserID=" + Uri.EscapeDataString(UserID ?? "");
         }
 
         static int Count(List<Message> messages)
