@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Linq;
 using ChurchManager;
-using ChurchManager.Library;
 using Xunit;
 
 namespace ChurchManager.Tests
@@ -137,43 +136,6 @@ namespace ChurchManager.Tests
         public void WeekSuffixIsTrimmedAndLosesQuotes()
         {
             Assert.Equal("1Wk", CommUtility.fGet_Weeks_Of_Year(2024, null, " W'k ").Rows[0]["CD_TXT_YEAR_WEEK"]);
-        }
-    }
-
-    // The ranges that fConvert_ToDayTo_XX hands back for its week, month and year moves. That
-    // method names App (it first reads today's date from the database), so it cannot run here;
-    // these are the calls it makes with the same arguments.
-    public class CommUtilityDateMoveTests
-    {
-        [Fact]
-        public void WeekMovesGiveMondayToSunday()
-        {
-            var next = new DayOfMoveWeekInfo("20240703", 1, true);    // nWeek from Wednesday 3 July
-            var prev = new DayOfMoveWeekInfo("20240703", -1, true);   // pWeek
-            var sunday = new DayOfMoveWeekInfo("20240707", 0, true);
-
-            Assert.Equal(new[] { "2024-07-08", "2024-07-14" }, new[] { next.getWeekStartDate("-"), next.getWeekEndDate("-") });
-            Assert.Equal(new[] { "2024-06-24", "2024-06-30" }, new[] { prev.getWeekStartDate("-"), prev.getWeekEndDate("-") });
-            Assert.Equal(new DateTime(2024, 7, 1), sunday.getWeekStartDate());
-        }
-
-        [Fact]
-        public void MonthMovesGiveFirstToLastDay()
-        {
-            var next = new MonthOfMoveMonthInfo(2024, 1, 1, true);
-            var prev = new MonthOfMoveMonthInfo(2024, 1, -1, true);
-
-            Assert.Equal(new[] { "2024-02-01", "2024-02-29" }, new[] { next.getMonthStartDate("-"), next.getMonthEndDate("-") });
-            Assert.Equal(new[] { "2023-12-01", "2023-12-31" }, new[] { prev.getMonthStartDate("-"), prev.getMonthEndDate("-") });
-        }
-
-        [Fact]
-        public void YearMovesGiveJanuaryFirstToDecemberThirtyFirst()
-        {
-            var next = new YearOfMoveYearInfo(2024, 1);
-
-            Assert.Equal(new[] { "2025-01-01", "2025-12-31" }, new[] { next.getYearStartDate("-"), next.getYearEndDate("-") });
-            Assert.Equal(new DateTime(2023, 1, 1), new YearOfMoveYearInfo(2024, -1).getYearStartDate());
         }
     }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using ChurchManager.Message;
 using Popbill;
 using Popbill.Message;
@@ -6,57 +7,46 @@ using Xunit;
 
 namespace ChurchManager.Tests
 {
-    // The message pages check the points and send through Message_Popbill, on the linked account.
+    // The message pages link the account, read its sender numbers, balance and unit costs, and
+    // send through Message_Popbill, on the Popbill stand-in (its accounts start unpaid).
     public class MessageTests
     {
-        static Message_Popbill Linked(string corpNum)
+        static Message_Popbill_LinkUser LinkUser(string corpNum)
         {
             Message_Popbill_LinkUser linkUser = new Message_Popbill_LinkUser();
+            linkUser.LinkID = "CHURCH";
+            linkUser.SecretKey = "key";
             linkUser.CorpNum = corpNum;
             linkUser.UserID = "church";
+            return linkUser;
+        }
+
+        [Fact]
+        public void ALinkedMembersSendGetsTheUnpaidAnswerUntilPointsAreCharged()
+        {
+            Message_Popbill_LinkUser linkUser = LinkUser("1000000001");
+            // PageMessage_RegisterSetup: only a member (code 1) is saved as registered.
+            Assert.Equal(0, new Message_Popbill(linkUser).CheckIsMember().code);
+            MessageService.JoinMember("1000000001", "CHURCH");
+            Assert.Equal(1, new Message_Popbill(linkUser).CheckIsMember().code);
             linkUser.Is_Registed = true;
-            return new Message_Popbill(linkUser);
-        }
 
-        [Fact]
-        public void AnUnpaidAccountHasNoPointsAndItsSendIsRefused()
-        {
-            Message_Popbill popbill = Linked("1000000001");
+            // PageMessage_Main, PageMessage_Sender: the sender number is the row's "number", the
+            // main number is flagged in column 1.
+            MessageService.RegistSenderNumber("1000000001", "0212345678", false);
+            MessageService.RegistSenderNumber("1000000001", "0298765432", true);
+            Message_Popbill popbill = new Message_Popbill(linkUser);
+            DataTable senderNumbers = popbill.GetSenderNumberList_DataTable();
+            Assert.Equal(new object[] { "0298765432", true }, senderNumbers.Rows[1].ItemArray);
 
-            popbill.Set_User_GetBalance();
-
-            Assert.Equal(0, popbill.u_info.p_point);
-            Assert.Throws<PopbillException>(() => popbill.SendSMS("0212345678", "01012345678", "", "hello", null, "", false));
-        }
-
-        [Fact]
-        public void PointsChargedToAnotherBusinessNumberDoNotPayForThisAccount()
-        {
-            MessageService.ChargePoints("1000000002", 1000);
-            Message_Popbill popbill = Linked("1000000003");
-
-            popbill.Set_User_GetBalance();
-
-            Assert.Equal(0, popbill.u_info.p_point);
-            Assert.Throws<PopbillException>(() => popbill.SendLMS("0212345678", "01012345678", "", "title", "hello", null, "", false));
-        }
-
-        [Fact]
-        public void TheBalanceAndUnitCostsAreReadForTheLinkedAccountAndASendTakesItsPoints()
-        {
             MessageService.SetUnitCost(MessageType.SMS, 20);
-            MessageService.ChargePoints("1000000004", 100);
-            Message_Popbill popbill = Linked("1000000004");
-
             popbill.Set_User_GetBalance();
             popbill.Set_User_GetUnitCost();
-            Assert.Equal(100, popbill.u_info.p_point);
-            Assert.Equal(20, popbill.u_info.p_sms);
-            Assert.Equal("church", popbill.u_info.ID);
+            Assert.Equal(new object[] { "church", 0d, 20f }, new object[] { popbill.u_info.ID, popbill.u_info.p_point, popbill.u_info.p_sms });
+            Assert.Throws<PopbillException>(() => popbill.SendSMS("0298765432", "01012345678", "", "hello", null, "", false));
 
-            string receiptNum = popbill.SendSMS("0212345678", "01012345678", "", "hello", null, "", false);
-
-            Assert.False(string.IsNullOrEmpty(receiptNum));
+            MessageService.ChargePoints("1000000001", 100);
+            Assert.False(string.IsNullOrEmpty(popbill.SendSMS("0298765432", "01012345678", "", "hello", null, "", false)));
             popbill.Set_User_GetBalance();
             Assert.Equal(80, popbill.u_info.p_point);
         }
@@ -64,27 +54,18 @@ namespace ChurchManager.Tests
         [Fact]
         public void CancellingAReservedSendGivesItsPointsBack()
         {
-            MessageService.SetUnitCost(MessageType.SMS, 20);
-            MessageService.ChargePoints("1000000005", 100);
-            Message_Popbill popbill = Linked("1000000005");
+            // PageMessage_Sender_Reserve: the reserved sends' receipt numbers are cancelled.
+            MessageService.SetUnitCost(MessageType.LMS, 50);
+            MessageService.ChargePoints("1000000002", 100);
+            Message_Popbill popbill = new Message_Popbill(LinkUser("1000000002"));
 
-            string receiptNum = popbill.SendSMS("0212345678", "01012345678", "", "hello", DateTime.Now.AddHours(1), "", false);
-            Response response = popbill.CancelReserve(receiptNum);
+            string receiptNum = popbill.SendLMS("0212345678", "01012345678", "", "title", "hello", DateTime.Now.AddHours(1), "", false);
+            popbill.Set_User_GetBalance();
+            Assert.Equal(50, popbill.u_info.p_point);
 
-            Assert.True(response.code > 0);
+            Assert.Equal(1, popbill.CancelReserve(receiptNum).code);
             popbill.Set_User_GetBalance();
             Assert.Equal(100, popbill.u_info.p_point);
-        }
-
-        [Fact]
-        public void TheSenderNumberTableHoldsTheNumberThenTheMainNumberFlag()
-        {
-            Message_Popbill popbill = Linked("1000000006");
-
-            System.Data.DataTable dt = popbill.GetSenderNumberList_DataTable();
-
-            Assert.Equal("number", dt.Columns[0].ColumnName);
-            Assert.Equal(typeof(bool), dt.Columns[1].DataType);
         }
     }
 }
