@@ -606,7 +606,8 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 				return;
 			}
 			string arg_command = ((Button)sender).CommandParameter.ToString();
-			report_Main.fn_Page_Navigate(arg_command);
+			// The buttons carry the report's page number (22B0301NN); the report frame opens page NN as "aNN".
+			report_Main.fn_Page_Navigate("a" + arg_command.Substring(7));
 		}
 
 		/// <summary>
