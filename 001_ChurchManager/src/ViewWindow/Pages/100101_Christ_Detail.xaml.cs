@@ -108,10 +108,6 @@ namespace ChurchManager.ViewWindow.Pages
       {
         drChrist["CM_FAMILY_MASTER_CM_SEQ"] = christFamilyKey;
       }
-      else
-      {
-        drChrist["CM_FAMILY_MASTER_CM_SEQ"] = DBNull.Value;
-      }
       if (comboBoxEdit_CM_HP_NO_F.EditValue == null || comboBoxEdit_CM_HP_NO_F.SelectedIndex < 1)
       {
         drChrist["CM_HP_NO_F"] = DBNull.Value;

@@ -127,7 +127,7 @@ namespace ChurchManager.ViewWindow.Pages
             try
             {
                 ChristListSearchKey sk = new ChristListSearchKey();
-                sk.ar_CM_SEQ.Add(long.Parse(drParentChrist["CM_SEQ"].ToString()));
+                sk.ar_CM_SEQ.Add(lgParentChrist.Value);
                 App.dbCmdHelper.fChristMemberSelect(dtChrist, drParentChrist, sk, true);
                 mUser_Chrsit_Addon_Select(drParentChrist);
             }
