@@ -399,10 +399,8 @@ namespace ChurchManager.ViewWindow
                 // code filter.
                 if (!String.IsNullOrWhiteSpace(this.TextEdit_Search_Christian.Text.Trim().Replace("'", "")))
                 {
-                    // The same text goes into both the name and the code lists, so one box matches
-                    // either field.
-                    presentKey.ar_CM_NAME.Add(this.TextEdit_Search_Christian.Text.Trim().Replace("'", ""));          // 성도명
-                    presentKey.ar_CM_CODE.Add(this.TextEdit_Search_Christian.Text.Trim().Replace("'", ""));          // 성도교유코드
+                    // One box matches either field (name or code, as in the other member pickers).
+                    presentKey.ar_VarietySearch = this.TextEdit_Search_Christian.Text.Trim().Replace("'", "");      // 성도명, 성도교유코드
                 }
 
                 if (this.combobox_Search_CM_DUTY.SelectedIndex > 0)

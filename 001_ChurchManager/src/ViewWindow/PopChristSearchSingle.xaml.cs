@@ -118,6 +118,7 @@ namespace ChurchManager.ViewWindow
 
                 // This fills the code tables in dsUcms that the code columns depend on.
                 App.dbCmdHelper.mChristCode_Fill(dsUcms);
+                comboBoxEdit_Gender.ItemsSource = App.dbCmdHelper.fInitComboCodeNewTable(dsUcms, (int)EmCodeType.Christ_Gender, false);
             }
             catch (Exception ex)
             {
@@ -149,12 +150,13 @@ namespace ChurchManager.ViewWindow
                 // Single quotes are stripped from the search text, so "O'Neil" is searched as
                 // "ONeil".
                 string _vSearchData = textBox_Search_Christian.Text.Trim().Replace("'", "");
+                ChristListSearchKey searchKey = new ChristListSearchKey();
                 if (!string.IsNullOrWhiteSpace(_vSearchData))
                 {
-                    _vSearchData = textBox_Search_Christian.Text.Trim().Replace("'", "");
+                    searchKey.ar_VarietySearch = _vSearchData;
                 }
 
-                return;
+                App.dbCmdHelper.fChristMemberSelect(dtlChrist, null, searchKey);
 
             }
             catch (Exception ex)
