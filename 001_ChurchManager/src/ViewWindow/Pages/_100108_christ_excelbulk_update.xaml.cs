@@ -728,8 +728,9 @@ namespace ChurchManager.ViewWindow.Pages
                 DataRow row = dtChrist.NewRow();
 
                 row["CM_FAMILY_MASTER_CM_SEQ"] = DBNull.Value;
-                // Placeholder key, replaced after insert by the returned value.
-                row["CM_SEQ"] = row_i;
+                // Placeholder key, replaced after insert by the returned value. Negative, so it
+                // never equals a real key.
+                row["CM_SEQ"] = -row_i;
                 row["CM_IS_DELETED"] = false;
                 row["CM_LEVEL"] = 2;
                 row["CM_PW"] = "123456";
@@ -1448,7 +1449,8 @@ namespace ChurchManager.ViewWindow.Pages
                 row["CM_FAMILY_MASTER_CM_SEQ"] = DBNull.Value;
                 // A placeholder key so each new row is distinct while still in memory. It is
                 // replaced by the value fChristMember_Insert returns once the row is inserted.
-                row["CM_SEQ"] = row_i;
+                // Negative, so it never equals a real key.
+                row["CM_SEQ"] = -row_i;
                 row["CM_IS_DELETED"] = false;
                 row["CM_LEVEL"] = 2;
                 row["CM_PW"] = "123456";
