@@ -899,7 +899,7 @@ namespace ChurchManager.ViewWindow.Pages
             textBlock_LW_CM.Text = drInfo["CM_SEQ"].ToString();
             textBlock_LW_CM_NAME.Text = drInfo["CM_NAME"].ToString();
 
-            textBlock_LW_REQ_TEL.Text = drInfo["EXT_HP_NO"].ToString();
+            textBlock_LW_REQ_TEL.Text = string.Format("{0}-{1}-{2}", drInfo["CM_HP_NO_F"], drInfo["CM_HP_NO_M"], drInfo["CM_HP_NO_L"]);
 
             // The mobile number counts as missing when it is blank or only dashes; the home phone
             // is used instead.

@@ -855,13 +855,13 @@ namespace ChurchManager.ViewWindow.Pages
                 DataTable pDepartData = dsUcms_LocalWorship.Tables["ORG_DEPART"].Clone();
                 List<string> findOrgYear = new List<string>();
                 findOrgYear.Add(dateEdit_Search_Start_LW_DATE.DateTime.Year.ToString());
-                if (dateEdit_Search_Start_LW_DATE.DateTime.Year != dateEdit_Search_Start_LW_DATE.DateTime.Year)
+                if (dateEdit_Search_Start_LW_DATE.DateTime.Year != dateEdit_Search_End_LW_DATE.DateTime.Year)
                 {
-                    findOrgYear.Add(dateEdit_Search_Start_LW_DATE.DateTime.Year.ToString());
+                    findOrgYear.Add(dateEdit_Search_End_LW_DATE.DateTime.Year.ToString());
                 }
                 foreach (string pyear in findOrgYear)
                 {
-                    string OrgDbName = App.dbCmdHelper.mOrg_Get_DbName(pyear, "5");
+                    string OrgDbName = App.dbCmdHelper.mOrg_Get_DbName("5", pyear);
                     App.dbCmdHelper.mCodeYear_Select(OrgDbName, pDepartData, null, null, null);
                     App.dbCmdHelper.mLocalWorship_OrgName_Update(pDepartData, pyear, "5");
                 }
