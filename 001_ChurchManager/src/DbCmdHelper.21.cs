@@ -408,8 +408,8 @@ namespace ChurchManager
 
             if (arg_Appointee != null)
             {
-                strTextSb1.Append(", cm.cm_duty_christ=@dutyChrist ");
-                dicUpdateParam.Add("@dutyChrist", arg_Appointee);
+                strTextSb1.Append(", cm.cm_grade_christ=@gradeChrist ");
+                dicUpdateParam.Add("@gradeChrist", arg_Appointee);
             }
             if (arg_AppointeeID != null)
             {
