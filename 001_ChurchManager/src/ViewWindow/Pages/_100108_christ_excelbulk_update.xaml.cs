@@ -1923,9 +1923,7 @@ namespace ChurchManager.ViewWindow.Pages
             {
                 this.IsEnabled = false;
                 CommUtility.fGetMainFrameWindow().m_LoadingShow();
-                // CopyTo without the overwrite flag throws if the target exists, and no catch here
-                // handles that.
-                temp.CopyTo(strFileName);
+                temp.CopyTo(strFileName, true);
             }
             finally
             {
