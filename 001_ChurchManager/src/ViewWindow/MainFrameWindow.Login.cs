@@ -589,17 +589,18 @@ namespace ChurchManager.ViewWindow
         #endregion
         #region 2. 인증 서버 / 로컬 인증정보
         /// <summary>
-        /// 로컬 인증정보를 App 상태와 맞춘다. (로그인, DB복원, 관리자설정 이후 호출)
+        /// 로컬 인증정보를 App 상태와 맞춘다. (시작, 로그인, DB복원, 관리자설정 이후 호출)
+        /// 인증서버에서 받은 정보(_Lite_Certi_Version, 남은일수 포함)는 그대로 둔다.
         /// </summary>
         internal void mSystem_DB_User_Check_Udate()
         {
-            if (_Lite_Certi_Version == null) { _Lite_Certi_Version = new Auth_LiteM9_Certification(); }
-            mSystem_DB_User_M8_Certi_Upgrade(ref _Lite_Certi_Version);
+            Auth_LiteM9_Certification storedCerti = new Auth_LiteM9_Certification();
+            mSystem_DB_User_M8_Certi_Upgrade(ref storedCerti);
         }
 
         /// <summary>
-        /// 온라인 DB 접속정보를 인증서버에서 받아 로컬 DB에 저장한다.
-        /// "con", "error", "message"를 돌려준다. 실패시 "con"은 -300(미등록), -200(통신), -100(기타).
+        /// 인증서버에서 아이디를 확인하고, 온라인 DB 접속정보를 FbNetwork 연결이 읽는 로컬 DB(App.dbConnectLocalDataHelper)에서 읽어 이 아이디로 저장한다.
+        /// 확인되지 않거나 접속정보가 없으면 예외를 던진다. 성공하면 "con", "error", "message"를 돌려준다.
         /// </summary>
         internal Hashtable mSystem_DB_NetworkConnectInfo_Select()
         {
@@ -621,40 +622,24 @@ namespace ChurchManager.ViewWindow
 
                 if (_Auth_Info == null || _Auth_Info.process_Result._ResultComplate == false)
                 {
-                    mHtable["error"] = true;
-                    mHtable["message"] = "온라인 접속정보를 가져올수 없습니다." + (_Auth_Info == null ? "" : "\n" + _Auth_Info.process_Result._ResultCode + " " + _Auth_Info.process_Result._ResultMessage);
-                    mHtable["con"] = -300;
-                    return mHtable;
+                    throw new Exception("온라인 접속정보를 가져올수 없습니다." + (_Auth_Info == null ? "" : "\n" + _Auth_Info.process_Result._ResultCode + " " + _Auth_Info.process_Result._ResultMessage));
                 }
-
-                SystemDbConnectorInfomation dbNetworkInfo = new SystemDbConnectorInfomation();
-                dbNetworkInfo.strDbSourceIP = _Auth_Info._Auth_User_Table["C_DB_IP"].ToString();
-                dbNetworkInfo.strPort = int.Parse(_Auth_Info._Auth_User_Table["C_DB_PORT"].ToString());
-                dbNetworkInfo.strDbDbName = _Auth_Info._Auth_User_Table["C_DB_NAME"].ToString();
-                dbNetworkInfo.strDbID = _Auth_Info._Auth_User_Table["C_DB_ID"].ToString();
-                dbNetworkInfo.strDbPwd = _Auth_Info._Auth_User_Table["C_DB_PWD"].ToString();
-                dbNetworkInfo.strUserID = App.customerID;
-                dbNetworkInfo.IsRemoteConnect = true;
-
-                DbConnectorHelper localHelper = App.dbConnectLocalDataHelper ?? new DbConnectorHelper(DataServerType.FbEmbed);
-                new DbCmdHelper_CodeDefine(localHelper).fSystem_Db_ConnectionInfo_Update(dbNetworkInfo);
-            }
-            catch (CommunicationException mex)
-            {
-                mHtable["error"] = true;
-                mHtable["message"] = "인증서버에 접속할수 없습니다." + "\n" + "인터넷 연결 상태를 확인하여 주세요." + "\n\n" + mex.Message;
-                mHtable["con"] = -200;
-            }
-            catch (Exception mex)
-            {
-                mHtable["error"] = true;
-                mHtable["message"] = mex.Message;
-                mHtable["con"] = -100;
             }
             finally
             {
                 if (service_Client._proxy.State != CommunicationState.Closed) { service_Client._proxy.Close(); }
             }
+
+            DbCmdHelper_CodeDefine localCodeDefine = new DbCmdHelper_CodeDefine(App.dbConnectLocalDataHelper);
+            SystemDbConnectorInfomation dbNetworkInfo = localCodeDefine.fSystem_Db_ConnectionInfo_Select();
+            if (dbNetworkInfo == null)
+            {
+                throw new Exception("온라인 접속정보가 없습니다.");
+            }
+            dbNetworkInfo.strUserID = App.customerID;
+            dbNetworkInfo.IsRemoteConnect = true;
+            localCodeDefine.fSystem_Db_ConnectionInfo_Update(dbNetworkInfo);
+
             return mHtable;
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Docking;
@@ -66,6 +67,19 @@ namespace ChurchManager.ViewWindow
                 MessageBox.Show("새 버전이 있습니다. 업데이트후 이용하여 주세요.", "", MessageBoxButton.OK, MessageBoxImage.Information);
             }
 
+            // 로컬 DB 연결, 저장된 고객정보 / 버전
+            try
+            {
+                WindowLoaded_LocalDataBase();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("데이터베이스에 연결할수 없습니다.\n프로그램이 종료 됩니다.\n\n" + ex.Message, "에러", MessageBoxButton.OK, MessageBoxImage.Error);
+                App.ThisDeEnd = true;
+                CommUtility.f_App_Terminate_Shutdown();
+                return;
+            }
+
             // 로그인 화면
             fShowLayoutContent(OpenLayoutContent.OpenMainLogin);
 
@@ -113,6 +127,38 @@ namespace ChurchManager.ViewWindow
             mSystem_DB_Budget_CHeck_Update();
             mSystem_DB_CurrencyPoint_CHeck_Update();
             mSystem_LocalDB_ChristMemberSEQ_Check_Udate();
+        }
+
+        /// <summary>
+        /// 로컬 DB를 열고, 저장된 고객정보(CUSTOMER_MEMBER SEQ 0), 시스템설정(CUSTOMER_MEMBER_SYSTEM), 버전(인증정보)을 불러온다.
+        /// 로그인 화면과 로그인 처리가 이 값들을 읽는다. 온라인 버전은 로그인때 온라인 DB로 바꾼다.
+        /// </summary>
+        private void WindowLoaded_LocalDataBase()
+        {
+            App.ThisDataServerType = DataServerType.FbEmbed;
+            App.dbConnectLocalDataHelper = new DbConnectorHelper(App.ThisDataServerType);
+            App.dbCmdLocalHelper = new DbCmdHelper(App.dbConnectLocalDataHelper);
+            App.dbConnectDataHelper = App.dbConnectLocalDataHelper;
+            App.dbCmdHelper = App.dbCmdLocalHelper;
+
+            WindowLoaded_FirebirdSql();
+
+            DataRow drCustomer = App.dsUcmsSys.Tables["CUSTOMER_MEMBER"].NewRow();
+            App.dbCmdHelper.mCustomer_Master_Select(drCustomer);
+            App.dsUcmsSys.Tables["CUSTOMER_MEMBER"].Rows.Add(drCustomer);
+            App.customerID = drCustomer["C_EMAIL_ID"].ToString();
+            App.customerChurch = drCustomer["C_NAME"].ToString();
+            App.IsMemberAutoLogin = drCustomer["C_ADDON_BOL1"] as bool? == true;
+            App.IsMemberJoin = drCustomer["C_IS_REGSTED"] as bool? == true;
+
+            DataRow drSystem = App.dsUcmsSys.Tables["CUSTOMER_MEMBER_SYSTEM"].NewRow();
+            App.dbCmdHelper.mSystem_Master_Select(drSystem, 0);
+            App.dsUcmsSys.Tables["CUSTOMER_MEMBER_SYSTEM"].Rows.Add(drSystem);
+            App.ThisBackupAutoIs = drSystem["CSS_AUTO_BACKUP"] as bool? == true;
+            App.ThisBackupUrls = drSystem["CSS_AUTO_BACKUP_URL"].ToString();
+
+            // 저장된 버전, 사용여부
+            mSystem_DB_User_Check_Udate();
         }
         #endregion
 
@@ -251,8 +297,17 @@ namespace ChurchManager.ViewWindow
 
             if (!fShowLayoutContent(openContent)) return;
 
-            // 좌측메뉴 표시 ( 상단메뉴 "xxx000000"는 좌측메뉴를 그대로 둔다 )
-            if (argMenuNo.EndsWith("000000")) return;
+            // 좌측메뉴 그룹 ( 상단메뉴 "xxx000000"는 그 메뉴의 그룹 )
+            string strMenuGroup = argMenuNo.Substring(0, 3);
+            switch (argMenuNo)
+            {
+                case "100000000": strMenuGroup = "111"; break;
+                case "200000000": strMenuGroup = "113"; break;
+                case "300000000": strMenuGroup = "111"; break;
+                case "400000000": strMenuGroup = "118"; break;
+                case "500000000": strMenuGroup = "112"; break;
+                case "900000000": strMenuGroup = "117"; break;
+            }
 
             string strPanelName = "doc_" + ((int)openContent).ToString();
             if (_dxPanelContentCollection == null || !_dxPanelContentCollection.ContainsKey(strPanelName)) return;
@@ -263,17 +318,17 @@ namespace ChurchManager.ViewWindow
             object leftMenu = pageContent.FindName("commonLeftMenu");
             if (leftMenu is Ucl_Left_Menu)
             {
-                ((Ucl_Left_Menu)leftMenu)._visibleMenu = argMenuNo.Substring(0, 3);
+                ((Ucl_Left_Menu)leftMenu)._visibleMenu = strMenuGroup;
                 ((Ucl_Left_Menu)leftMenu)._activeMenu = argMenuNo;
             }
             else if (leftMenu is Pages.A22_Accounting.LeftMenuControl)
             {
-                ((Pages.A22_Accounting.LeftMenuControl)leftMenu)._visibleMenu = argMenuNo.Substring(0, 3);
+                ((Pages.A22_Accounting.LeftMenuControl)leftMenu)._visibleMenu = strMenuGroup;
                 ((Pages.A22_Accounting.LeftMenuControl)leftMenu)._activeMenu = argMenuNo;
             }
             else if (leftMenu is Pages.A17_Org.LeftMenuControl)
             {
-                ((Pages.A17_Org.LeftMenuControl)leftMenu)._visibleMenu = argMenuNo.Substring(0, 3);
+                ((Pages.A17_Org.LeftMenuControl)leftMenu)._visibleMenu = strMenuGroup;
                 ((Pages.A17_Org.LeftMenuControl)leftMenu)._activeMenu = argMenuNo;
             }
         }

@@ -67,8 +67,8 @@ namespace ChurchManager.ViewWindow.Pages.A19_System
 
             try
             {
-                // Row 0 of the CUSTOMER_MEMBER_SYSTEM table must already be loaded in the shared
-                // dataset, otherwise indexing the row throws and the failure message is shown.
+                // Row 0 of the shared CUSTOMER_MEMBER_SYSTEM table is loaded at the program's start
+                // (MainFrameWindow.WindowLoaded_LocalDataBase).
                 App.dbCmdHelper.mSystem_Master_Update(App.dsUcmsSys.Tables["CUSTOMER_MEMBER_SYSTEM"].Rows[0], 0, isAutoBackupIsTure, strBackupLocate, null, null, null, null);
 
             }
