@@ -1,7 +1,8 @@
-// Stands in for DevExpress WPF controls: bar manager, bar items and their links.
+// Stands in for DevExpress WPF controls: bar manager, tool bar, bar items and their links.
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Markup;
 
 namespace DevExpress.Xpf.Bars
@@ -10,6 +11,11 @@ namespace DevExpress.Xpf.Bars
 
     public class ItemClickEventArgs : RoutedEventArgs
     {
+        public ItemClickEventArgs(BarItem item)
+        {
+            Item = item;
+        }
+
         public BarItem Item { get; private set; }
     }
 
@@ -42,9 +48,48 @@ namespace DevExpress.Xpf.Bars
             set { SetValue(ContentProperty, value); }
         }
 
-        public bool IsVisible { get; set; } = true;
+        public static readonly DependencyProperty IsVisibleProperty =
+            DependencyProperty.Register("IsVisible", typeof(bool), typeof(BarItem), new PropertyMetadata(true));
+
+        public bool IsVisible
+        {
+            get { return (bool)GetValue(IsVisibleProperty); }
+            set { SetValue(IsVisibleProperty, value); }
+        }
 
         public event ItemClickEventHandler ItemClick;
+
+        // A click on the item raises ItemClick; a disabled item does nothing.
+        public void PerformClick()
+        {
+            if (IsEnabled)
+                ItemClick?.Invoke(this, new ItemClickEventArgs(this));
+        }
+    }
+
+    // A bar that shows its items in a row: each item is a button with the item's content, there
+    // while the item is visible, and a click on it clicks the item.
+    public class ToolBarControl : ItemsControl
+    {
+        public ToolBarControl()
+        {
+            ItemsPanel = new ItemsPanelTemplate(new FrameworkElementFactory(typeof(WrapPanel)));
+        }
+
+        protected override DependencyObject GetContainerForItemOverride()
+        {
+            return new Button();
+        }
+
+        protected override void PrepareContainerForItemOverride(DependencyObject element, object item)
+        {
+            Button button = (Button)element;
+            BarItem barItem = (BarItem)item;
+            button.SetBinding(ContentControl.ContentProperty, new Binding("Content") { Source = barItem });
+            button.SetBinding(UIElement.VisibilityProperty, new Binding("IsVisible") { Source = barItem, Converter = new BooleanToVisibilityConverter() });
+            button.SetBinding(UIElement.IsEnabledProperty, new Binding("IsEnabled") { Source = barItem });
+            button.Click += (sender, e) => barItem.PerformClick();
+        }
     }
 
     public class BarButtonItem : BarItem
