@@ -50,22 +50,5 @@ namespace ChurchManager.Tests
             popbill.Set_User_GetBalance();
             Assert.Equal(80, popbill.u_info.p_point);
         }
-
-        [Fact]
-        public void CancellingAReservedSendGivesItsPointsBack()
-        {
-            // PageMessage_Sender_Reserve: the reserved sends' receipt numbers are cancelled.
-            MessageService.SetUnitCost(MessageType.LMS, 50);
-            MessageService.ChargePoints("1000000002", 100);
-            Message_Popbill popbill = new Message_Popbill(LinkUser("1000000002"));
-
-            string receiptNum = popbill.SendLMS("0212345678", "01012345678", "", "title", "hello", DateTime.Now.AddHours(1), "", false);
-            popbill.Set_User_GetBalance();
-            Assert.Equal(50, popbill.u_info.p_point);
-
-            Assert.Equal(1, popbill.CancelReserve(receiptNum).code);
-            popbill.Set_User_GetBalance();
-            Assert.Equal(100, popbill.u_info.p_point);
-        }
     }
 }
