@@ -342,7 +342,6 @@ values (@oy_uid, @oy_year, @oy_type, @oy_copied, @oy_table, @oy_org_cnt)matching
             myCmd2.Parameters.Add(new FbParameter { ParameterName = "@oy_uid", FbDbType = FbDbType.VarChar }).Value = string.Format("{0}_{1}", arg_Year, arg_OrgType);
             myCmd2.Parameters.Add(new FbParameter { ParameterName = "@oy_year", FbDbType = FbDbType.Integer }).Value = arg_Year;
             myCmd2.Parameters.Add(new FbParameter { ParameterName = "@oy_type", FbDbType = FbDbType.VarChar }).Value = arg_OrgType;
-            myCmd2.Parameters.Add(new FbParameter { ParameterName = "@oy_type", FbDbType = FbDbType.VarChar }).Value = arg_OrgType;
             myCmd2.Parameters.Add(new FbParameter { ParameterName = "@oy_table", FbDbType = FbDbType.VarChar }).Value = arg_TableName;
             // The copied year is null when the table is created empty, and it holds the source
             // year when the table is created by copying.
@@ -497,7 +496,7 @@ values (@oy_uid, @oy_year, @oy_type, @oy_copied, @oy_table, @oy_org_cnt)matching
             myCmd1.CommandText = string.Format(@"
 insert into {0} (cd_seq, cd_code, cd_cdd_fk, cd_text, cd_value, cd_sort_no, cd_used, cd_deleted, cd_reg_timestamp, cd_mody_timestamp, cd_parent_cd_seq, cd_tree_depth, cd_using_year, cd_previous_year, cd_can_delete, cd_can_mody, cd_d1, cd_d2, cd_d3, cd_system, cd_donate, cd_type, disorganized, dmembercnt, dused, did, dpasswd, d01, d02, d03, d04, d05, d06, d07, dnote, dgroup1, dgroup2, dgroup3, dopt1, dopt2, dopt3, dopt4, dopt5, dopt6, dopt7, dopt8, dopt9)
           select cd_seq, cd_code, cd_cdd_fk, cd_text, cd_value, cd_sort_no, cd_used, cd_deleted, cd_reg_timestamp, cd_mody_timestamp, cd_parent_cd_seq, cd_tree_depth, {2},           cd_previous_year, cd_can_delete, cd_can_mody, cd_d1, cd_d2, cd_d3, cd_system, cd_donate, cd_type, disorganized, dmembercnt, dused, did, dpasswd, d01, d02, d03, d04, d05, d06, d07, dnote, dgroup1, dgroup2, dgroup3, dopt1, dopt2, dopt3, dopt4, dopt5, dopt6, dopt7, dopt8, dopt9
-          from {1} ", arg_toTable, arg_baseTable, arg_toMember_baseYear.ToString());
+          from {1} ", arg_toTable, arg_baseTable, arg_toMember_toYear.ToString());
 
             FbCommand myCmd2 = myConn.CreateCommand();
             myCmd2.CommandType = CommandType.Text;

@@ -1662,8 +1662,9 @@ INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (34, 'C',  '예배구분',    0, 34, 1, 0, 0);
 /* organisation: 39 the organisation types (header 1716; OrgCategoryConfigView's define row),
    40 the member organisation groups (A21, CodeConfigPage "a21"), 46 the positions of the church
-   organisation (type 3), 47 those of the mission societies and districts (types 4, 5) */
-INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (39, 'D',  '조직분류',    1, 39, 2, 0, 1);
+   organisation (type 3), 47 those of the mission societies and districts (types 4, 5).
+   39's CDD_CODE is the prefix of new root organisation codes (mCodeYear_Insert F1: 101, 102...). */
+INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (39, '1',  '조직분류',    1, 39, 2, 0, 1);
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (40, 'A',  '교적 조직그룹', 0, 40, 2, 0, 1);
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (46, 'A',  '교회조직 직책', 15, 46, 2, 0, 1);
 INSERT INTO CHRIST_CODE_DEFINE (CDD_SEQ, CDD_CODE, CDD_TEXT, CDD_TYPE, CDD_SORT_NO, CCD_TREE_DEPTH, CCD_USE_D1, CCD_USE_D2) VALUES (47, 'A',  '선교회/구역 직책', 15, 47, 2, 0, 1);
