@@ -193,6 +193,7 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
             #region ==> UI 초기화
             try
             {
+                this.dbCmdHelper.mChristCode_Fill(this.dsCmsSys);
                 // The left and right sides get separate tables so their combo boxes hold their own
                 // current rows.
                 this.dbCmdHelper.mChristCode_Select(this.dtOrgType, false, null, null, 1716);

@@ -820,7 +820,9 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
                 {
                     focusedRow.Row.Delete();
                 }
-                App.dbCmdHelper.mCodeYearInfo_DepartCnt_Update(yearInfoKey, dtOrgDepart.Rows.Count);
+                // A deleted row that was edited stays in Rows (as Deleted); the view counts only
+                // the current rows.
+                App.dbCmdHelper.mCodeYearInfo_DepartCnt_Update(yearInfoKey, dvGrid.Count);
             }
             catch (Exception ex)
             {
@@ -1031,15 +1033,20 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
             {
                 return;
             }
-            // Org code "3" maps to mode "o1" and code "5" to "o2". Other codes do nothing.
-            if (orgType["CD_CODE"].ToString() == "3")
+            // Org type "3" maps to mode "o1", "5" to "o2" and "4" to "o3".
+            if (orgType["CD_VALUE"].ToString() == "3")
             {
                 mUser_SelectAccType("o1");
                 return;
             }
-            if (orgType["CD_CODE"].ToString() == "5")
+            if (orgType["CD_VALUE"].ToString() == "5")
             {
                 mUser_SelectAccType("o2");
+                return;
+            }
+            if (orgType["CD_VALUE"].ToString() == "4")
+            {
+                mUser_SelectAccType("o3");
             }
         }
 

@@ -160,13 +160,12 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
             {
                 if (dr["CD_CODE"].ToString() == "A2101")
                 {
-                    // Assumes EXT_GROUP_CNT holds an int for these codes. A null or non-int value
-                    // makes .Value throw.
-                    textBlock_Group1_Txt.Text = (dr["EXT_GROUP_CNT"] as int?).Value.ToString("#,##0");
+                    // A group with no organizations has no EXT_GROUP_CNT and shows 0.
+                    textBlock_Group1_Txt.Text = (dr["EXT_GROUP_CNT"] as int? ?? 0).ToString("#,##0");
                 }
                 else if (dr["CD_CODE"].ToString() == "A2102")
                 {
-                    textBlock_Group2_Txt.Text = (dr["EXT_GROUP_CNT"] as int?).Value.ToString("#,##0");
+                    textBlock_Group2_Txt.Text = (dr["EXT_GROUP_CNT"] as int? ?? 0).ToString("#,##0");
                 }
             }
 
