@@ -542,6 +542,9 @@ namespace ChurchManager.ViewWindow
 
                 App._BudgetDefineDiffYear = -1;
             }
+
+            //올해 재정장부가 없으면 생성해준다.
+            new Library.SimpleBook.DbCmdHelper_SimpleBook_YearInit(App.dbConnectDataHelper).f_SimpleBook_init_Year_Check(App.appDateTimeNowInit.Year);
         }
 
         //화폐단위 Point update system

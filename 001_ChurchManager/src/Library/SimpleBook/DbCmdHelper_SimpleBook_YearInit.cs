@@ -399,7 +399,10 @@ CREATE TABLE {0} (
     CD_D1              INTEGER,
     CD_D2              INTEGER,
     CD_D3              INTEGER,
-    CD_SYSTEM          SMALLINT DEFAULT 0 
+    CD_D4              INTEGER,
+    CD_D5              INTEGER,
+    CD_SYSTEM          SMALLINT DEFAULT 0 ,
+    CD_DONATE          SMALLINT DEFAULT 0 
 );
         ", checkTableName_Code);
 
@@ -572,8 +575,8 @@ CREATE TABLE {0} (
             // copied cd_seq, the insert fails on the primary key and everything rolls back.
             sql_comd_copy.CommandText = string.Format(
             @" 
-insert into {0} ( cd_seq, cd_code, cd_cdd_fk, cd_text, cd_value, cd_sort_no, cd_used, cd_deleted, cd_reg_timestamp, cd_mody_timestamp, cd_parent_cd_seq, cd_tree_depth, cd_can_delete, cd_can_mody, cd_d1, cd_d2, cd_d3, cd_system )
-      select cd_seq, cd_code, cd_cdd_fk, cd_text, cd_value, cd_sort_no, cd_used, cd_deleted, cd_reg_timestamp, cd_mody_timestamp, cd_parent_cd_seq, cd_tree_depth, cd_can_delete, cd_can_mody, cd_d1, cd_d2, cd_d3, cd_system 
+insert into {0} ( cd_seq, cd_code, cd_cdd_fk, cd_text, cd_value, cd_sort_no, cd_used, cd_deleted, cd_reg_timestamp, cd_mody_timestamp, cd_parent_cd_seq, cd_tree_depth, cd_can_delete, cd_can_mody, cd_d1, cd_d2, cd_d3, cd_d4, cd_d5, cd_system, cd_donate )
+      select cd_seq, cd_code, cd_cdd_fk, cd_text, cd_value, cd_sort_no, cd_used, cd_deleted, cd_reg_timestamp, cd_mody_timestamp, cd_parent_cd_seq, cd_tree_depth, cd_can_delete, cd_can_mody, cd_d1, cd_d2, cd_d3, cd_d4, cd_d5, cd_system, cd_donate 
 from {1} ", checkTableName_Code_Target, checkTableName_Code_BaseYear);
 
             // The base year must be strictly greater than 1000 for a copy to happen. For example,
@@ -663,6 +666,21 @@ from {1} ", checkTableName_Code_Target, checkTableName_Code_BaseYear);
             }
             return true;
 
+        }
+
+        //장부 확인 : 올해와 그 앞뒤 해의 장부가 없으면 장부와 계정을 만들고 전년도 계정을 복사한다.
+        //(화면들이 전년도와 비교하고, 기간 누계는 다음 해 장부까지 읽는다)
+        protected internal void f_SimpleBook_init_Year_Check(int arg_Year_Target)
+        {
+            DbCmdHelper dbCmdHelper = new DbCmdHelper(dbConDataHelper);
+            for (int year = arg_Year_Target - 1; year <= arg_Year_Target + 1; year++)
+            {
+                if (!dbCmdHelper.mCodeYear_isCreateTable(CommUtility.fn_get_sBook_TableName(year.ToString())["sbook"]))
+                {
+                    f_SimpleBook_init_Year(year);
+                    f_SimpleBook_init_Year_CodeCopy(year, year - 1);
+                }
+            }
         }
 
     }//--------------------

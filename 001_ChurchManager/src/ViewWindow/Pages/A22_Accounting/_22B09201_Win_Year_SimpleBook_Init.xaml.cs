@@ -111,8 +111,8 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 
 
         /// <summary>
-        /// Account codes are copied from the year before the entered year, for example entering
-        /// 2025 copies the codes from 2024 into 2025.
+        /// Creates the entered year's ledger and account tables, then copies the account codes from
+        /// the year before, for example entering 2025 copies the codes from 2024 into 2025.
         /// </summary>
         private bool mUser_FinanceYear_Setting_Go()
         {
@@ -130,6 +130,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
                 return false;
             }
 
+            dbCmdHelper_Year.f_SimpleBook_init_Year(get_setting_year);
             dbCmdHelper_Year.f_SimpleBook_init_Year_CodeCopy(get_setting_year, get_setting_year - 1);
             return true;
         }
