@@ -1781,16 +1781,21 @@ SET GENERATOR SEQ_EDU_CODE TO 1;
 
 /* -- Simple book accounts (DV_A22B0902_CODE_DATA). Its groups are not stored: the program makes
    them in memory (DbCmdHelper_SimpleBook.f_Tbl_Data_Get_mCodeDefine: 2 수입 and 3 지출, code
-   "1" and "2", no new roots allowed (CCD_USE_D1 false), items below them). The roots '1' and '2'
-   and the offering account '101' are read by code (DbCmdHelper_SimpleBook.5 sum_in, sum_offering,
-   sum_out; 22B030101_Report_IncomExpense in_c2_code = '101'). */
+   "1" and "2"). A CCD_USE_Dn flag of 1 lets the account page add items at level n
+   (AccountConfigControl): no new roots (CCD_USE_D1 0), items at levels 2 to 4 (CCD_USE_D2..D4 1);
+   under 수입 the page keeps level 2 fixed, so its level-2 accounts are seeded here. The roots '1'
+   and '2', the offering account '101' and the other income account '102' are read by code
+   (DbCmdHelper_SimpleBook.5 sum_in, sum_offering, sum_out; DbCmdHelper_SimpleBook.6 t_in1, t_in2;
+   22B030101_Report_IncomExpense in_c2_code = '101'). */
 INSERT INTO DV_A22B0902_CODE_DATA (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_USED, CD_DELETED, CD_PARENT_CD_SEQ, CD_TREE_DEPTH, CD_CAN_DELETE, CD_CAN_MODY, CD_D1, CD_D2, CD_SYSTEM, CD_DONATE)
     VALUES (1, '1', 2, '수입', '', 1, 1, 0, NULL, 1, 0, 1, 1, NULL, 1, 0);
 INSERT INTO DV_A22B0902_CODE_DATA (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_USED, CD_DELETED, CD_PARENT_CD_SEQ, CD_TREE_DEPTH, CD_CAN_DELETE, CD_CAN_MODY, CD_D1, CD_D2, CD_SYSTEM, CD_DONATE)
     VALUES (2, '2', 3, '지출', '', 2, 1, 0, NULL, 1, 0, 1, 2, NULL, 1, 0);
 INSERT INTO DV_A22B0902_CODE_DATA (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_USED, CD_DELETED, CD_PARENT_CD_SEQ, CD_TREE_DEPTH, CD_CAN_DELETE, CD_CAN_MODY, CD_D1, CD_D2, CD_SYSTEM, CD_DONATE)
     VALUES (3, '101', 2, '헌금', '', 1, 1, 0, 1, 2, 0, 1, 1, 3, 1, 0);
-SET GENERATOR DV_SEQ_A22B0902_CODE_DATA TO 3;
+INSERT INTO DV_A22B0902_CODE_DATA (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_USED, CD_DELETED, CD_PARENT_CD_SEQ, CD_TREE_DEPTH, CD_CAN_DELETE, CD_CAN_MODY, CD_D1, CD_D2, CD_SYSTEM, CD_DONATE)
+    VALUES (4, '102', 2, '기타수입', '', 2, 1, 0, 1, 2, 0, 1, 1, 4, 1, 0);
+SET GENERATOR DV_SEQ_A22B0902_CODE_DATA TO 4;
 
 COMMIT;
 

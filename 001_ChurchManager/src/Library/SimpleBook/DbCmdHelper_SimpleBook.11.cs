@@ -494,8 +494,11 @@ where (0=0)
                         rw["CD_D1"] = rs["CD_D1"];
                         rw["CD_D2"] = rs["CD_D2"];
                         rw["CD_D3"] = rs["CD_D3"];
+                        rw["CD_D4"] = rs["CD_D4"];
+                        rw["CD_D5"] = rs["CD_D5"];
 
                         rw["CD_SYSTEM"] = rs["CD_SYSTEM"];
+                        rw["CD_DONATE"] = rs["CD_DONATE"];
 
                         argDt.Rows.Add(rw);
                     }

@@ -258,6 +258,8 @@ namespace ChurchManager.Library.SimpleBook {
 
             private global::System.Data.DataColumn columnCD_DELETED;
 
+            private global::System.Data.DataColumn columnCD_DONATE;
+
             private global::System.Data.DataColumn columnCD_MODY_TIMESTAMP;
 
             private global::System.Data.DataColumn columnCD_PARENT_CD_SEQ;
@@ -350,6 +352,7 @@ namespace ChurchManager.Library.SimpleBook {
                 this.columnCD_D4 = base.Columns["CD_D4"];
                 this.columnCD_D5 = base.Columns["CD_D5"];
                 this.columnCD_DELETED = base.Columns["CD_DELETED"];
+                this.columnCD_DONATE = base.Columns["CD_DONATE"];
                 this.columnCD_MODY_TIMESTAMP = base.Columns["CD_MODY_TIMESTAMP"];
                 this.columnCD_PARENT_CD_SEQ = base.Columns["CD_PARENT_CD_SEQ"];
                 this.columnCD_REG_TIMESTAMP = base.Columns["CD_REG_TIMESTAMP"];
@@ -403,6 +406,8 @@ namespace ChurchManager.Library.SimpleBook {
                 base.Columns.Add(this.columnCD_D5);
                 this.columnCD_DELETED = new global::System.Data.DataColumn("CD_DELETED", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCD_DELETED);
+                this.columnCD_DONATE = new global::System.Data.DataColumn("CD_DONATE", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_DONATE);
                 this.columnCD_MODY_TIMESTAMP = new global::System.Data.DataColumn("CD_MODY_TIMESTAMP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCD_MODY_TIMESTAMP);
                 this.columnCD_PARENT_CD_SEQ = new global::System.Data.DataColumn("CD_PARENT_CD_SEQ", typeof(int), null, global::System.Data.MappingType.Element);

@@ -99,8 +99,9 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 
         /// <summary>
         /// Shows or hides each level's button strip from the CCD_USE_D1..D4 flags of the current
-        /// classification row. A true flag shows the grey placeholder strip and hides the buttons.
-        /// Nothing is done when no classification is selected.
+        /// classification row. A flag of 1 (the level is used) shows the buttons, as the focus
+        /// handler below reads it; any other value shows the grey placeholder strip. Nothing is
+        /// done when no classification is selected.
         /// </summary>
         void Finance_GridTree_init()
         {
@@ -113,7 +114,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
             // The flags are read as 1/0, as the rest of the page reads them.
             var dvRow = dvTmpDefineList.Row;
 
-            if (dvRow["CCD_USE_D1"].ToString() == "1")
+            if (dvRow["CCD_USE_D1"].ToString() != "1")
             {
                 grid_1_disable.Visibility = System.Windows.Visibility.Visible;
                 grid_1_enable.Visibility = System.Windows.Visibility.Collapsed;
@@ -124,7 +125,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
                 grid_1_enable.Visibility = System.Windows.Visibility.Visible;
             }
 
-            if (dvRow["CCD_USE_D2"].ToString() == "1")
+            if (dvRow["CCD_USE_D2"].ToString() != "1")
             {
                 grid_2_disable.Visibility = System.Windows.Visibility.Visible;
                 grid_2_enable.Visibility = System.Windows.Visibility.Collapsed;
@@ -135,7 +136,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
                 grid_2_enable.Visibility = System.Windows.Visibility.Visible;
             }
 
-            if (dvRow["CCD_USE_D3"].ToString() == "1")
+            if (dvRow["CCD_USE_D3"].ToString() != "1")
             {
                 grid_3_disable.Visibility = System.Windows.Visibility.Visible;
                 grid_3_enable.Visibility = System.Windows.Visibility.Collapsed;
@@ -146,7 +147,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
                 grid_3_enable.Visibility = System.Windows.Visibility.Visible;
             }
 
-            if (dvRow["CCD_USE_D4"].ToString() == "1")
+            if (dvRow["CCD_USE_D4"].ToString() != "1")
             {
                 grid_4_disable.Visibility = System.Windows.Visibility.Visible;
                 grid_4_enable.Visibility = System.Windows.Visibility.Collapsed;
