@@ -4571,6 +4571,12 @@ namespace ChurchManager.Library {
 
             private global::System.Data.DataColumn columnEXT_EXPENSE_Rate;
 
+            private global::System.Data.DataColumn columnEXT_INCOME_RateMax;
+
+            private global::System.Data.DataColumn columnEXT_EXPENSE_RateMax;
+
+            private global::System.Data.DataColumn columnEXT_BALANCE_USED_COLOR;
+
             private global::System.Data.DataColumn columnEXT_FULL_ACCOUNT_NAME;
 
             private global::System.Data.DataColumn columnEXT_GRID_BACKCOLOR;
@@ -4684,6 +4690,9 @@ namespace ChurchManager.Library {
                 this.columnEXT_EXPENSE_Amount = base.Columns["EXT_EXPENSE_Amount"];
                 this.columnEXT_EXPENSE_Balance = base.Columns["EXT_EXPENSE_Balance"];
                 this.columnEXT_EXPENSE_Rate = base.Columns["EXT_EXPENSE_Rate"];
+                this.columnEXT_INCOME_RateMax = base.Columns["EXT_INCOME_RateMax"];
+                this.columnEXT_EXPENSE_RateMax = base.Columns["EXT_EXPENSE_RateMax"];
+                this.columnEXT_BALANCE_USED_COLOR = base.Columns["EXT_BALANCE_USED_COLOR"];
                 this.columnEXT_FULL_ACCOUNT_NAME = base.Columns["EXT_FULL_ACCOUNT_NAME"];
                 this.columnEXT_GRID_BACKCOLOR = base.Columns["EXT_GRID_BACKCOLOR"];
                 this.columnEXT_IS_ACCOUNT_TYPE = base.Columns["EXT_IS_ACCOUNT_TYPE"];
@@ -4757,6 +4766,12 @@ namespace ChurchManager.Library {
                 base.Columns.Add(this.columnEXT_EXPENSE_Balance);
                 this.columnEXT_EXPENSE_Rate = new global::System.Data.DataColumn("EXT_EXPENSE_Rate", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEXT_EXPENSE_Rate);
+                this.columnEXT_INCOME_RateMax = new global::System.Data.DataColumn("EXT_INCOME_RateMax", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_INCOME_RateMax);
+                this.columnEXT_EXPENSE_RateMax = new global::System.Data.DataColumn("EXT_EXPENSE_RateMax", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_EXPENSE_RateMax);
+                this.columnEXT_BALANCE_USED_COLOR = new global::System.Data.DataColumn("EXT_BALANCE_USED_COLOR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXT_BALANCE_USED_COLOR);
                 this.columnEXT_FULL_ACCOUNT_NAME = new global::System.Data.DataColumn("EXT_FULL_ACCOUNT_NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEXT_FULL_ACCOUNT_NAME);
                 this.columnEXT_GRID_BACKCOLOR = new global::System.Data.DataColumn("EXT_GRID_BACKCOLOR", typeof(string), null, global::System.Data.MappingType.Element);
