@@ -568,9 +568,9 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
             DataTable dt = _list[0] as DataTable;
             if (dt == null || dt.Rows.Count < 1) return;
 
-            drEntry["SB_DEAL_COMPANY_CODE"] = dt.Rows[0]["biz_Code"];
-            drEntry["SB_DEAL_COMPANY"] = dt.Rows[0]["biz_Name"];
-            text_SB_DEAL_COMPANY.Text = dt.Rows[0]["biz_Name"].ToString();
+            drEntry["SB_DEAL_COMPANY_CODE"] = dt.Rows[0]["BC_CODE"];
+            drEntry["SB_DEAL_COMPANY"] = dt.Rows[0]["BC_NAME"];
+            text_SB_DEAL_COMPANY.Text = dt.Rows[0]["BC_NAME"].ToString();
         }
 
         /// <summary>
