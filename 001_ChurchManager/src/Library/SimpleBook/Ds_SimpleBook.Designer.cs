@@ -999,6 +999,8 @@ namespace ChurchManager.Library.SimpleBook {
 
             private global::System.Data.DataColumn columnin_comment;
 
+            private global::System.Data.DataColumn columnin_remarks;
+
             private global::System.Data.DataColumn columnout_account_c1;
 
             private global::System.Data.DataColumn columnout_account_c2;
@@ -1006,6 +1008,8 @@ namespace ChurchManager.Library.SimpleBook {
             private global::System.Data.DataColumn columnout_account_c3;
 
             private global::System.Data.DataColumn columnout_comment;
+
+            private global::System.Data.DataColumn columnout_remarks;
 
             private global::System.Data.DataColumn columnIN_AMOUNT;
 
@@ -1081,10 +1085,12 @@ namespace ChurchManager.Library.SimpleBook {
                 this.columnin_account_c2 = base.Columns["in_account_c2"];
                 this.columnin_account_c3 = base.Columns["in_account_c3"];
                 this.columnin_comment = base.Columns["in_comment"];
+                this.columnin_remarks = base.Columns["in_remarks"];
                 this.columnout_account_c1 = base.Columns["out_account_c1"];
                 this.columnout_account_c2 = base.Columns["out_account_c2"];
                 this.columnout_account_c3 = base.Columns["out_account_c3"];
                 this.columnout_comment = base.Columns["out_comment"];
+                this.columnout_remarks = base.Columns["out_remarks"];
                 this.columnIN_AMOUNT = base.Columns["IN_AMOUNT"];
                 this.columnOUT_AMOUNT = base.Columns["OUT_AMOUNT"];
             }
@@ -1156,6 +1162,8 @@ namespace ChurchManager.Library.SimpleBook {
                 base.Columns.Add(this.columnin_account_c3);
                 this.columnin_comment = new global::System.Data.DataColumn("in_comment", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnin_comment);
+                this.columnin_remarks = new global::System.Data.DataColumn("in_remarks", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_remarks);
                 this.columnout_account_c1 = new global::System.Data.DataColumn("out_account_c1", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnout_account_c1);
                 this.columnout_account_c2 = new global::System.Data.DataColumn("out_account_c2", typeof(string), null, global::System.Data.MappingType.Element);
@@ -1164,6 +1172,8 @@ namespace ChurchManager.Library.SimpleBook {
                 base.Columns.Add(this.columnout_account_c3);
                 this.columnout_comment = new global::System.Data.DataColumn("out_comment", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnout_comment);
+                this.columnout_remarks = new global::System.Data.DataColumn("out_remarks", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnout_remarks);
                 this.columnIN_AMOUNT = new global::System.Data.DataColumn("IN_AMOUNT", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIN_AMOUNT);
                 this.columnOUT_AMOUNT = new global::System.Data.DataColumn("OUT_AMOUNT", typeof(decimal), null, global::System.Data.MappingType.Element);

@@ -10,7 +10,7 @@ namespace ChurchManager.ViewWindow.PrintTemplate
 {
     /// <summary>
     /// 수입/지출 결의서(증빙) 출력 : the CDV report pages hand over their title, write date, total
-    /// and list (columns c1, c2, c3, comment, amount) and this window fills the template with them.
+    /// and list (columns c1, c2, c3, remarks, total_amount) and this window fills the template with them.
     /// </summary>
     public partial class f20_1312_ExpenseCDV_Report : DevExpress.Xpf.Core.DXWindow
     {
@@ -87,10 +87,10 @@ namespace ChurchManager.ViewWindow.PrintTemplate
                     doc.InsertSingleLineText(insertTable[count, 0].Range.Start, row["c1"].ToString());
                     doc.InsertSingleLineText(insertTable[count, 1].Range.Start, row["c2"].ToString());
                     doc.InsertSingleLineText(insertTable[count, 2].Range.Start, row["c3"].ToString());
-                    doc.InsertSingleLineText(insertTable[count, 3].Range.Start, row["comment"].ToString());
+                    doc.InsertSingleLineText(insertTable[count, 3].Range.Start, row["remarks"].ToString());
 
                     decimal amount = 0.00M;
-                    decimal.TryParse(row["amount"].ToString(), out amount);
+                    decimal.TryParse(row["total_amount"].ToString(), out amount);
                     doc.InsertSingleLineText(insertTable[count, 4].Range.Start, CommUtility.Get_CurrencyPoint_Decimal_ToString(amount));
 
                     count++;
