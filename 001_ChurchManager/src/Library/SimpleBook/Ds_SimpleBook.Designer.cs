@@ -258,6 +258,8 @@ namespace ChurchManager.Library.SimpleBook {
 
             private global::System.Data.DataColumn columnCD_DELETED;
 
+            private global::System.Data.DataColumn columnCD_DONATE;
+
             private global::System.Data.DataColumn columnCD_MODY_TIMESTAMP;
 
             private global::System.Data.DataColumn columnCD_PARENT_CD_SEQ;
@@ -350,6 +352,7 @@ namespace ChurchManager.Library.SimpleBook {
                 this.columnCD_D4 = base.Columns["CD_D4"];
                 this.columnCD_D5 = base.Columns["CD_D5"];
                 this.columnCD_DELETED = base.Columns["CD_DELETED"];
+                this.columnCD_DONATE = base.Columns["CD_DONATE"];
                 this.columnCD_MODY_TIMESTAMP = base.Columns["CD_MODY_TIMESTAMP"];
                 this.columnCD_PARENT_CD_SEQ = base.Columns["CD_PARENT_CD_SEQ"];
                 this.columnCD_REG_TIMESTAMP = base.Columns["CD_REG_TIMESTAMP"];
@@ -403,6 +406,8 @@ namespace ChurchManager.Library.SimpleBook {
                 base.Columns.Add(this.columnCD_D5);
                 this.columnCD_DELETED = new global::System.Data.DataColumn("CD_DELETED", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCD_DELETED);
+                this.columnCD_DONATE = new global::System.Data.DataColumn("CD_DONATE", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCD_DONATE);
                 this.columnCD_MODY_TIMESTAMP = new global::System.Data.DataColumn("CD_MODY_TIMESTAMP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCD_MODY_TIMESTAMP);
                 this.columnCD_PARENT_CD_SEQ = new global::System.Data.DataColumn("CD_PARENT_CD_SEQ", typeof(int), null, global::System.Data.MappingType.Element);
@@ -994,6 +999,8 @@ namespace ChurchManager.Library.SimpleBook {
 
             private global::System.Data.DataColumn columnin_comment;
 
+            private global::System.Data.DataColumn columnin_remarks;
+
             private global::System.Data.DataColumn columnout_account_c1;
 
             private global::System.Data.DataColumn columnout_account_c2;
@@ -1001,6 +1008,8 @@ namespace ChurchManager.Library.SimpleBook {
             private global::System.Data.DataColumn columnout_account_c3;
 
             private global::System.Data.DataColumn columnout_comment;
+
+            private global::System.Data.DataColumn columnout_remarks;
 
             private global::System.Data.DataColumn columnIN_AMOUNT;
 
@@ -1076,10 +1085,12 @@ namespace ChurchManager.Library.SimpleBook {
                 this.columnin_account_c2 = base.Columns["in_account_c2"];
                 this.columnin_account_c3 = base.Columns["in_account_c3"];
                 this.columnin_comment = base.Columns["in_comment"];
+                this.columnin_remarks = base.Columns["in_remarks"];
                 this.columnout_account_c1 = base.Columns["out_account_c1"];
                 this.columnout_account_c2 = base.Columns["out_account_c2"];
                 this.columnout_account_c3 = base.Columns["out_account_c3"];
                 this.columnout_comment = base.Columns["out_comment"];
+                this.columnout_remarks = base.Columns["out_remarks"];
                 this.columnIN_AMOUNT = base.Columns["IN_AMOUNT"];
                 this.columnOUT_AMOUNT = base.Columns["OUT_AMOUNT"];
             }
@@ -1151,6 +1162,8 @@ namespace ChurchManager.Library.SimpleBook {
                 base.Columns.Add(this.columnin_account_c3);
                 this.columnin_comment = new global::System.Data.DataColumn("in_comment", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnin_comment);
+                this.columnin_remarks = new global::System.Data.DataColumn("in_remarks", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnin_remarks);
                 this.columnout_account_c1 = new global::System.Data.DataColumn("out_account_c1", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnout_account_c1);
                 this.columnout_account_c2 = new global::System.Data.DataColumn("out_account_c2", typeof(string), null, global::System.Data.MappingType.Element);
@@ -1159,6 +1172,8 @@ namespace ChurchManager.Library.SimpleBook {
                 base.Columns.Add(this.columnout_account_c3);
                 this.columnout_comment = new global::System.Data.DataColumn("out_comment", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnout_comment);
+                this.columnout_remarks = new global::System.Data.DataColumn("out_remarks", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnout_remarks);
                 this.columnIN_AMOUNT = new global::System.Data.DataColumn("IN_AMOUNT", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIN_AMOUNT);
                 this.columnOUT_AMOUNT = new global::System.Data.DataColumn("OUT_AMOUNT", typeof(decimal), null, global::System.Data.MappingType.Element);
