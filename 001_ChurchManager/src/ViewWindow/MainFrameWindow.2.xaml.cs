@@ -26,7 +26,7 @@ namespace ChurchManager.ViewWindow
             switch (argName)
             {
                 case "btnMainHome":
-                    fShowLayoutContent(OpenLayoutContent.OpenMainHome);
+                    fMenuProcess_Go("101000000");
                     break;
                 case "btnAbout":
 
@@ -67,33 +67,48 @@ namespace ChurchManager.ViewWindow
                     break;
 
                 case "btnSubBar_Home_Dashboard":
-                    fShowLayoutContent(OpenLayoutContent.OpenMainHome);
+                    fMenuProcess_Go("101000000");
                     break;
                 case "btnSubChristianManage":
-                    fShowLayoutContent(OpenLayoutContent.OpenChristianManage);
+                    fMenuProcess_Go("111101101");
                     break;
-                // 이름이 화면을 가리키는 바 항목
-                case "btnSubAdminManageLocalWorship": fShowLayoutContent(OpenLayoutContent.OpenAdminLocalWorship); break;
-                case "btnSubAdminManageAttendance": fShowLayoutContent(OpenLayoutContent.OpenAdminAttendance); break;
-                case "btnSubAdminManageBirthday": fShowLayoutContent(OpenLayoutContent.OpenChristianBirthday); break;
-                case "btnSubAdminManageGrade": fShowLayoutContent(OpenLayoutContent.OpenAdminGrade); break;
-                case "btnSubAdminManageDuty": fShowLayoutContent(OpenLayoutContent.OpenAdminDuty); break;
-                case "btnSubBar_OfferingChristianList": fShowLayoutContent(OpenLayoutContent.OpenFinanceChristianList); break;
+                // 이름이 화면을 가리키는 바 항목 ( 메뉴번호가 있는 화면은 메뉴번호로 열어 좌측메뉴 그룹을 표시한다 )
+                case "btnSubAdminManageLocalWorship": fMenuProcess_Go("111103101"); break;
+                case "btnSubAdminManageAttendance": fMenuProcess_Go("111102101"); break;
+                case "btnSubAdminManageEducation": fMenuProcess_Go("112102101"); break;
+                case "btnSubAdminManageBirthday": fMenuProcess_Go("111101102"); break;
+                case "btnSubAdminManageGrade": fMenuProcess_Go("116103"); break;
+                case "btnSubAdminManageDuty": fMenuProcess_Go("116101"); break;
+                case "btnSubFinanceOfferingManage": fShowLayoutContent(OpenLayoutContent.OpenOffering_Manage_c); break;
+                case "btnSubBar_OfferingChristianList": fMenuProcess_Go("112101101"); break;
+                case "btnSubFinanceImportManage": fMenuProcess_Go("118101101"); break;
+                case "btnSubFinanceExpendManage": fMenuProcess_Go("118101102"); break;
+                case "btnSubBudgetManage":
+                case "btnSubAdminManageBudget": fMenuProcess_Go("118102101"); break;
                 case "btnSubFinanceReport": fShowLayoutContent(OpenLayoutContent.OpenFinanceReport); break;
                 case "btnSubFinanceStatistic": fShowLayoutContent(OpenLayoutContent.OpenFinanceStatistic); break;
                 case "btnSubSmsSender": fShowLayoutContent(OpenLayoutContent.OpenSmsSender); break;
                 case "btnSubSmsSendHistory": fShowLayoutContent(OpenLayoutContent.OpenSmsHistory); break;
-                case "btnSubOrg_Home": fShowLayoutContent(OpenLayoutContent.OpenOrgHome); break;
-                case "btnSubOrgLocal": fShowLayoutContent(OpenLayoutContent.OpenOrgTypeLocal); break;
-                case "btnSubOrgDepart": fShowLayoutContent(OpenLayoutContent.OpenOrgTypeDepart); break;
-                case "btnSubOrgOrganizeSetup": fShowLayoutContent(OpenLayoutContent.OpenOrgSetup); break;
-                case "btnSubOrgMemberOrganize": fShowLayoutContent(OpenLayoutContent.OpenOrgMemberOrganize); break;
-                case "btnSubOrgOrganizeCopy": fShowLayoutContent(OpenLayoutContent.btnSubOrgOrganizeCopy); break;
-                case "btnSubOrgAccountSetup": fShowLayoutContent(OpenLayoutContent.OpenOrgAccountSetup); break;
+                case "btnSubSmsCharge":
+                    // 문자 화면의 충전 버튼처럼 연동계정의 충전 페이지를 연다. 가입전이면 문자 화면(가입설정)을 연다.
+                    {
+                        ChurchManager.Message.Message_Popbill_LinkUser linkUser = App.dbCmdHelper.auth_LinkUser_Certi_Select();
+                        if (linkUser.Is_Registed) Process.Start(new ChurchManager.Message.Message_Popbill(linkUser).GetChargeURL());
+                        else fShowLayoutContent(OpenLayoutContent.OpenSmsSender);
+                    }
+                    break;
+                case "btnSubOrg_Home": fMenuProcess_Go("113102101"); break;
+                case "btnSubOrgLocal": fMenuProcess_Go("113108"); break;
+                case "btnSubOrgDepart": fMenuProcess_Go("113108101"); break;
+                case "btnSubOrgOrganizeSetup": fMenuProcess_Go("113102106"); break;
+                case "btnSubOrgMemberOrganize": fMenuProcess_Go("113102103"); break;
+                case "btnSubOrgOrganizeCopy": fMenuProcess_Go("113102105"); break;
+                case "btnSubOrgAccountSetup": fMenuProcess_Go("113104"); break;
                 case "btnSubAdminSetup": fShowLayoutContent(OpenLayoutContent.OpenAdminSetup); break;
                 case "btnSubSetupAccount": fShowLayoutContent(OpenLayoutContent.OpenSetupAccount); break;
-                case "btnSubSetup": fShowLayoutContent(OpenLayoutContent.OpenSetup); break;
-                case "btnSubBar_CsHome": fShowLayoutContent(OpenLayoutContent.OpenCsHmoe); break;
+                // 메뉴번호가 없는 시스템설정 화면: 설정 그룹(117)을 표시한다.
+                case "btnSubSetup": if (fShowLayoutContent(OpenLayoutContent.OpenSetup)) fMenuProcess_LeftMenu(OpenLayoutContent.OpenSetup, "117", null); break;
+                case "btnSubBar_CsHome": fMenuProcess_Go("119000000"); break;
 
 
                 // This runs the same edition switch as btnAbout, so a change to one should be made
@@ -132,7 +147,7 @@ namespace ChurchManager.ViewWindow
                     }
                     break;
                 case "btnSubSetupUserManager":
-                    fShowLayoutContent(OpenLayoutContent.OpenSystemUserManager);
+                    fMenuProcess_Go("117102101");
                     break;
                 case "btnSubSetupConnect":
                     fShowLayoutContent(OpenLayoutContent.OpenSystemConnectSetup);
@@ -150,6 +165,10 @@ namespace ChurchManager.ViewWindow
                     break;
                 // This button is recognised but performs no action.
                 case "btnSubBar_Remote":
+                    break;
+                // 창 닫기와 같은 종료 확인(PopUcmsExit)을 거친다.
+                case "btnSubBar_Exit":
+                    this.Close();
                     break;
             }
         }

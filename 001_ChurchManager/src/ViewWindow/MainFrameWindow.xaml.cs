@@ -327,6 +327,14 @@ namespace ChurchManager.ViewWindow
                 case "900000000": strMenuGroup = "117"; break;
             }
 
+            fMenuProcess_LeftMenu(openContent, strMenuGroup, argMenuNo);
+        }
+
+        /// <summary>
+        /// 열린 화면에 좌측메뉴(commonLeftMenu)가 있으면 메뉴그룹과 선택메뉴를 표시한다.
+        /// </summary>
+        private void fMenuProcess_LeftMenu(OpenLayoutContent openContent, string strMenuGroup, string argMenuNo)
+        {
             string strPanelName = "doc_" + ((int)openContent).ToString();
             if (_dxPanelContentCollection == null || !_dxPanelContentCollection.ContainsKey(strPanelName)) return;
 

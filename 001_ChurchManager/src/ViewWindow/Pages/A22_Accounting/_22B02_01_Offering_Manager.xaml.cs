@@ -1992,7 +1992,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
         // 화면 닫기
         private void button_c_Close_Click(object sender, RoutedEventArgs e)
         {
-            CommUtility.fCloseDxPage(OpenLayoutContent.OpenOffering_Manage);
+            CommUtility.fCloseDxPage(IsUsed_Depart ? OpenLayoutContent.OpenOffering_Manage_d : OpenLayoutContent.OpenOffering_Manage_c);
         }
         #endregion
 
