@@ -1,7 +1,8 @@
-// Stands in for the maker's web services: hosts on this machine every contract the program's clients call.
+// Stands in for the maker's web services and update site: hosts on this machine every contract the program's clients call, and the update information.
 using System;
 using System.Configuration;
 using System.ServiceModel;
+using System.ServiceModel.Web;
 using System.Threading;
 
 namespace ChurchServices
@@ -25,6 +26,7 @@ namespace ChurchServices
                 Host(typeof(Service_Master_Auth_V1), typeof(ChurchWebServiceOldLibary.ServiceReference_Master_Auth_V1.IService_Master_Auth_V1), baseAddress + "Service_Master_Auth_V1.svc", false),
                 Host(typeof(Service_CMS_Auth_M9), typeof(ChurchManager.ServiceReference_CMS_Auth_M9.Service_CMS_Auth_M9), baseAddress + "Service_CMS_Auth_M9.svc", false),
                 Host(typeof(Service_CMS_Setup), typeof(ChurchManager.ServiceReference_CMS_Setup.IService_CMS_Setup), baseAddress + "Service_CMS_Setup.svc", true),
+                new WebServiceHost(typeof(UpdateInfo), new Uri(baseAddress + "update")),
             };
 
             ManualResetEvent stop = new ManualResetEvent(false);

@@ -239,7 +239,7 @@ namespace ChurchManager.ViewWindow
         {
             try
             {
-                var XmlUrl = "http://cmsupdate.example/dcm-deploy/update/AppUpdateInfo.xml";
+                var XmlUrl = System.Configuration.ConfigurationManager.AppSettings["UpdateInfoUrl"];
                 string curPator = Directory.GetCurrentDirectory();
                 string saveFilePath = curPator + "\\ApplicationInfo.xml";
 
