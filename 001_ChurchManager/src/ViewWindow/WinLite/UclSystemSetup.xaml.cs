@@ -194,9 +194,9 @@ namespace ChurchManager.ViewWindow.WinLite
                 r_fb_con.Dispose();
                 r_fb_con = null;
 
-                // The file name is "cms_" plus the year, month and day, an underscore, then the
+                // The file name is "cms3_" plus the year, month and day, an underscore, then the
                 // hour, minute and second, so repeated backups land in separate files.
-                string r_save_uri = "cms_" + DateTime.Now.ToString("yyyyMMdd_hhmmss");
+                string r_save_uri = "cms3_" + DateTime.Now.ToString("yyyyMMdd_hhmmss");
                 // The 2048 is passed as the length argument of FbBackupFile.
                 r_fb_backup.BackupFiles.Add(new FbBackupFile(string.Format("{0}\\{1}.fbk", textEdit_User_Uri.Text, r_save_uri), 2048));
 

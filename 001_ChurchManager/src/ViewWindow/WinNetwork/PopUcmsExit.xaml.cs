@@ -123,9 +123,9 @@ namespace ChurchManager.ViewWindow.WinNetwork
                 fbConn.Dispose();
                 fbConn = null;
 
-                // The file name is cms_ plus the current date and time, saved as a .fbk file in
+                // The file name is cms3_ plus the current date and time, saved as a .fbk file in
                 // the chosen folder.
-                string backFileName = "cms_" + DateTime.Now.ToString("yyyyMMdd_hhmmss");
+                string backFileName = "cms3_" + DateTime.Now.ToString("yyyyMMdd_hhmmss");
 
                 fbBack.BackupFiles.Add(new FbBackupFile(string.Format(@"{0}\{1}.fbk", selectPath, backFileName), 2048));
                 fbBack.Verbose = true;

@@ -205,7 +205,7 @@ namespace ChurchManager.ViewWindow.WinNetwork
                 DbCon = null;
 
                 //타 폴더의 백업본
-                string ChurchDbName = "cms_" + DateTime.Now.ToString("yyyyMMdd_hhmmss");
+                string ChurchDbName = "cms3_" + DateTime.Now.ToString("yyyyMMdd_hhmmss");
 
                 // The file path is built from the folder text as typed, with a backslash added
                 // between folder and name.

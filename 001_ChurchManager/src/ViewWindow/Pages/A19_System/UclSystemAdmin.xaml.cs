@@ -149,12 +149,12 @@ namespace ChurchManager.ViewWindow.Pages.A19_System
                 dbC = null;
 
                 // The "hh" pattern is the 12-hour clock, so a backup taken at 02:15:30 and one at
-                // 14:15:30 on the same day both get "cms_yyyyMMdd_021530"; the later file would
+                // 14:15:30 on the same day both get "cms3_yyyyMMdd_021530"; the later file would
                 // land on the same name as the earlier one.
-                var saveFileName = "cms_" + DateTime.Now.ToString("yyyyMMdd_hhmmss");
+                var saveFileName = "cms3_" + DateTime.Now.ToString("yyyyMMdd_hhmmss");
                 // The 2048 is passed as the backup file's size figure to FbBackupFile; with a
                 // single file in the list the whole backup goes to this one .fbk path built as
-                // "<folder>\cms_<stamp>.fbk".
+                // "<folder>\cms3_<stamp>.fbk".
                 fbs.BackupFiles.Add(new FbBackupFile(string.Format(@"{0}\{1}.fbk", textEdit_User_Uri.Text, saveFileName), 2048));
 
                 fbs.Verbose = true;

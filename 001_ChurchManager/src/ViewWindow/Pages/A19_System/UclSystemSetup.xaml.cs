@@ -171,9 +171,9 @@ namespace ChurchManager.ViewWindow.Pages.A19_System.Network
                 fCon.Dispose();
                 fCon = null;
 
-                string vFileName = "cms_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
+                string vFileName = "cms3_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
                 // The file name carries a timestamp down to the second, e.g.
-                // cms_20240101_093005.fbk, so repeated manual backups into the same folder do not
+                // cms3_20240101_093005.fbk, so repeated manual backups into the same folder do not
                 // overwrite each other.
                 backupSvc.BackupFiles.Add(new FbBackupFile(string.Format(@"{0}\{1}.fbk", textEdit_User_Uri.Text, vFileName), 2048));
                 backupSvc.Verbose = true;

@@ -151,6 +151,8 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
             this.dtList = dsSimpleBook.Tables["CODE_DATA"];
 
             this.gridControl.ItemsSource = this.dtList.DefaultView;
+            // 헌금(101) is entered on the offering page only, so the 분류 (depth 2) list leaves it out.
+            if (get_acc_Depth == "2") this.dtList.DefaultView.RowFilter = "CD_CODE <> '101'";
 
             if (!string.IsNullOrWhiteSpace(get_acc_Name))
             {
