@@ -279,7 +279,7 @@ namespace ChurchManager
                 if (month >= ileap)
                     --month;
             }
-            return new DateTime(year, month, day);
+            return new DateTime(year, month, Math.Min(day, DateTime.DaysInMonth(year, month)));
         }
 
         public static string[] fConvert_ToDayTo_XX(string argMoveDate, DateTime argDateTime)
@@ -433,7 +433,7 @@ namespace ChurchManager
                 DateTime firstDay = new DateTime(dt.Year, dt.Month, 1);
                 DayOfWeek dayoffirst = c.GetDayOfWeek(firstDay);
 
-                if (dayoffirst == DayOfWeek.Sunday | dayoffirst == DayOfWeek.Monday | dayoffirst == DayOfWeek.Tuesday | dayoffirst == DayOfWeek.Wednesday)
+                if (dayoffirst == DayOfWeek.Monday | dayoffirst == DayOfWeek.Tuesday | dayoffirst == DayOfWeek.Wednesday | dayoffirst == DayOfWeek.Thursday)
                 {
                     holiExtraCnt = 1;
                 }
@@ -448,7 +448,7 @@ namespace ChurchManager
 
                 var dayoffirst = c.GetDayOfWeek(new DateTime(endWeek.Year, endWeek.Month, 1));
 
-                if (dayoffirst == DayOfWeek.Sunday | dayoffirst == DayOfWeek.Monday | dayoffirst == DayOfWeek.Tuesday | dayoffirst == DayOfWeek.Wednesday)
+                if (dayoffirst == DayOfWeek.Monday | dayoffirst == DayOfWeek.Tuesday | dayoffirst == DayOfWeek.Wednesday | dayoffirst == DayOfWeek.Thursday)
                 {
                     isMonthOfYear = true;
                 }
@@ -469,7 +469,7 @@ namespace ChurchManager
                     DateTime firstDay = new DateTime(dt.Year, dt.Month, 1);
                     DayOfWeek dayoffirst2 = c.GetDayOfWeek(firstDay);
 
-                    if (dayoffirst2 == DayOfWeek.Sunday | dayoffirst2 == DayOfWeek.Monday | dayoffirst2 == DayOfWeek.Tuesday | dayoffirst2 == DayOfWeek.Wednesday)
+                    if (dayoffirst2 == DayOfWeek.Monday | dayoffirst2 == DayOfWeek.Tuesday | dayoffirst2 == DayOfWeek.Wednesday | dayoffirst2 == DayOfWeek.Thursday)
                     {
                         holiExtraCnt = 1;
                     }
@@ -1131,13 +1131,13 @@ namespace ChurchManager
 
         public static string Get_CurrencyPoint_Integer_ToString(int argGetValue)
         {
-            string sIntString = argGetValue.ToString();
+            string sIntString = Get_CurrencyPoint_MaskTo_ToString();
             return string.Format("{0:" + sIntString + "}", argGetValue);
         }
 
         public static string Get_CurrencyPoint_Integer_ToString(long argGetValue)
         {
-            string sIntString = argGetValue.ToString();
+            string sIntString = Get_CurrencyPoint_MaskTo_ToString();
             return string.Format("{0:" + sIntString + "}", argGetValue);
         }
 

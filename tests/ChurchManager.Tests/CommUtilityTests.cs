@@ -155,13 +155,17 @@ namespace ChurchManager.Tests
             Assert.Equal(new DateTime(2024, 3, 13), mar["wWeekDate_T"]);
             // 1 October is a Tuesday, so the week holding it is the first.
             Assert.Equal(new[] { 2024, 10, 2 }, YearMonthWeek(CommUtility.fConvert_ToDayTo_MonthInWeeks(null, 2024, 10, 9)));
+            // 1 September is a Sunday and 1 August a Thursday, as in the month-week table.
+            Assert.Equal(new[] { 2024, 9, 2 }, YearMonthWeek(CommUtility.fConvert_ToDayTo_MonthInWeeks(2024, 9, 9)));
+            Assert.Equal(new[] { 2024, 8, 3 }, YearMonthWeek(CommUtility.fConvert_ToDayTo_MonthInWeeks(2024, 8, 14)));
         }
 
         [Fact]
-        public void AWeekAcrossTwoMonthsIsTheNewMonthsFirstWhenThatStartsSundayToWednesday()
+        public void AWeekAcrossTwoMonthsIsTheNewMonthsFirstWhenThatStartsTuesdayToThursday()
         {
             Assert.Equal(new[] { 2024, 10, 1 }, YearMonthWeek(CommUtility.fConvert_ToDayTo_MonthInWeeks(2024, 10, 2)));
             Assert.Equal(new[] { 2025, 1, 1 }, YearMonthWeek(CommUtility.fConvert_ToDayTo_MonthInWeeks(2024, 12, 31)));
+            Assert.Equal(new[] { 2024, 2, 1 }, YearMonthWeek(CommUtility.fConvert_ToDayTo_MonthInWeeks(2024, 1, 31)));   // Thursday
         }
 
         [Fact]
@@ -169,6 +173,20 @@ namespace ChurchManager.Tests
         {
             // 1 November 2024 is a Friday.
             Assert.Equal(new[] { 2024, 10, 5 }, YearMonthWeek(CommUtility.fConvert_ToDayTo_MonthInWeeks(2024, 10, 30)));
+            // 1 September 2024 is a Sunday.
+            Assert.Equal(new[] { 2024, 8, 5 }, YearMonthWeek(CommUtility.fConvert_ToDayTo_MonthInWeeks(2024, 8, 28)));
+        }
+    }
+
+    // A solar date read back as its lunar year, month and day.
+    public class CommUtilityLunarTests
+    {
+        [Fact]
+        public void ALunarThirtiethOfTheSecondMonthComesBackAsThatMonthsLastDay()
+        {
+            // 11 April 2021 is lunar 2021-02-30; 8 April 2024 is lunar 2024-02-30.
+            Assert.Equal(new DateTime(2021, 2, 28), CommUtility.fConvertLunaYangMum(new DateTime(2021, 4, 11)));
+            Assert.Equal(new DateTime(2024, 2, 29), CommUtility.fConvertLunaYangMum(new DateTime(2024, 4, 8)));
         }
     }
 
