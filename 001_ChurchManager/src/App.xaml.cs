@@ -37,13 +37,20 @@ namespace ChurchManager
         internal static bool _WIndow_Demo_Go = false;
 
         /// <summary>
-        /// Every unhandled exception on the UI thread is appended to a file and shown to the user.
+        /// Every unhandled exception on the UI thread is appended to a file when the file can be written, and shown to the user.
         /// Setting Handled keeps the process running instead of letting it terminate, so execution
         /// continues in whatever state the failed handler left behind.
         /// </summary>
         private void Application_DispatcherUnhandledException(object sender, DispatcherUnhandledExceptionEventArgs e)
         {
-            File.AppendAllText(@"c:\ucms-error.txt", "\n\nDispatcher Exception::\n" + e.Exception.ToString());
+            try
+            {
+                File.AppendAllText(@"c:\ucms-error.txt", "\n\nDispatcher Exception::\n" + e.Exception.ToString());
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                // 로그 파일을 쓸 수 없어도 메시지는 표시한다.
+            }
             MessageBox.Show("에러가 발생하였습니다.\n\n" + e.Exception.ToString(), "[ERROR]", MessageBoxButton.OK, MessageBoxImage.Error);
             e.Handled = true;
         }
