@@ -277,11 +277,11 @@ namespace ChurchManager {
 
             //원격 연결
             DataView dvPass6 = new DataView(dtbPass, "CUL_CODE = 8", "", DataViewRowState.CurrentRows);
-            // The returned flag is true when the row is missing, but the row inserted stores
-            // false, so the next read returns false. The first call and later calls therefore
-            // disagree.
+            // The returned flag is false when the row is missing, and the row inserted stores
+            // false, so the next read also returns false. The first call and later calls
+            // therefore agree.
             if (dvPass6 == null || dvPass6.Count < 1) {
-                sysInfomation.IsRemoteConnect = true;
+                sysInfomation.IsRemoteConnect = false;
                 DataRow drInst = dtbPass.NewRow();
                 drInst["CUL_CODE"] = 8;
                 drInst["CUL_BOL1"] = false;
@@ -319,7 +319,7 @@ namespace ChurchManager {
             //접속 - 총괄 - 로그인됨
             DataView dvPass = new DataView(dtbPass, "CUL_CODE = 101", "", DataViewRowState.CurrentRows);
             if (dvPass == null || dvPass.Count < 1) {
-                // As with code 8, a missing row yields true now but stores false, so later reads
+                // A missing row yields true now but stores false, so later reads
                 // return false.
                 sysInfomation.Is_Connected_S_Admin = true;
                 DataRow drInst = dtbPass.NewRow();
