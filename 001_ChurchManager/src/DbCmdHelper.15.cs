@@ -65,7 +65,7 @@ namespace ChurchManager
                 string strSql2 = "";
                 if (argStartYear == argEndYear)
                 {
-                    sb.Append(string.Format(" AND ( cast(LW.LW_DATE as date) = '{0}' or cast(LW.LW_REQ_DATE as date) = '{1}' )", argStartYear.Replace("'", "''"), argEndYear.Replace("'", "''")));
+                    sb.Append(string.Format(" AND ( cast(LW.LW_DATE as date) = '{0}' or ( CAST(LW.LW_REQ_DATE AS DATE) BETWEEN '{1}' AND '{2}' ) )", argStartYear.Replace("'", "''"), argReqDateS.Replace("'", "''"), argReqDateE.Replace("'", "''")));
                 }
                 else
                 {
@@ -191,7 +191,7 @@ namespace ChurchManager
                 sb.Append(" AND ( " + strSql + " ) ");
             }
 
-            if (argFwSeq != null)
+            if (argFwSeq != null && argFwSeq > 0)
             {
                 sb.Append(" AND ( LW_NO  = " + argFwSeq.ToString() + " ) ");
             }
