@@ -354,7 +354,7 @@ namespace ChurchManager
             // CGH_CM_SEQ plus one, or 1 when the member has no rows. For example, existing 3 and 5
             // give 6. Soft-deleted rows count too, because the subquery does not filter
             // CGH_DELETED.
-            sbValues.Append(string.Format(" ( SELECT COALESCE( (MAX(CGH_LV_SEQ) + 1), {0} ) FROM CHRIST_GRADE_HISTORY ", "1"));
+            sbValues.Append(string.Format("{0} ( SELECT COALESCE( (MAX(CGH_LV_SEQ) + 1), {1} ) FROM CHRIST_GRADE_HISTORY ", addDot, "1"));
             sbValues.Append(string.Format("  WHERE  ( CGH_CM_SEQ = {0} ) )", "@KEY_CM_SEQ"));
 
 
