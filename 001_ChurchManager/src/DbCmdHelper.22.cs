@@ -408,11 +408,11 @@ namespace ChurchManager
                     Int64 rTmpInt64_5 = -1;
                     if (obj05 != null)
                     {
-                        Int64.TryParse(obj04.ToString(), out rTmpInt64_5);
+                        Int64.TryParse(obj05.ToString(), out rTmpInt64_5);
                     }
 
-                    rListInt64[4] = rTmpInt64_4;
-                    if (rListInt64[4] > 0) rListBln[4] = true;
+                    rListInt64[5] = rTmpInt64_5;
+                    if (rListInt64[5] > 0) rListBln[5] = true;
 
                     // 추가할 경우 trans.Commit()하기전에  추가 Query 실행 후 결과 물을 반환받을 것!
                     trans.Commit();
@@ -477,7 +477,7 @@ namespace ChurchManager
             // Finance rows stay, but their debtor link is cleared and the debtor name text is
             // built from the member's name followed by a space and the member's sequence as text,
             // so a finance row keeps a readable debtor after the link is gone.
-            cmd02.CommandText = @" update FINANCE_IMPORT SET fi_debtor_cm_seq = null, fi_debtor_n_name = (select first 1 cm_name from christ_member where  cm_seq = @seq) || ' ' || @seq_t || case when ( fi_debtor_n_name <> null) then (' ' || fi_debtor_n_name) else '' end where (fi_debtor_cm_seq = @seq)";
+            cmd02.CommandText = @" update FINANCE_IMPORT SET fi_debtor_cm_seq = null, fi_debtor_n_name = (select first 1 cm_name from christ_member where  cm_seq = @seq) || ' ' || @seq_t || case when ( fi_debtor_n_name is not null) then (' ' || fi_debtor_n_name) else '' end where (fi_debtor_cm_seq = @seq)";
             cmd02.Parameters.Add("@seq", FbDbType.BigInt).Value = argDelSeq;
             // The same sequence is bound twice: as BigInt for the key comparisons and as VarChar
             // so it can be joined into the name text with the || operator.
@@ -527,7 +527,9 @@ namespace ChurchManager
 
 
                     // The delete count is the return value; zero rows is treated as an error,
-                    // which rolls back the whole transaction.
+                    // which rolls back the whole transaction. The finance step runs first because
+                    // it reads the member's name.
+                    cmd02.ExecuteNonQuery();
                     rValue = cmd01.ExecuteNonQuery();
 
                     if (rValue < 1)
@@ -535,9 +537,8 @@ namespace ChurchManager
                         throw new Exception("삭제할 성도가 없습니다.");
                     }
 
-                    // Finance, worship and attendance steps run only after the member delete
+                    // Worship and attendance steps run only after the member delete
                     // succeeded; any failure here rolls back the member delete too.
-                    cmd02.ExecuteNonQuery();
                     cmd03.ExecuteNonQuery();
                     cmd04.ExecuteNonQuery();
                     trans.Commit();
