@@ -432,7 +432,7 @@ ext_cm_age ");
                 if (argChristCearchKey.is_CM_DUTY != null)
                 {
                     if (argChristCearchKey.is_CM_DUTY.Value == true)
-                        lstr_sb_sql_custom.Append(string.Format(" {0} ( CM.CM_DUTY IS NOT NULL OR CM.CM_DUTY <> '' ) ", lstr_and));
+                        lstr_sb_sql_custom.Append(string.Format(" {0} ( CM.CM_DUTY IS NOT NULL AND CM.CM_DUTY <> '' ) ", lstr_and));
                     else
                         lstr_sb_sql_custom.Append(string.Format(" {0} ( CM.CM_DUTY IS NULL OR CM.CM_DUTY = '') ", lstr_and));
                 }
@@ -514,7 +514,7 @@ ext_cm_age ");
                 {
                     if (argChristCearchKey.is_CM_GRADE.Value == true)
                     {
-                        lstr_sb_sql_custom.Append(string.Format(" {0} ( cm.cm_grade is not null or cm.cm_grade <> '' ) ",
+                        lstr_sb_sql_custom.Append(string.Format(" {0} ( cm.cm_grade is not null and cm.cm_grade <> '' ) ",
                             lstr_and));
                     }
                     else
@@ -754,7 +754,7 @@ ext_cm_age ");
                         else
                         {
                             DataRow[] drow = christData.Select("CM_SEQ = " + mysqlread["CM_SEQ"].ToString(), "", DataViewRowState.CurrentRows);
-                            if (drow == null)
+                            if (drow != null && drow.Length > 0)
                                 newrow = drow[0];
                             else
                                 newrow = christData.NewRow();
@@ -1038,7 +1038,7 @@ ext_cm_age ");
 
                         if (argGetRow != null)
                             break;
-                        else
+                        else if (newrow.RowState == DataRowState.Detached)
                             christData.Rows.Add(newrow);
                         #endregion
                     }
