@@ -168,7 +168,7 @@ order by aa.c_yy desc, aa.c_mm asc ", newyymmDaysWhere);
     )
     select c_yy, c_mm, c_days, c_dd, c_tt from newcnt ab
     where 1=1 
-        and (c_days > ab.c_dd)
+        and (c_days >= ab.c_dd)
     order by ab.c_yy desc, ab.c_mm asc, ab.c_dd asc ", newyymmDaysWhere);
 
             try {
@@ -190,9 +190,9 @@ order by aa.c_yy desc, aa.c_mm asc ", newyymmDaysWhere);
                             rdr["C_D1"], rdr["C_D2"], rdr["C_D3"], rdr["C_D4"], rdr["C_D5"], rdr["C_D6"], rdr["C_D7"], rdr["C_D8"], rdr["C_D9"], rdr["C_D10"], rdr["C_D11"], rdr["C_D12"], rdr["C_D13"], rdr["C_D14"], rdr["C_D15"], rdr["C_D16"], rdr["C_D17"], rdr["C_D18"], rdr["C_D19"], rdr["C_D20"], rdr["C_D21"], rdr["C_D22"], rdr["C_D23"], rdr["C_D24"], rdr["C_D25"], rdr["C_D26"], rdr["C_D27"], rdr["C_D28"], rdr["C_D29"], rdr["C_D30"], rdr["C_D31"]);
                     }
 
-                    // cmd2 unpivots the 31 day columns into one row per day. The filter "c_days >
-                    // c_dd" keeps only day numbers below c_days: with c_days = 30 it returns days
-                    // 1 to 29. Rows come year descending, then month and day ascending.
+                    // cmd2 unpivots the 31 day columns into one row per day. The filter "c_days >=
+                    // c_dd" keeps day numbers up to c_days: with c_days = 30 it returns days
+                    // 1 to 30. Rows come year descending, then month and day ascending.
                     rdr = cmd2.ExecuteReader();
                     while (rdr.Read()) {
                         // YY, MM and DD are turned into strings to match the string columns of the
