@@ -436,7 +436,7 @@ namespace ChurchManager
         protected internal decimal[] mFinance_Statics_DateFrom_InOut(string argDefDate_S, string argDefDate_E)
         {
             // Layout: [0] is all income, [1] is type 733 income, [2] is type 734 income, [3] is
-            // expense, and [4] is [0] + [3].
+            // expense, and [4] is [0] - [3].
             decimal[] nRes = { 0.00M, 0.00M, 0.00M, 0.00M, 0.00M };
 
             // Unlike mFinance_Statics_InOut, both bounds are required here. A blank bound throws
@@ -492,9 +492,9 @@ namespace ChurchManager
                     // ExecuteScalar on an empty range returns DBNull, and its ToString is empty,
                     // so nRes[3] stays 0.
                     decimal.TryParse(dbSelectCmd2.ExecuteScalar().ToString(), out nRes[3]);
-                    // This line adds expense to income rather than subtracting it. For example,
-                    // income 1000 and expense 400 give 1400.
-                    nRes[4] = nRes[0] + nRes[3];
+                    // This line subtracts expense from income. For example,
+                    // income 1000 and expense 400 give 600.
+                    nRes[4] = nRes[0] - nRes[3];
                 }
                 catch (Exception e)
                 {
