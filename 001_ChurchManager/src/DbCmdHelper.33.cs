@@ -59,9 +59,9 @@ namespace ChurchManager
             _StringBuilder.Append("SELECT FI.FI_SEQ, FI.FI_IN_COUNT, FI.FI_IN_DATE, FI.FI_REG_TIMESTAMP, FI.FI_MOD_TIMESTAMP, FI.FI_COMMENT ");
             _StringBuilder.Append(" , FI.FI_REG_CM_SEQ, CM_A.CM_NAME AS TJN_REG_CM,FI.FI_REG_ADM_SEQ, FI.FI_MOD_CM_SEQ, CM_B.CM_NAME AS TJN_MOD_CM_NAME ");
             _StringBuilder.Append(" , FI.FI_MOD_ADM_SEQ, FI.FI_IMPORT_TYPE, FI.FI_PAY_TYPE, FI.FI_PAY_TYPE_COMMENT, FI.FI_AMOUNT ");
-            // NULLIF yields NULL when the member name equals the stored free-text name, and yields
-            // the member name otherwise.
-            _StringBuilder.Append(" , FI.FI_VERIFICATION_CM_SEQ, NULLIF(CM_C.CM_NAME, FI.FI_VERIFICATION_CM_NAME) AS FI_VERIFICATION_CM_NAME  ");
+            // COALESCE yields the member name when a member is linked, and yields the stored
+            // free-text name otherwise.
+            _StringBuilder.Append(" , FI.FI_VERIFICATION_CM_SEQ, COALESCE(CM_C.CM_NAME, FI.FI_VERIFICATION_CM_NAME) AS FI_VERIFICATION_CM_NAME  ");
             _StringBuilder.Append(" , FI.FI_ORG_YEAR, FI.FI_ORG_SEQ, FI.FI_DEBTOR_CM_SEQ, CM_D.CM_NAME AS FI_DEBTOR_CM_NAME, FI.FI_COMM_GIFTER ");
             // In SQL, concatenating with NULL gives NULL, so a missing code level drops both its
             // '>' and its text. For example, with levels A and B but no third level, the result is
@@ -471,7 +471,7 @@ namespace ChurchManager
                     {
                         DataRow rowCm;
                         DataRow[] rowCmFind = artFillDataSet.Tables["FINANCE_IMPORT"].Select("FI_SEQ = " + rsFirebirdDataReator["FI_SEQ"].ToString(), "", DataViewRowState.CurrentRows);
-                        if (rowCmFind == null)
+                        if (rowCmFind.Length > 0)
                         {
                             rowCm = rowCmFind[0];///"저장된 로우를 불러옴
                         }
@@ -517,7 +517,8 @@ namespace ChurchManager
                         rowCm["FI_DEELTED"] = rsFirebirdDataReator["FI_DEELTED"];
                         rowCm["FI_DEBTOR_N_NAME"] = rsFirebirdDataReator["FI_DEBTOR_N_NAME"];
                         rowCm["FI_DEBTOR_TYPE"] = rsFirebirdDataReator["FI_DEBTOR_TYPE"];
-                        artFillDataSet.Tables["FINANCE_IMPORT"].Rows.Add(rowCm);
+                        if (rowCm.RowState == DataRowState.Detached)
+                            artFillDataSet.Tables["FINANCE_IMPORT"].Rows.Add(rowCm);
                     }
 
                     rsFirebirdTransaction.Commit();
