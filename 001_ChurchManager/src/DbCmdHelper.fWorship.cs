@@ -68,7 +68,7 @@ namespace ChurchManager
                     {
                         DataRow resRow = resTable.NewRow();
                         resRow[0] = "전체";
-                        resRow[1] = 1;
+                        resRow[1] = parseText;
                         resTable.Rows.Add(resRow);
                     }
 
