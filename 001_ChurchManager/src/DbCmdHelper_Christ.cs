@@ -160,7 +160,7 @@ namespace ChurchManager
                         " (substring(CM.CM_BIRTHDAYN from 1 for 4) ||'-'|| " +
 						" substring(CM.CM_BIRTHDAYN from 5 for 2) ||'-'|| " +
 						" substring(CM.CM_BIRTHDAYN from 7 for 2)) as date), " +
-                        " CURRENT_DATE )+1 < 120) ) ");
+                        " CURRENT_DATE )+1 < 90) ) ");
             // This branch has only a lower bound.
             mSQL.Append(" UNION ALL SELECT  " + mSelGubun + ",9 C2, '90세이상'   AS TOT_ACCOUNT, COUNT(CM.CM_GENDER ) AS TOT_COUNT FROM CHRIST_MEMBER CM WHERE CM.CM_BIRTHDAYN >= 10000000 AND " + argGender +
                         " ( (DATEDIFF( YEAR, cast( " +
