@@ -284,7 +284,7 @@ namespace ChurchManager
             sql_setColumns.Append(CommUtility.fDataDbDateTimeToSqlValue(argRow["CM_MODY_DATETIME"], "CM_MODY_DATETIME", update_SPACE_OR_COMMA));
             update_SPACE_OR_COMMA = " , ";
 
-            sql_setColumns.Append(CommUtility.fDataDbDateToSqlValue(argRow["CM_GRADE"], "CM_GRADE", update_SPACE_OR_COMMA));
+            sql_setColumns.Append(CommUtility.fDataDbStrToSqlValue(argRow["CM_GRADE"], "CM_GRADE", update_SPACE_OR_COMMA));
             sql_setColumns.Append(CommUtility.fDataDbDateToSqlValue(argRow["CM_GRADE_DATE"], "CM_GRADE_DATE", update_SPACE_OR_COMMA));
             sql_setColumns.Append(CommUtility.fDataDbStrToSqlValue(argRow["CM_GRADE_CHRIST"], "CM_GRADE_CHRIST", update_SPACE_OR_COMMA));
             sql_setColumns.Append(CommUtility.fDataDbStrToSqlValue(argRow["CM_GRADE_CHURCH"], "CM_GRADE_CHURCH", update_SPACE_OR_COMMA));
