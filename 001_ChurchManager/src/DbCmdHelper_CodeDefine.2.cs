@@ -15,6 +15,38 @@ namespace ChurchManager
 
         protected internal DbConnectorHelper DbConDataHelper { get { return dbConDataHelper; } set { dbConDataHelper = value; } }
 
+        private sealed class ConnectionInfoBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            private static readonly System.Reflection.Assembly OwnAssembly = typeof(SystemDbConnectorInfomation).Assembly;
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type t = OwnAssembly.GetType(typeName) ?? typeof(object).Assembly.GetType(typeName);
+                if (t == null || !IsAllowed(t))
+                {
+                    throw new System.Runtime.Serialization.SerializationException("허용되지 않은 형식입니다: " + typeName);
+                }
+                return t;
+            }
+
+            private static bool IsAllowed(Type t)
+            {
+                if (t.IsArray) return IsAllowed(t.GetElementType());
+                if (typeof(Delegate).IsAssignableFrom(t)) return false;
+                if (t.Assembly == OwnAssembly) return true;
+                if (t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime) || t == typeof(TimeSpan) || t == typeof(Guid)) return true;
+                if (t.IsGenericType && t.Namespace == "System.Collections.Generic")
+                {
+                    foreach (Type arg in t.GetGenericArguments())
+                    {
+                        if (!IsAllowed(arg)) return false;
+                    }
+                    return true;
+                }
+                return false;
+            }
+        }
+
         protected internal System.Data.IDbConnection fCmsGetFbConnection()
         {
             return this.dbConDataHelper.fGetSqlConnion();
@@ -109,7 +141,7 @@ namespace ChurchManager
             if (objValue != null && objValue != System.DBNull.Value && string.IsNullOrWhiteSpace(objValue.ToString()) == false)
             {
                 BinaryFormatter DeFormatter = new BinaryFormatter();
-                DeFormatter.Binder = new ChurchManager.Library.AllowAllAssemblyVersionsDeserializationBinder();
+                DeFormatter.Binder = new ConnectionInfoBinder();
 
                 using (MemoryStream ms = new MemoryStream((byte[])objValue))
                 {
