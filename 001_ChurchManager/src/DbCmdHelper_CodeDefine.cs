@@ -106,6 +106,13 @@ namespace ChurchManager
                     strItemsDelimiter = ",";
                 }
             }
+
+            if (argCD_SORT != null)
+            {
+                sbQuery.Append(strItemsDelimiter + "CD_SORT");
+                sbQueryValues.Append(strItemsDelimiter + "@CD_SORT");
+                strItemsDelimiter = ",";
+            }
             #endregion
 
             #region [ 데이터베이스 연결 ]
@@ -126,6 +133,10 @@ namespace ChurchManager
             if (argCD_COMMENT != null)
             {
                 sqlCmd.Parameters.Add("@CD_COMMENT", FbDbType.VarChar).Value = argCD_COMMENT;
+            }
+            if (argCD_SORT != null)
+            {
+                sqlCmd.Parameters.Add("@CD_SORT", FbDbType.Integer).Value = argCD_SORT;
             }
             #endregion
 
@@ -357,9 +368,9 @@ namespace ChurchManager
                     // closed whatever the value turns out to be.
                     sqlTran.Commit();
 
-                    // The result stays false unless the scalar comes back as an int greater than
-                    // zero. Any other type or a null result counts as not found.
-                    var results = returnValue as int?;
+                    // The result stays false unless the scalar count is greater than zero. A null
+                    // result counts as not found.
+                    var results = (returnValue == null || returnValue is DBNull) ? (int?)null : Convert.ToInt32(returnValue);
                     if (results is int)
                     {
                         if (results > 0)
