@@ -580,9 +580,7 @@ CREATE TABLE CHRIST_GRADE (
             FbCommand cmdDisp = dbDispconn.CreateCommand();
             cmdDisp.CommandType = CommandType.Text;
 
-            cmdDisp.CommandText = @" ALTER TABLE @Table DROP @Column ";
-            cmdDisp.Parameters.Add("@Column", FbDbType.VarChar).Value = argColumn;
-            cmdDisp.Parameters.Add("@Table", FbDbType.VarChar).Value = argTable;
+            cmdDisp.CommandText = " ALTER TABLE " + argTable.Trim().Replace("'", "").Replace("%", "") + " DROP " + argColumn.Trim().Replace("'", "").Replace("%", "") + " ";
 
             try
             {
