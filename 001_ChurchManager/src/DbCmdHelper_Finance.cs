@@ -180,6 +180,8 @@ namespace ChurchManager
                 vParams.Add(new FbParameter("@end_date", argEndDate.Replace("'", "")));
             }
 
+            sbSql.Append(" AND FI.FI_DEELTED = 0 AND FI.FI_USED = 1 ");
+
             // The non-member filter takes precedence: when it is true, argSearchChrist is ignored
             // entirely.
             if (argIsNotChrist != null && argIsNotChrist == true)
