@@ -23,12 +23,12 @@ namespace ChurchManager
 
             StringBuilder sbsb = new StringBuilder();
             sbsb.Append(" SELECT NULL AS TOT_DEPTH, NULL AS TOT_ACCOUNT_SEQ,  COALESCE(EXA.FO_ACCOUNT_NAME,'') AS TOT_ACCOUNT, NULL AS TOT_YEAR, SUM( COALESCE(EXA.FO_AMOUNT,0)) AS TOT_AMOUNT_SUM   ");
-            sbsb.Append(" FROM FINANCE_EXPENSE EXA ");
+            sbsb.Append(" FROM FINANCE_EXPENSE EXA WHERE EXA.FO_DEELTED = 0 ");
 
-            // argConnectionAndString stays " WHERE " until the first condition is added and
-            // becomes " AND " after that. Any later condition has to append it so the SQL stays
+            // argConnectionAndString is " AND " because the WHERE clause already holds the
+            // deleted-row condition. Any later condition has to append it so the SQL stays
             // valid.
-            string argConnectionAndString = " WHERE ";
+            string argConnectionAndString = " AND ";
             // The same value is tested twice, so this block runs only when argSearchDate has text.
             // It then looks for one exact out-date.
             if (!String.IsNullOrWhiteSpace(argSearchDate) || !String.IsNullOrWhiteSpace(argSearchDate))
