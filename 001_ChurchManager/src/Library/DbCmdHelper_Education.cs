@@ -271,13 +271,13 @@ namespace ChurchManager.Library
 
             if (!string.IsNullOrWhiteSpace(arg_CateName))
             {
-                sbCondtion.Append(" and (educode.cd_text = @cate_name1) ");
+                sbCondtion.Append(" and (edu.ex_cate_text = @cate_name1) ");
                 listParam.Add(new FbParameter("@cate_name1", arg_CateName.Trim()));
             }
 
             if (!string.IsNullOrWhiteSpace(arg_CateName))
             {
-                sbCondtion.Append(" and (educode.cd_text = @cate_name2) ");
+                sbCondtion.Append(" and (edu.ex_cate_text = @cate_name2) ");
                 listParam.Add(new FbParameter("@cate_name2", arg_CateName.Trim()));
             }
 
@@ -295,7 +295,7 @@ namespace ChurchManager.Library
 
             if (!string.IsNullOrWhiteSpace(arg_StatusText))
             {
-                sbCondtion.Append(" and (ccode.cd_code = @status_text) ");
+                sbCondtion.Append(" and (ccode.cd_text = @status_text) ");
                 listParam.Add(new FbParameter("@status_text", arg_StatusText.Trim()));
             }
 
