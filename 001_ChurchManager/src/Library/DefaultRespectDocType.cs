@@ -62,9 +62,9 @@ namespace ChurchManager.Library
             {
                 //Sets max Registry Key ld_Regkey FEATURE_BROWSER_EMULATION 
                 //For 64 bit Machine 
-                if (Environment.Is64BitOperatingSystem)
+                if (Environment.Is64BitOperatingSystem && !Environment.Is64BitProcess)
                 {
-                    // On a 64-bit system the Wow6432Node branch is opened; opening for writing
+                    // For a 32-bit process on a 64-bit system the Wow6432Node branch is opened; opening for writing
                     // needs write access to HKEY_LOCAL_MACHINE.
                     key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
                     @"SOFTWARE\\Wow6432Node\\Microsoft\\Internet Explorer\\MAIN\\FeatureControl\\FEATURE_BROWSER_EMULATION", true);
@@ -76,12 +76,12 @@ namespace ChurchManager.Library
                 }
                 // Writes only when a version was found and the stored value is lower, so a higher
                 // setting is kept; a missing entry reads as 0.
-                if ((ll_ie_ver > 0) && (Convert.ToInt32(key.GetValue(appName)) < ll_ie_ver))
+                if ((ll_ie_ver > 0) && (Convert.ToInt32(key.GetValue(appName)) < ll_ie_ver * 1000))
                 {
-                    key.SetValue(appName, ll_ie_ver, Microsoft.Win32.RegistryValueKind.DWord);
+                    key.SetValue(appName, ll_ie_ver * 1000, Microsoft.Win32.RegistryValueKind.DWord);
                     //Verify it worked:
                     int ll_val = Convert.ToInt32(key.GetValue(appName));
-                    if (ll_val != ll_ie_ver)
+                    if (ll_val != ll_ie_ver * 1000)
                     {
                         return new Exception("Application Settings Failed, Ref: " + ll_val.ToString());
                     }
