@@ -93,6 +93,7 @@ namespace ChurchManager.Library
                 this.Constraints.Add(new UniqueConstraint("Constraint1", new DataColumn[] { this.columnOM_SEQ }, false));
 
                 this.columnOM_GRID_CHECKED.DefaultValue = "false";
+                this.columnOM_SEQ.AutoIncrement = true;
                 this.columnOM_SEQ.AutoIncrementSeed = -1;
                 this.columnOM_SEQ.AutoIncrementStep = -1;
                 this.columnOM_SEQ.Unique = true;
