@@ -251,6 +251,12 @@ namespace ChurchManager.Library.SimpleBook
                     strComma = ",";
                 }
             }
+            if (argCD_SORT != null)
+            {
+                sbColumns.Append(strComma + "CD_SORT");
+                sbValues.Append(strComma + "@CD_SORT");
+                strComma = ",";
+            }
 
             FbConnection conn = dbConDataHelper.fGetSqlConnion() as FirebirdSql.Data.FirebirdClient.FbConnection;
             FbCommand cmd = conn.CreateCommand();
@@ -267,6 +273,10 @@ namespace ChurchManager.Library.SimpleBook
             if (argCD_COMMENT != null)
             {
                 cmd.Parameters.Add("@CD_COMMENT", FbDbType.VarChar).Value = argCD_COMMENT;
+            }
+            if (argCD_SORT != null)
+            {
+                cmd.Parameters.Add("@CD_SORT", FbDbType.Integer).Value = argCD_SORT.Value;
             }
 
             try
