@@ -263,8 +263,8 @@ where (0=0)
             // cd_code = ''. The variety search below instead treats empty as "no filter".
             if (arg_D_Code != null)
             {
-                fbCmd.CommandText += " and ccm.cd_code = @cca_cd_code ";
-                fbCmd.Parameters.Add("@cca_cd_code", FbDbType.VarChar).Value = arg_D_Code;
+                fbCmd.CommandText += " and ccm.cd_code = @ccm_cd_code ";
+                fbCmd.Parameters.Add("@ccm_cd_code", FbDbType.VarChar).Value = arg_D_Code;
             }
             if (arg_D2_PCode != null)
             {
