@@ -251,8 +251,8 @@ values
 
                     if (!isInsert)
                     {
-                        // This ends the edit that BeginEdit started on the row.
-                        modelRow.EndEdit();
+                        // This cancels the edit that BeginEdit started on the row.
+                        modelRow.CancelEdit();
                     }
 
                     // The inner exception is wrapped again by the outer catch, so callers get the
