@@ -433,8 +433,8 @@ select coalesce(sum(aaa.t_in), 0) t_in, coalesce(sum(aaa.t1), 0) t1, coalesce(su
             
             foreach (string idx_year in list_tables) {
                 // The inner select sums per account within one year, and the wrapping select
-                // groups again by account. The final query has no grouping across years, so an
-                // account used in two years comes back as two rows, one per year.
+                // groups again by account. The final query sums these per-year rows by account, so
+                // an account used in two years comes back as one row.
                 sb_sql_inner.Append(string.Format(@"
 {0} select sb.t_acc t_acc
         , coalesce( sum(sb.t_tt), 0) t_tt
@@ -473,7 +473,7 @@ select coalesce(sum(aaa.t_in), 0) t_in, coalesce(sum(aaa.t1), 0) t1, coalesce(su
             // gives null, so a missing level becomes '' together with its '>'. For example, ccb
             // "A", ccc "B" and ccd null give "A>B".
             sqlCmd.CommandText = @"
-with fs as ( " + sb_sql_inner.ToString() + @" )
+with fs0 as ( " + sb_sql_inner.ToString() + @" ), fs as ( select fs0.t_acc t_acc, sum(fs0.t_tt) t_tt from fs0 group by fs0.t_acc )
 select fs.t_acc, fs.t_tt
     , ccb.cd_text c1, ccc.cd_text c2, ccd.cd_text c3, cce.cd_text c4
     , coalesce(ccb.cd_text,'') || coalesce('>'||ccc.cd_text,'') || coalesce('>'||ccd.cd_text,'') as acc
