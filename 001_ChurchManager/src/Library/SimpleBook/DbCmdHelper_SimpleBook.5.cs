@@ -62,7 +62,7 @@ where extract(year from sbook.sb_date) = " + arg_Year.ToString()
             {
                 if (arg_DepartOut.Value)
                 {
-                    strSQL.Append(@" and (sbook.sbo_org_code is not null or sbook.sbo_org_code <> '') ");
+                    strSQL.Append(@" and (sbook.sbo_org_code is not null and sbook.sbo_org_code <> '') ");
                 }
                 else
                 {
