@@ -96,7 +96,7 @@ select  {1} as s_year,
         coalesce(sum( case when (extract(month from sb.sb_date)=12) then (sb.{2}) else (0) end ), 0) amt_m12
 from {0}  sb
     left join {4} d1 on (sb.sbo_org_code = d1.cd_code)
-where (sb.sbo_org_code is not null  or  sb.sbo_org_code <> '' ) and extract(year from sb.sb_date) = {1} {3}", arg_sbook_TableName, arg_Year.ToString(), amtField, sWhere2, arg_Org_Tablename ) );
+where (sb.sbo_org_code is not null  and  sb.sbo_org_code <> '' ) and extract(year from sb.sb_date) = {1} {3}", arg_sbook_TableName, arg_Year.ToString(), amtField, sWhere2, arg_Org_Tablename ) );
 
 			FbConnection conn = dbConDataHelper.fGetSqlConnion() as FbConnection;
 			FbCommand cmd = conn.CreateCommand();
@@ -271,7 +271,7 @@ where (sb.sbo_org_code is not null  or  sb.sbo_org_code <> '' ) and extract(year
          sum( case when (sb_type = '1' ) then (sb_in_amt) else (0) end ) t_in
        , sum( case when (sb_type = '1' and sb_acc = '101') then (sb_in_amt) else (0) end ) t_in1
        , sum( case when (sb_type = '1' and sb_acc = '102') then (sb_in_amt) else (0) end ) t_in2
-       , sum( case when (sb_type = '2' ) then (sb_in_amt) else (0) end ) t_out
+       , sum( case when (sb_type = '2' ) then (sb_ex_amt) else (0) end ) t_out
 from {sbookTable} " );
 
 			try {
