@@ -171,7 +171,7 @@ namespace ChurchManager.Library.SimpleBook
 
             #endregion
 
-            DataTable dtSystemInfo = App.dbCmdHelper.mCode_CreatedYear_DbTable_Select("", argFilter.sb_FiscalYear.Value.ToString());
+            DataTable dtSystemInfo = App.dbCmdHelper.mCode_CreatedYear_DbTable_Select("", argFilter.sb_FiscalYear.HasValue ? argFilter.sb_FiscalYear.Value.ToString() : "");
 
             #region == m_code_filter ==
             StringBuilder sbC = new StringBuilder();
