@@ -65,7 +65,7 @@ with budget_cte as (
         left outer join {tablename2} cca on (ccm.cd_d1 = cca.cd_seq)
         left outer join {tablename2} ccb on (ccm.cd_d2 = ccb.cd_seq)
         left outer join {tablename2} ccc on (ccm.cd_d3 = ccc.cd_seq)
-        full join org_budget ba on (ccm.cd_code = ba.ob_org_code and ba.ob_year = @ba_year)
+        left outer join org_budget ba on (ccm.cd_code = ba.ob_org_code and ba.ob_year = @ba_year)
     where 0=0
     order by  cca.cd_sort_no, ccb.cd_sort_no, ccc.cd_sort_no
 )
@@ -180,7 +180,7 @@ select * from budget_cte  where 0=0 {queryAddWhere} ";
                 }
             }
 
-            // This runs after the connection is closed. The full join returns departments with no
+            // This runs after the connection is closed. The left join returns departments with no
             // org_budget row for the year, so their budget fields come back empty and are filled
             // in below.
             foreach (DataRowView bbRow in dt.DefaultView)
@@ -454,7 +454,7 @@ insert into org_budget (ob_code, ob_year, ob_org_code, ob_org_name, {updateType}
 
                     if (!isModi)
                     {
-                        row.EndEdit();
+                        row.CancelEdit();
                     }
 
                     throw new Exception(ex.Message, ex);
