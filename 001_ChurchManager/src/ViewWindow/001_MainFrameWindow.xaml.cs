@@ -531,11 +531,12 @@ namespace ChurchManager.ViewWindow
             App._BudgetDefineDateEnd = App._BudgetDefineDateStart.AddMonths(12).AddDays(-1);
 
             App._BudgetDefineDiffYear = 0;
-            // When the period crosses into the next calendar year, both ends are moved back one
-            // year and DiffYear is set to -1. In the example above the result is 2023-03-01 to
+            // When the period crosses into the next calendar year and the current date falls
+            // before its start, both ends are moved back one year and DiffYear is set to -1. In
+            // the example above, a current date of 2024-01-15 gives 2023-03-01 to
             // 2024-02-29. With the default 1 January, both ends fall in the same year (Jan 1 to
             // Dec 31), so nothing moves and DiffYear stays 0.
-            if (App._BudgetDefineDateStart.Year < App._BudgetDefineDateEnd.Year)
+            if (App._BudgetDefineDateStart.Year < App._BudgetDefineDateEnd.Year && App.appDateTimeNowInit.Date < App._BudgetDefineDateStart)
             {
                 App._BudgetDefineDateStart = App._BudgetDefineDateStart.AddYears(-1);
                 App._BudgetDefineDateEnd = App._BudgetDefineDateEnd.AddYears(-1);
