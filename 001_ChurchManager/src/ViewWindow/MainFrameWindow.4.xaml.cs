@@ -26,7 +26,7 @@ namespace ChurchManager.ViewWindow
 
         internal object fDxPanel_GetContent(OpenLayoutContent arg_doc_LayoutContnetName)
         {
-            string _fgTDxPanel_CollectionName = "doc_" + 40.ToString();
+            string _fgTDxPanel_CollectionName = "doc_" + ((int)arg_doc_LayoutContnetName).ToString();
 
             if (_dxPanelContentCollection.ContainsKey(_fgTDxPanel_CollectionName))
             {
