@@ -59,9 +59,9 @@ namespace ChurchManager.ViewWindow.Message
                 this.IsEnabled = true;
                 this.Dispatcher.Invoke(delegate    {    }, System.Windows.Threading.DispatcherPriority.Normal);
             }            
-            // This runs after f_Class_Initialized has selected SMS, so the page ends up opening in
-            // MMS mode.
-            this.radioButton_msgType_mms.IsChecked = true;
+            // This runs after f_Class_Initialized has selected SMS, so the page opens in
+            // SMS mode.
+            this.radioButton_msgType_sms.IsChecked = true;
         }
 
         private void f_Class_Initialized()
