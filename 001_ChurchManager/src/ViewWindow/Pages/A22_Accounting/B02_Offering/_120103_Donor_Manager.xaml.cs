@@ -57,12 +57,11 @@ namespace ChurchManager.ViewWindow.Pages.A12_Finance
 			this.gridColumn_TextEditSettings_acc_amount.Mask = CommUtility.Get_CurrencyPoint_MaskTo_Devexpress();
 
 			m_Init_Data_Control();
-			m_Init_Control_Search();
-			// This runs after m_Init_Control_Search, so the search dates it set are overwritten
-			// with today for both start and end, and the donor type goes to -1. The search queued
-			// on the next line is run later through the dispatcher, so it reads these values and
-			// not the current-week range.
+			// This runs before m_Init_Control_Search, so the search dates and donor type set there
+			// are kept. The search queued below is run later through the dispatcher, so it reads
+			// the current-week range.
 			m_Init_Control_Input();
+			m_Init_Control_Search();
 			// Runs the first search as soon as the page is built, so the list, the category totals
 			// and the week/month/year income are filled before the user acts.
 			// m_Init_Control_Search must run first, because the search reads the dates and filters
@@ -363,9 +362,9 @@ namespace ChurchManager.ViewWindow.Pages.A12_Finance
 
 				string txt_SBO_WORSHIP = null;
 
-				// SelectedIndex > 0 skips the first worship entry, so picking it gives no worship
-				// filter, the same as picking nothing.
-				if (this.lookUpEdit_Search_Worship.SelectedIndex > 0 && this.lookUpEdit_Search_Worship.EditValue != null && this.lookUpEdit_Search_Worship.EditValue != System.DBNull.Value && !string.IsNullOrWhiteSpace(this.lookUpEdit_Search_Worship.EditValue.ToString()))
+				// Any selected worship entry, including the first, sets the worship filter.
+				// Picking nothing gives no worship filter.
+				if (this.lookUpEdit_Search_Worship.SelectedIndex >= 0 && this.lookUpEdit_Search_Worship.EditValue != null && this.lookUpEdit_Search_Worship.EditValue != System.DBNull.Value && !string.IsNullOrWhiteSpace(this.lookUpEdit_Search_Worship.EditValue.ToString()))
 				{
 					txt_SBO_WORSHIP = this.lookUpEdit_Search_Worship.EditValue.ToString();
 				}
