@@ -515,14 +515,14 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
             if (lyear == ryear)
             {
                 this.button_Member_Move_L.Visibility = Visibility.Visible;
-                this.button_Member_Move_R.Visibility = Visibility.Visible;
-                this.button_Member_Copy_L.IsEnabled = true;
+                this.button_Member_Move_R.IsEnabled = true;
+                this.button_Member_Copy_L.Visibility = Visibility.Visible;
             }
             else
             {
                 this.button_Member_Move_L.Visibility = Visibility.Visible;
-                this.button_Member_Move_R.Visibility = Visibility.Visible;
-                this.button_Member_Copy_L.IsEnabled = true;
+                this.button_Member_Move_R.IsEnabled = true;
+                this.button_Member_Copy_L.Visibility = Visibility.Visible;
             }
         }
 
