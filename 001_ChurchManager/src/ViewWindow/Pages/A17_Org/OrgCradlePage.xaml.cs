@@ -589,7 +589,7 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
 
 			DataView dv_pos = combobox_Insert_Position.ItemsSource as DataView;
 			//맨밑에있는 직책
-			DataRowView drvMax = dv_pos[dv_pos.Count - 1];
+			DataRowView drvMax = dv_pos.Count > 0 ? dv_pos[dv_pos.Count - 1] : null;
 			if (drvMax != null)
 				positionCode = drvMax["CD_CODE"].ToString();
 
