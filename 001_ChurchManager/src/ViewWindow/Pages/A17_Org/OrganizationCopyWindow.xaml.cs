@@ -220,7 +220,7 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
             // A null OY_ORG_CNT makes the lifted comparison false, so the check passes. A missing
             // row also passes.
             if (drFind1.Length > 0)
-                if ((int?)drFind1[0]["OY_ORG_CNT"] > 0)
+                if ((drFind1[0]["OY_ORG_CNT"] as int?) > 0)
                 {
                     MessageBox.Show("조직이 존해하는 년도입니다.\n(운영조직) 다른 년도를 선택하여 주세요.",
                         ""
@@ -228,7 +228,7 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
                     return;
                 }
             if (drFind2.Length > 0)
-                if ((int?)drFind2[0]["OY_ORG_CNT"] > 0)
+                if ((drFind2[0]["OY_ORG_CNT"] as int?) > 0)
                 {
                     MessageBox.Show("조직이 존해하는 년도입니다.\n(지역조직) 다른 년도를 선택하여 주세요.",
                         ""
