@@ -206,6 +206,7 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
 
             dlg.DefaultExt = ".xls";
             Nullable<bool> result = dlg.ShowDialog();
+            if (result != true) return;
             string FileSpace = @"C:\save001";
             if (result == true)
             {
