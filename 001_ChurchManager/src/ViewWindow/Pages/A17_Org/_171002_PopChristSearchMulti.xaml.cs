@@ -319,9 +319,13 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
 			selectedTable.Clear();
 			if (!this.is_MultiSelected)
 			{
-				// Single mode imports the focused row. With no focused row, focusedRow is null and
-				// .Row throws.
+				// Single mode imports the focused row. With no focused row, nothing is selected and
+				// the window stays open.
 				DataRowView focusedRow = this.christList_GridControl.GetFocusedRow() as DataRowView;
+				if (focusedRow == null)
+				{
+					return;
+				}
 				selectedTable.ImportRow(focusedRow.Row);
 				// listResult[0] is always the selected-members table, even when it is empty.
 				this.listResult.Add(selectedTable);
