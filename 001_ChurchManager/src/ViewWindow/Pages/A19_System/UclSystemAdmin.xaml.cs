@@ -631,8 +631,9 @@ namespace ChurchManager.ViewWindow.Pages.A19_System
 
         private void textEdit_reg_cEmail_KeyUp(object sender, KeyEventArgs e)
         {
-            // Rewriting Text on every key release trims and strips apostrophes as the user types.
-            textEdit_reg_cEmail.Text = textEdit_reg_cEmail.Text.ToString().Trim().Replace("'", "");
+            // Text is rewritten only when it holds outer spaces or apostrophes, which are removed.
+            string cleanedEmail = textEdit_reg_cEmail.Text.ToString().Trim().Replace("'", "");
+            if (textEdit_reg_cEmail.Text != cleanedEmail) textEdit_reg_cEmail.Text = cleanedEmail;
 
             if (!Regex.IsMatch(textEdit_reg_cEmail.Text, @"^[a-zA-Z0-9,:;<>!@#$%^&*()_+-=]", RegexOptions.IgnoreCase))
             {
