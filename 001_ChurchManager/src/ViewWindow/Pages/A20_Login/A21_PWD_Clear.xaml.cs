@@ -184,20 +184,16 @@ namespace ChurchManager.ViewWindow.Pages.A20_Login
                         siteAuthClient = null;
                     }
 
-                    if (siteAuthResult._Auth_is_Complate)
+                    if (!siteAuthResult._Auth_is_Complate)
                     {
-                        this.grid_login.Visibility = Visibility.Collapsed;      //--> 로그인
-                        this.grid_passwd.Visibility = Visibility.Visible;       //--> 비밀번호 초기화
-
-                        this.passwordBox_C_PASSWD.Focus();
+                        MessageBox.Show(siteAuthResult.process_Result._ResultMessage, "", MessageBoxButton.OK, MessageBoxImage.Information);
                         return;
                     }
-
-                    MessageBox.Show(siteAuthResult.process_Result._ResultMessage, "", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message, "", MessageBoxButton.OK, MessageBoxImage.Error);
+                    return;
                 }
 
             }
