@@ -113,7 +113,11 @@ namespace ChurchManager.ViewWindow.Pages.A20_Login.WinLite
             }
             finally
             {
-                if (_WcfService_CMS_M8._proxy.State != System.ServiceModel.CommunicationState.Closed)
+                if (_WcfService_CMS_M8._proxy.State == System.ServiceModel.CommunicationState.Faulted)
+                {
+                    _WcfService_CMS_M8._proxy.Abort();
+                }
+                else if (_WcfService_CMS_M8._proxy.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     _WcfService_CMS_M8._proxy.Close();
                 }
@@ -217,7 +221,11 @@ namespace ChurchManager.ViewWindow.Pages.A20_Login.WinLite
             }
             finally
             {
-                if (_WcfService_CMS_M8._proxy.State != System.ServiceModel.CommunicationState.Closed)
+                if (_WcfService_CMS_M8._proxy.State == System.ServiceModel.CommunicationState.Faulted)
+                {
+                    _WcfService_CMS_M8._proxy.Abort();
+                }
+                else if (_WcfService_CMS_M8._proxy.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     _WcfService_CMS_M8._proxy.Close();
                 }
