@@ -460,8 +460,8 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 		}
 
 		/// <summary>
-		/// The export writes the grid's current view. If the dialog is cancelled, the export still
-		/// runs, to the fixed default path.
+		/// The export writes the grid's current view. If the dialog is cancelled, nothing is
+		/// exported.
 		/// </summary>
 		private void button_Default_ExcelOut_Click(object sender, RoutedEventArgs e)
 		{
@@ -469,6 +469,10 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 			saveFileDialog.FileName = "NewReport_" + DateTime.Now.ToShortDateString();
 			saveFileDialog.DefaultExt = ".xls";
 			bool? flag = saveFileDialog.ShowDialog();
+			if (flag != true)
+			{
+				return;
+			}
 			string text = "C:\\report00";
 			bool? flag2 = flag;
 			if (flag2.GetValueOrDefault() == true && flag2 != null)
