@@ -92,9 +92,19 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
             // This is only the starting filter. mUser_SelectAccType replaces this view with a
             // CDD_TYPE = 1 or CDD_TYPE = 2 view before the first grid is filled.
             dvCodeDfFinance = new DataView(dsSimpleBook.Tables["CODE_DEFINE"], "CDD_TYPE = -1 ", "CDD_SORT_NO ASC", DataViewRowState.CurrentRows);
-            // No classification is chosen until a row in the first grid gets focus. Insert and the
-            // depth lookups depend on this field being set by that focus change.
+            // No classification is chosen until a row in the first grid gets focus. On a reload it
+            // is taken again from the row that still has focus. Insert and the depth lookups
+            // depend on this field.
             dvTmpDefineList = null;
+            DataRowView dvFocusedFinance = this.CodegridControl.GetFocusedRow() as DataRowView;
+            if (dvFocusedFinance != null)
+            {
+                var dvtmpDefine = new DataView(dsSimpleBook.Tables["CODE_DEFINE"], string.Format(" CDD_SEQ = {0} ", dvFocusedFinance["CD_CDD_FK"].ToString()), "CDD_SORT_NO ASC", DataViewRowState.CurrentRows);
+                if (dvtmpDefine.Count > 0)
+                {
+                    dvTmpDefineList = dvtmpDefine[0];
+                }
+            }
         }
 
         /// <summary>
@@ -928,7 +938,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
                             string getBigTypeCD = null;
                             if (dvSelected["CD_TREE_DEPTH"].ToString() == "3")
                             {
-                                foreach (DataRowView dvforRow in dvGrid)
+                                foreach (DataRowView dvforRow in new DataView(dsSimpleBook.Tables["CODE_DATA"]))
                                 {
 
                                     if (dvSelected["CD_PARENT_CD_SEQ"].ToString() == dvforRow["CD_SEQ"].ToString() && dvforRow["CD_TREE_DEPTH"].ToString() == "2")
@@ -1426,7 +1436,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
                             string getBigTypeCD = null;
                             if (dvSelected["CD_TREE_DEPTH"].ToString() == "3")
                             {
-                                foreach (DataRowView dvforRow in dvGrid)
+                                foreach (DataRowView dvforRow in new DataView(dsSimpleBook.Tables["CODE_DATA"]))
                                 {
 
                                     if (dvSelected["CD_PARENT_CD_SEQ"].ToString() == dvforRow["CD_SEQ"].ToString() && dvforRow["CD_TREE_DEPTH"].ToString() == "2")
