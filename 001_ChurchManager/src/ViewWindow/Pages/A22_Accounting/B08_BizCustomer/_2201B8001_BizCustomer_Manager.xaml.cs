@@ -372,6 +372,8 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 						}
 				}
 
+				orginal_value	= e.OldValue;
+
 				// The new-item row is not saved here. Its insert happens once, in ValidateRow,
 				// after the whole row is committed.
 				if (objGridControl.View.FocusedRowHandle == GridControl.NewItemRowHandle)
