@@ -27,8 +27,8 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
         #region ========== Constructor / Destructor ======================
         /// <summary>
         /// Dialog that searches account or offering codes of a given type and returns the chosen
-        /// row through arg_Rtn_Data. An empty type shows an error and closes the window before it
-        /// is shown.
+        /// row through arg_Rtn_Data. An empty type shows an error and closes the window once it
+        /// has loaded.
         /// </summary>
         public ChurchAccountWindow(string arg_acc_Type, bool? arg_Id_donation, string arg_acc_Code, string arg_acc_Name, ArrayList arg_Rtn_Data)
         {
@@ -46,7 +46,6 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
             if (String.IsNullOrWhiteSpace(this.get_acc_Type))
             {
                 MessageBox.Show("[E:68]", "", MessageBoxButton.OK, MessageBoxImage.Error);
-                this.Close();
             }
         }
         #endregion
@@ -56,6 +55,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
         {
             // Loading waits for Loaded here, unlike the worship dialog, so a window already closed
             // for a missing type does no query.
+            if (String.IsNullOrWhiteSpace(this.get_acc_Type)) { this.Close(); return; }
             this.m_Initialize_Class();
         }
         #endregion
