@@ -103,9 +103,9 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
         {
             App.appDateTimeNowInit = App.dbCmdHelper.get_ToDay();
 
-            // The "ToYear" range is built from dateEdit_Search_Year before that editor is set from
-            // the start date below.
-            string[] pDayArray = CommUtility.fConvert_ToDayTo_XX("ToYear", dateEdit_Search_Year.DateTime);
+            // The "ToYear" range is built from today's date; dateEdit_Search_Year is then set
+            // from the start date below.
+            string[] pDayArray = CommUtility.fConvert_ToDayTo_XX("ToYear", App.appDateTimeNowInit);
             dateEdit_Search_Start_IN_DATE.EditValue = pDayArray[0];
             dateEdit_Search_END_IN_DATE.EditValue = pDayArray[1];
 
@@ -286,8 +286,9 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
             saveFileDialog.DefaultExt = ".xls";
 
             bool? result = saveFileDialog.ShowDialog();
+            if (result != true) { return; }
 
-            // When the dialog is cancelled, the export still runs, to this fixed path.
+            // The export writes to the file chosen in the dialog.
             string reportFileName = @"C:\report00";
             if (result == true)
             {
