@@ -106,10 +106,10 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
         private void mUser_SearchField_Init()
         {
             // The current date comes from the database rather than the local clock. The initial
-            // range is then taken from the year picker's current value.
+            // range is then taken from that date.
             App.appDateTimeNowInit = App.dbCmdHelper.get_ToDay();
 
-            string[] arrDayString = CommUtility.fConvert_ToDayTo_XX("ToYear", dateEdit_Search_Year.DateTime);
+            string[] arrDayString = CommUtility.fConvert_ToDayTo_XX("ToYear", App.appDateTimeNowInit);
             dateEdit_Search_Start_IN_DATE.EditValue = arrDayString[0];
             dateEdit_Search_END_IN_DATE.EditValue = arrDayString[1];
 
@@ -294,6 +294,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
             dlg.DefaultExt = ".xls";
 
             bool? result = dlg.ShowDialog();
+            if (result != true) { return; }
 
             string includeFileName = @"C:\report00";
 
