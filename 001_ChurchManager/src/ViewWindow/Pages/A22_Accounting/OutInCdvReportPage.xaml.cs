@@ -122,10 +122,8 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
             this.textEdit_toWeek_Income.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(toWeek_inout[0]);
 
             DateTime startDay_ = new DateTime(App.appDateTimeNowInit.Year, 1, 1);
-            // The year-to-date end is derived from date_from, not from today: for date_from
-            // 2024-03-04 it is 2025-03-03, so the range starts on January 1 of the current year
-            // but its end follows the selected period.
-            DateTime EndDay_ = date_from.AddYears(1).AddDays(-1);
+            // The year range runs from January 1 to December 31 of the current year.
+            DateTime EndDay_ = startDay_.AddYears(1).AddDays(-1);
             decimal[] toYear_inout = this.dbCmdHelper.f_SimpleBook_Statics_DateFrom_InOut(startDay_, EndDay_);
             this.textEdit_toFrom_Income.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(toYear_inout[0]);
         }
