@@ -132,7 +132,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
             {
                 // An IOException, for example when another program holds the file, is caught
                 // separately so the user gets a specific message.
-                using (FileStream stream = new FileStream(str_FileUrl, FileMode.Open))
+                using (FileStream stream = new FileStream(str_FileUrl, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     workbook.LoadDocument(stream, DocumentFormat.Xlsx);
                 }
@@ -204,7 +204,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 
             SaveFileDialog saveFileDlg = new SaveFileDialog();
             saveFileDlg.FileName = string.Format("{0} ({1}귀속)", arg_fileInfo[1], arg_fileInfo[2]);
-            saveFileDlg.DefaultExt = ".xls";
+            saveFileDlg.DefaultExt = ".xlsx";
 
             string str_FileName = "";
             if (saveFileDlg.ShowDialog() == true){ str_FileName = saveFileDlg.FileName;}
