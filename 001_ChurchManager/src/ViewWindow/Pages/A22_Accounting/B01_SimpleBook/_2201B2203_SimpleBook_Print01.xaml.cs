@@ -302,13 +302,13 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
         private void button_Excel_Download_Click(object sender, RoutedEventArgs e)
         {
 
-            string[] strFileInfo = mGet_FileUrl("a01");
+            string[] strFileInfo = mGet_FileUrl(this.str_excel_type);
 
             SaveFileDialog dialog = new SaveFileDialog();
             // The suggested name is the year text, a space, then the title with "귀속" appended in
             // parentheses.
             dialog.FileName = string.Format("{0} ({1}귀속)", strFileInfo[1], strFileInfo[2]); // Default file name
-            dialog.DefaultExt = ".xls"; // Default file extension 
+            dialog.DefaultExt = ".xlsx"; // Default file extension 
 
             // Process save file dialog box results 
             string str_FileUrl = "";
