@@ -308,7 +308,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
             // The suggested name is the year text, a space, then the title with "귀속" appended in
             // parentheses.
             dialog.FileName = string.Format("{0} ({1}귀속)", strFileInfo[1], strFileInfo[2]); // Default file name
-            dialog.DefaultExt = ".xls"; // Default file extension 
+            dialog.DefaultExt = ".xlsx"; // Default file extension 
 
             // Process save file dialog box results 
             string str_FileUrl = "";
