@@ -192,9 +192,8 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 			{
 				base.IsEnabled = false;
 				CommUtility.fGetMainFrameWindow().m_LoadingShow();
-				// Casting sender to Button throws for any other sender, such as a text box raising
-				// KeyUp.
-				getExcelDocument(((Button)sender).CommandParameter.ToString());
+				// The sender here is the year text box, so the current report type is reloaded.
+				getExcelDocument(str_excel_type);
 			}
 			finally
 			{
@@ -220,11 +219,17 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 			if (!string.IsNullOrWhiteSpace(fileName))
 			{
 				IWorkbook document = dxExcel.Document;
-				// FileMode.Create overwrites an existing file, and no exception raised while
-				// saving is caught.
-				using (FileStream stream = new FileStream(fileName, FileMode.Create, FileAccess.ReadWrite))
+				// FileMode.Create overwrites an existing file; a failure while saving is reported.
+				try
 				{
-					document.SaveDocument(stream, DocumentFormat.Xlsx);
+					using (FileStream stream = new FileStream(fileName, FileMode.Create, FileAccess.ReadWrite))
+					{
+						document.SaveDocument(stream, DocumentFormat.Xlsx);
+					}
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show("파일저장에 실패하였습니다.\n\n" + ex.Message, "", MessageBoxButton.OK, MessageBoxImage.Exclamation);
 				}
 			}
 		}
