@@ -229,9 +229,8 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 				{
 					return;
 				}
-				// The cast throws if IS_ORGNIZE holds DBNull, since a DBNull cannot be cast to
-				// bool?.
-				bool? isOrganize = (bool?)rowView["IS_ORGNIZE"];
+				// A DBNull in IS_ORGNIZE reads as null, so the row is treated as not set.
+				bool? isOrganize = rowView["IS_ORGNIZE"] as bool?;
 				// Rows with IS_ORGNIZE set can never stay checked; a double-click on one always
 				// clears it.
 				if (isOrganize == true)
