@@ -41,7 +41,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
             if (string.IsNullOrWhiteSpace(get_acc_Type))
             {
                 MessageBox.Show("[E:68]수입/지출/자신 구분을 선택하여 주세요.", "", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
-                this.Close();
+                return;
             }
             // When no depth is given, depth 2 is used, which selects the NAME column and filters
             // by account_Code.
@@ -87,6 +87,11 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
         }
         private void Win_Loaded(object sender, RoutedEventArgs e)
         {
+            if (string.IsNullOrWhiteSpace(get_acc_Type))
+            {
+                this.Close();
+                return;
+            }
             m_Initialize_Class();
         }
 
