@@ -89,6 +89,12 @@ namespace DevExpress.Xpf.Grid
 
     public class InitNewRowEventArgs : RoutedEventArgs
     {
+        public InitNewRowEventArgs(int rowHandle)
+        {
+            RowHandle = rowHandle;
+        }
+
+        public int RowHandle { get; private set; }
     }
 
     public class GridRowValidationEventArgs : ValidationEventArgs

@@ -307,7 +307,7 @@ namespace DevExpress.Xpf.Grid
 
         protected void RaiseInitNewRow()
         {
-            InitNewRow?.Invoke(this, new InitNewRowEventArgs());
+            InitNewRow?.Invoke(this, new InitNewRowEventArgs(DataControlBase.NewItemRowHandle));
         }
 
         internal override bool ValidateRowCore(int rowHandle, object row)

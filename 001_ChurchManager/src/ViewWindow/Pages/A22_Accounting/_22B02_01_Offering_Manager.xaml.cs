@@ -1141,11 +1141,10 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
                         e.Handled = true;
                         return;
                     }
-                    int amt = 0;
-                    // int.TryParse rejects a decimal text such as "1000.5" and leaves amt at 0, so
-                    // an amount with a fraction is reported as missing. A value above int.MaxValue
-                    // is rejected the same way.
-                    int.TryParse(objView.ToString(), out amt);
+                    decimal amt = 0;
+                    // decimal.TryParse accepts a decimal text such as "1000.5"; non-numeric text
+                    // leaves amt at 0 and is reported as missing.
+                    decimal.TryParse(objView.ToString(), out amt);
                     if (amt <= 0)
                     {
                         this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.ContextIdle,
@@ -1461,9 +1460,9 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
         private void finance_Offering_TableView_InitNewRow(object sender, DevExpress.Xpf.Grid.InitNewRowEventArgs e)
         {
             string year = this.date_FiscalYear.ToString();
-            // Reads the grid's selected item. If none is selected, the row gets none of these
-            // defaults.
-            DataRowView rowView = objGridControl.SelectedItem as DataRowView;
+            // Reads the row being created from its handle. If it is not a data row, it gets none
+            // of these defaults.
+            DataRowView rowView = objGridControl.GetRow(e.RowHandle) as DataRowView;
             if (rowView == null)
             {
                 e.Handled = true;
