@@ -272,12 +272,15 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
             // its DefaultView shows the new rows without being bound again.
             dbCmdHelper.f_SimpleBook_Statics_InOut(this.dsReport, this.dateEdit_Search_Start_IN_DATE.DateTime, this.dateEdit_Search_END_IN_DATE.DateTime);
 
+            this.dataHash["sumIn"] = 0.00M;
+            this.dataHash["sumOut"] = 0.00M;
+
             if (this.dataList.Rows.Count > 0)
             {
                 // The report table comes back with one totals row marked column_type 'SUM'. Only
                 // the first such row is read. Its amounts are kept in sumIn and sumOut, and the
                 // row is then removed so the grid lists only the entries. If there is no SUM row,
-                // sumIn and sumOut keep their earlier values.
+                // sumIn and sumOut stay 0.
                 DataRow[] dRow = this.dataList.Select("column_type = 'SUM'", "");
                 if (dRow.Count() > 0)
                 {
