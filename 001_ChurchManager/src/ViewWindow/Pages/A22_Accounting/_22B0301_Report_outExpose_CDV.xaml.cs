@@ -127,10 +127,9 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 
             // 단위기간 지출액 날짜를 확장해서 체크해야 한다.
             var fromYear = new DateTime(App.appDateTimeNowInit.Year, 1, 1);
-            // The year-to-date range starts at January 1 of today's year but ends one year after
-            // the selected start date, less a day. If the start date is 2023-03-06 and today is
-            // 2024-05-10, the range is 2024-01-01 to 2024-03-05.
-            var toYear = f_Search_Start_IN_DATE.AddYears(1).AddDays(-1);
+            // The year-to-date range starts at January 1 of today's year and ends on December 31
+            // of the same year. If today is 2024-05-10, the range is 2024-01-01 to 2024-12-31.
+            var toYear = fromYear.AddYears(1).AddDays(-1);
             decimal[] arr_dec3 = this.dbCmdHelper.f_SimpleBook_Statics_DateFrom_InOut(fromYear, toYear);
             this.textEdit_toFrom_Expose.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(arr_dec3[3]); // 지출합계금액
         } 
