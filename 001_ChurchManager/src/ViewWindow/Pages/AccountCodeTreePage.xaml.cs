@@ -27,6 +27,7 @@ namespace ChurchManager.ViewWindow.Pages
         private DataView dvGrid;
         private DataView dvCodeDfFinance;
         private DataRowView dvTmpDefineList;
+        private string lastAccType;
 
         public AccountCodeTreePage()
         {
@@ -838,6 +839,7 @@ namespace ChurchManager.ViewWindow.Pages
                 {
                 }), DispatcherPriority.ApplicationIdle, new object[0]);
                 m_Initialize_Class();
+                mUser_SelectAccType(lastAccType);
             }
             finally
             {
@@ -1088,8 +1090,11 @@ namespace ChurchManager.ViewWindow.Pages
         internal void mUser_SelectAccType(string getAccType)
         {
             // Both views are reset, so a failing filter does not leave a previous category bound.
+            lastAccType = getAccType;
             dvCodeDfFinance = null;
             dvGrid = null;
+            dvTmpDefineList = null;
+            CodegridControl.ItemsSource = null;
             switch (getAccType)
             {
                 case "f1":
