@@ -1103,6 +1103,7 @@ namespace ChurchManager.ViewWindow.Pages
                 this._IsFireEvent = false;
             }
 
+            if (this.dateEdit_CAH_ACCEPT_DATE.DateTime.Year != set_OrgYear) { Data_GridTree_init(); }
             f_Select_Attend_Data();
 
             if (this.listBox_Worship.Items.Count > 0
@@ -1134,6 +1135,7 @@ namespace ChurchManager.ViewWindow.Pages
                 this._IsFireEvent = false;
             }
 
+            if (this.dateEdit_CAH_ACCEPT_DATE.DateTime.Year != set_OrgYear) { Data_GridTree_init(); }
             f_Select_Attend_Data();
         }
 
@@ -1231,8 +1233,8 @@ namespace ChurchManager.ViewWindow.Pages
 
             try
             {
-                // A stored attendance is identified by date, worship and member; the list is not
-                // reloaded afterwards, so the removed entry stays on screen until the next search.
+                // A stored attendance is identified by date, worship and member; the list is
+                // reloaded afterwards, so the removed entry no longer shows as present.
                 App.dbCmdHelper.mChrist_Attend_Delete(selRow["CAH_ACCEPT_DATE"], selRow["CAH_WORWHIP_TYPE"], selRow["CAH_CM_SEQ"]);
             }
             catch (Exception ex)
@@ -1242,6 +1244,7 @@ namespace ChurchManager.ViewWindow.Pages
             }
 
             MessageBox.Show("삭제되었습니다.");
+            mUser_Attend_Select();
         }
 
 
