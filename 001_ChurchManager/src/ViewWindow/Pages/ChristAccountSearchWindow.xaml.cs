@@ -47,12 +47,11 @@ namespace ChurchManager.ViewWindow.Pages
             this.get_acc_Search = arg_acc_search_txt;
             this.listResult = arg_Rtn_Data;
 
-            // Close is called from the constructor, but the code does not return here; the title
-            // switch below still runs.
+            // With no account type the title switch is skipped and the window closes once it loads.
             if (string.IsNullOrWhiteSpace(this.get_acc_Type) == true)
             {
                 MessageBox.Show("[E:68] 계정분류 코드를 선택하여 주세요.", "", MessageBoxButton.OK, MessageBoxImage.Error);
-                this.Close();
+                return;
             }
 
             switch (this.get_acc_Type)
@@ -82,6 +81,11 @@ namespace ChurchManager.ViewWindow.Pages
 
         private void Win_Loaded(object sender, RoutedEventArgs e)
         {
+            if (string.IsNullOrWhiteSpace(this.get_acc_Type) == true)
+            {
+                this.Close();
+                return;
+            }
             m_Initialize_Class();
         }
 
