@@ -122,6 +122,7 @@ namespace ChurchManager.ViewWindow.Pages
             if (drParentChrist == null)
             {
                 drParentChrist = dtChrist.NewRow();
+                drParentChrist["CM_SEQ"] = lgParentChrist.Value;
             }
 
             try
