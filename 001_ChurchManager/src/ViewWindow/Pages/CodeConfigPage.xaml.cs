@@ -32,6 +32,7 @@ namespace ChurchManager.ViewWindow.Pages
         private DataView dvCodeDfFinance;
 
         private DataRowView dvTmpDefineList;
+        private string lastAccType;
 
         #endregion
 
@@ -290,9 +291,9 @@ namespace ChurchManager.ViewWindow.Pages
 
 
             int rowMaxNo = 0;
-            if (argDepth == 2)
+            if (argDepth == 2 || argDepth == 3)
             {
-                // Depth 2 siblings come from the child view of the focused parent; depth 1
+                // Depth 2 and 3 siblings come from the child view of the focused parent; depth 1
                 // siblings from the left-hand view.
                 foreach(DataRowView tmpDv in dvGrid2)
                 {
@@ -327,7 +328,6 @@ namespace ChurchManager.ViewWindow.Pages
            
 
             // New rows go to the end: with sibling sort numbers 1, 2 and 4 the new row gets 5.
-            // Depth 3 scans no siblings and always gets 1.
             tmpRow["CD_SORT_NO"] = (rowMaxNo + 1);
             try
             {
@@ -794,9 +794,8 @@ namespace ChurchManager.ViewWindow.Pages
             }
 
             DataRow focusDr = ((DataRowView)tmpCodeGrid.GetFocusedRow()).Row;
-            // CD_SORT_NO is cast straight to int, so a DBNull sort number on the focused row
-            // throws here rather than being skipped.
-            int focussSortIndex = (int)focusDr["CD_SORT_NO"];
+            // A DBNull sort number on the focused row counts as 0, so the move below stops.
+            int focussSortIndex = focusDr["CD_SORT_NO"] as int? ?? 0;
             int moveNewIndex = 0;
             int strMaxCnt = tmpDv.Count;
 
@@ -833,7 +832,7 @@ namespace ChurchManager.ViewWindow.Pages
             {
                 // The neighbour is found by exact sort number, not by position, so a gap or
                 // duplicate in CD_SORT_NO leaves changeDr null and the move is refused.
-                if (r["CD_SORT_NO"] != null && (int)r["CD_SORT_NO"] == moveNewIndex)
+                if (r["CD_SORT_NO"] != null && r["CD_SORT_NO"] != DBNull.Value && (int)r["CD_SORT_NO"] == moveNewIndex)
                 {
                     changeDr = r.Row;
                     break;
@@ -1093,6 +1092,8 @@ namespace ChurchManager.ViewWindow.Pages
                     
                 }), System.Windows.Threading.DispatcherPriority.ApplicationIdle);
                 m_Initialize_Class();
+                if (lastAccType != null)
+                    mUser_SelectAccType(lastAccType);
 
                 return;
             }
@@ -1116,6 +1117,7 @@ namespace ChurchManager.ViewWindow.Pages
         {
 
             string btnTag = getAccType;
+            lastAccType = getAccType;
             CodegridControl.ItemsSource = null;
             CodegridControl2.ItemsSource = null;
             dvCodeDfFinance = null;
@@ -1126,6 +1128,7 @@ namespace ChurchManager.ViewWindow.Pages
             grid_2_enable.Visibility = Visibility.Collapsed;
             grid_2_disable.Visibility = Visibility.Visible;
             grid_1_enable.Visibility = Visibility.Collapsed;
+            grid_d1.Visibility = Visibility.Visible;
 
 
             switch (btnTag)
