@@ -89,9 +89,9 @@ namespace ChurchManager.ViewWindow.Pages
             // is visible.
             cDetail = new WorshipConfigDetail(navFrame_c);
             cDetail.m_Init_Control_Mode_Proc(EmPageActMove.Insert);
-            // drView comes from the first row of the type list, so this needs at least one code
-            // row. With none, the access throws here.
-            cDetail.m_Init_Control_Mode_Binding(dtList, null, drView.Row);
+            // drView comes from the first row of the type list. With no code row focused, the
+            // binding is skipped here and done later by fn_Registhow.
+            if (drView != null) cDetail.m_Init_Control_Mode_Binding(dtList, null, drView.Row);
             navFrame_c.Navigate(cDetail);
 
             navFrame_u.Visibility = Visibility.Collapsed;
@@ -239,6 +239,7 @@ namespace ChurchManager.ViewWindow.Pages
 
         internal void fn_Registhow()
         {
+            if (gridControl_define.GetFocusedRow() == null) { MessageBox.Show("예배구분을 선택하여 주세요.", "", MessageBoxButton.OK, MessageBoxImage.Asterisk); return; }
             navFrame_c.Visibility = Visibility.Collapsed;
             navFrame_u.Visibility = Visibility.Collapsed;
             // Registration always binds a null row, so the panel treats it as a new service in
