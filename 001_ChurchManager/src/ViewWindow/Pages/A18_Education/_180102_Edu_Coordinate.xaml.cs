@@ -205,6 +205,18 @@ namespace ChurchManager.ViewWindow.Pages
         }
 
         /// <summary>
+        /// 상태 구분 없이 교육의 전체 인원 조회
+        /// </summary>
+        /// <param name="edu_pk"></param>
+        /// <returns></returns>
+        private DataTable mUser_Get_AllEduMember(string edu_pk)
+        {
+            DataTable dtAll = this.dbCmdHelperEdu.mEduMember_Get_DataTable();
+            this.dbCmdHelperEdu.fEduMember_Select(dtAll, null, null, edu_pk, null);
+            return dtAll;
+        }
+
+        /// <summary>
         /// CodeList 테이블뷰 이벤트
         /// </summary>
         /// <param name="sender"></param>
@@ -277,7 +289,17 @@ namespace ChurchManager.ViewWindow.Pages
             }
             
             // 중복확인
-            foreach (var item in this.dtEduMember.DefaultView)
+            DataTable dtAll;
+            try
+            {
+                dtAll = this.mUser_Get_AllEduMember(edu_pk);
+            }
+            catch (Exception ex)
+            {
+                System.Windows.MessageBox.Show("교육인원 불러오기에 실패하였습니다.\n" + ex.Message, "", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+                return;
+            }
+            foreach (var item in dtAll.DefaultView)
             {
                 DataRowView _drv = (DataRowView)item;
                 if (_drv["EM_CM_SEQ"].ToString() == arrSelected[0].ToString())
@@ -312,11 +334,11 @@ namespace ChurchManager.ViewWindow.Pages
             try
             {
                 this.mUser_DataInit_EduMember(drv);
-                // The count written is the number of loaded rows, so when a status is chosen in
-                // the combo box it is the filtered total rather than every participant of the
-                // course.
-                this.dbCmdHelperEdu.fEduSetup_Update_Cnt((int)drv["ES_SEQ"], null, null, this.dtEduMember.Rows.Count);
-                drv["ES_MEMBERS"] = this.dtEduMember.Rows.Count;
+                // The count written is every participant of the course, regardless of the status
+                // chosen in the combo box.
+                int cnt = this.mUser_Get_AllEduMember(edu_pk).Rows.Count;
+                this.dbCmdHelperEdu.fEduSetup_Update_Cnt((int)drv["ES_SEQ"], null, null, cnt);
+                drv["ES_MEMBERS"] = cnt;
             }
             catch (Exception ex)
             {
@@ -384,8 +406,9 @@ namespace ChurchManager.ViewWindow.Pages
                 }
                 
                 // 교육정보 수량 변경
-                this.dbCmdHelperEdu.fEduSetup_Update_Cnt(edu_seq, null, null, this.dtEduMember.Rows.Count);
-                drv["ES_MEMBERS"] = this.dtEduMember.Rows.Count;
+                int cnt = this.mUser_Get_AllEduMember(drv["ES_SEQ"].ToString()).Rows.Count;
+                this.dbCmdHelperEdu.fEduSetup_Update_Cnt(edu_seq, null, null, cnt);
+                drv["ES_MEMBERS"] = cnt;
             }
             catch (Exception ex)
             {
