@@ -694,7 +694,7 @@ namespace ChurchManager.ViewWindow.Pages
 				return;
 			}
 
-			if ((bool?)drv["CD_SYSTEM"] == true)
+			if (drv["CD_SYSTEM"] as bool? == true)
 			{
 				tableViewTmp.CancelRowEdit();
 				e.Handled = true;
@@ -1141,6 +1141,10 @@ namespace ChurchManager.ViewWindow.Pages
 				// The reload creates a new DataSet. Views built earlier still point at the old
 				// tables until mUser_SelectAccType rebuilds them.
 				m_Initialize_Class();
+				if (FastCode == "E")
+				{
+					mUser_SelectAccType("e1");
+				}
 			}
 			catch (Exception ex)
 			{
@@ -1183,9 +1187,9 @@ namespace ChurchManager.ViewWindow.Pages
 					, "CDD_TYPE = 14 "
 					, "CDD_SORT_NO ASC"
 					, DataViewRowState.CurrentRows);
-				// Only the first CDD_TYPE = 14 define row is used. An empty view makes the [0]
-				// indexer throw, so at least one such define row must exist.
-				dvTmpDefineList = dvCodeDfFinance[0];
+				// Only the first CDD_TYPE = 14 define row is used. With none (for example after a
+				// failed reload) no define row is chosen and the load below reports it.
+				dvTmpDefineList = dvCodeDfFinance.Count > 0 ? dvCodeDfFinance[0] : null;
 			}
 			else
 			{
