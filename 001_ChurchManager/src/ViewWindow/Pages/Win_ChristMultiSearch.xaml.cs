@@ -252,7 +252,7 @@ namespace ChurchManager.ViewWindow.Pages
 
                 // Rows marked IS_ORGNIZE are always forced to unchecked on double-click, so they
                 // cannot be picked in multi mode.
-                if ((bool?)w_drv["IS_ORGNIZE"] == true)
+                if (w_drv["IS_ORGNIZE"] as bool? == true)
                 {
                     w_drv["CM_GRID_CHECKED"] = false;
                     return;
