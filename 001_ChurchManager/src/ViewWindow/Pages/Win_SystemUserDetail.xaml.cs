@@ -27,7 +27,10 @@ namespace ChurchManager.ViewWindow.Pages
 
 		private void window_Loaded(System.Object sender, System.Windows.RoutedEventArgs e)
 		{
-
+			if (this._winMode == ChurchManager.Library.EmInputPopUpMode.Insert && this._dtMember.Rows.Count >= App.MaxConnectUserNo)
+			{
+				this.Close();
+			}
 		}
 
 		private void Window_Fast_Initalized(ChurchManager.Library.EmInputPopUpMode argWinMode, ChurchManager.Library.EmPageAdminEditMode argProccesMode, string argID, System.Data.DataTable argDtMember, System.Data.DataRow argDrMember)
@@ -98,7 +101,6 @@ namespace ChurchManager.ViewWindow.Pages
 					if (this._dtMember.Rows.Count >= App.MaxConnectUserNo)
 					{
 						System.Windows.MessageBox.Show("부관리자 계정은 최대 " + App.MaxConnectUserNo.ToString() + "개 까지 생상하실수 있습니다.");
-						this.Close();
 					}
 
 					break;
@@ -201,11 +203,11 @@ namespace ChurchManager.ViewWindow.Pages
 
 		private void mUser_Init_Clear_View()
 		{
-			this.button_Default_Insert_Close.Visibility = System.Windows.Visibility.Visible;
-			this.button_Default_Insert.Visibility = System.Windows.Visibility.Visible;
-			this.button_Default_Update.Visibility = System.Windows.Visibility.Visible;
-			this.button_Default_Update_Close.Visibility = System.Windows.Visibility.Visible;
-			this.button_Default_Delete.Visibility = System.Windows.Visibility.Visible;
+			this.button_Default_Insert_Close.Visibility = System.Windows.Visibility.Collapsed;
+			this.button_Default_Insert.Visibility = System.Windows.Visibility.Collapsed;
+			this.button_Default_Update.Visibility = System.Windows.Visibility.Collapsed;
+			this.button_Default_Update_Close.Visibility = System.Windows.Visibility.Collapsed;
+			this.button_Default_Delete.Visibility = System.Windows.Visibility.Collapsed;
 
 			this.textBox_AdminId.IsReadOnly = true;
 			this.passwordBox_AdminPwd.IsEnabled = false;
