@@ -1,6 +1,7 @@
 using ChurchManager.Library;
 using System;
 using System.Globalization;
+using System.Security.Cryptography;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -78,7 +79,7 @@ namespace ChurchManager.ViewWindow.Pages
                         // already typed or kept by m_Init_Control_Input is left alone.
                         if (String.IsNullOrWhiteSpace(this.textEdit_CM_PW.Text))
                         {
-                            this.textEdit_CM_PW.Text = "123456";
+                            this.textEdit_CM_PW.Text = m_Make_Default_Password();
                         }
 
 
@@ -202,6 +203,24 @@ namespace ChurchManager.ViewWindow.Pages
 
 
             }
+        }
+
+        /// <summary>
+        /// Builds a random six-digit default password for a new member.
+        /// </summary>
+        internal static string m_Make_Default_Password()
+        {
+            var bytes = new byte[6];
+            using (var rng = RandomNumberGenerator.Create())
+            {
+                rng.GetBytes(bytes);
+            }
+            var chars = new char[bytes.Length];
+            for (int i = 0; i < bytes.Length; i++)
+            {
+                chars[i] = (char)('0' + bytes[i] % 10);
+            }
+            return new string(chars);
         }
 
         /// <summary>
