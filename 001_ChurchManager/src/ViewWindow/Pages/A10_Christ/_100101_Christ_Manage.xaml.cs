@@ -947,7 +947,7 @@ namespace ChurchManager.ViewWindow.Pages
 
             // The first row's check state decides the toggle. If it is checked, all rows are
             // unchecked; otherwise all rows are checked.
-            var isCheck = (bool?)dtd.Rows[0][this.str_Grid_Checked_FieldName];
+            var isCheck = dtd.Rows[0][this.str_Grid_Checked_FieldName] as bool?;
 
             if (isCheck == true)
             {
@@ -1528,7 +1528,7 @@ namespace ChurchManager.ViewWindow.Pages
                     if (!is_check[0])
                     {
                         this.dtChrist.Rows.Remove(item.Row);
-                        return;
+                        continue;
                     }
 
                     var st_Notice = "";
@@ -1650,7 +1650,7 @@ namespace ChurchManager.ViewWindow.Pages
             if (sender == null)
                 return;
 
-            if (string.IsNullOrWhiteSpace(e.NewValue.ToString()))
+            if (e.NewValue == null || string.IsNullOrWhiteSpace(e.NewValue.ToString()))
             {
                 e.Handled = true;
                 return;
@@ -1669,7 +1669,7 @@ namespace ChurchManager.ViewWindow.Pages
             if (sender == null)
                 return;
 
-            if (string.IsNullOrWhiteSpace(e.NewValue.ToString()))
+            if (e.NewValue == null || string.IsNullOrWhiteSpace(e.NewValue.ToString()))
                 return;
 
             // The stack is walked so that a year change made while m_Initialize_Class is still on
