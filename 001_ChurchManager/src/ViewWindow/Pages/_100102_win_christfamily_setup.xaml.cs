@@ -287,7 +287,7 @@ namespace ChurchManager.ViewWindow.Pages
             DataRowView dataRowView = (DataRowView)christList_GridControl.SelectedItem;
             if (dataRowView == null) { return; }
             //
-            if ((bool)dataRowView["IS_ORGNIZE"] == true)
+            if (dataRowView["IS_ORGNIZE"] as bool? == true)
             {
                 dataRowView["CM_GRID_CHECKED"] = false;
             }
@@ -529,7 +529,7 @@ namespace ChurchManager.ViewWindow.Pages
             //
 
             //배우자
-            if (dr_WifeName.Length != 0)
+            if (dr_WifeName.Length != 0 && dr_HusName.Length != 0)
             {
                 // Spouses point at each other through CM_FR_102. Only the first row of each
                 // relation is used.
@@ -561,7 +561,7 @@ namespace ChurchManager.ViewWindow.Pages
             }
 
             //자녀
-            if (dr_childrens.Length != 0)
+            if (dr_childrens.Length != 0 && dr_HusName.Length != 0)
             {
                 // The husband row's CM_FR_201 to CM_FR_215 slots get the children in the order of
                 // the CM_BIRTHDAYN DESC sort, so i = 0 writes "CM_FR_201" and i = 14 writes
@@ -646,7 +646,7 @@ namespace ChurchManager.ViewWindow.Pages
 
 
             //조부
-            if (dr_GSoName.Length != 0)
+            if (dr_GSoName.Length != 0 && dr_HusName.Length != 0)
             {
                 dr_HusName[0]["CM_FR_301"] = dr_GSoName[0]["CM_SEQ"];
                 //
@@ -691,7 +691,7 @@ namespace ChurchManager.ViewWindow.Pages
             }
 
             //조모
-            if (dr_GRName.Length != 0)
+            if (dr_GRName.Length != 0 && dr_HusName.Length != 0)
             {
                 dr_HusName[0]["CM_FR_302"] = dr_GRName[0]["CM_SEQ"];
                 //
@@ -732,7 +732,7 @@ namespace ChurchManager.ViewWindow.Pages
             }
 
             //손자
-            if (dr_SoRName.Length != 0)
+            if (dr_SoRName.Length != 0 && dr_HusName.Length != 0)
             {
                 for (int i = 0; i < 15; i++)
                 {
