@@ -592,13 +592,12 @@ namespace ChurchManager.ViewWindow.Pages
             }
 
             #endregion comboBox yy/mm
-            // Whichever branch ran above, this always ends with the monthly panel shown and both
-            // charts hidden, so only the tables remain visible.
-            this.grid_info_c1.Visibility = Visibility.Collapsed;
-            this.grid_info_c2.Visibility = Visibility.Visible;
+            // The panel that matches the chosen option is shown, and both charts stay visible.
+            this.grid_info_c1.Visibility = this.radioButton_Date_01.IsChecked == true ? Visibility.Visible : Visibility.Collapsed;
+            this.grid_info_c2.Visibility = this.radioButton_Date_01.IsChecked == true ? Visibility.Collapsed : Visibility.Visible;
 
-            this.chart_c1.Visibility = Visibility.Collapsed;
-            this.chart_c2.Visibility = Visibility.Collapsed;
+            this.chart_c1.Visibility = Visibility.Visible;
+            this.chart_c2.Visibility = Visibility.Visible;
 
         }
 
@@ -1176,7 +1175,7 @@ namespace ChurchManager.ViewWindow.Pages
                 return;
             }
 
-            if (string.IsNullOrWhiteSpace(e.NewValue.ToString()))
+            if (e.NewValue == null || string.IsNullOrWhiteSpace(e.NewValue.ToString()))
             {
                 e.Handled = true;
                 return;
@@ -1197,7 +1196,7 @@ namespace ChurchManager.ViewWindow.Pages
                 return;
             }
 
-            if (string.IsNullOrWhiteSpace(e.NewValue.ToString()))
+            if (e.NewValue == null || string.IsNullOrWhiteSpace(e.NewValue.ToString()))
             {
                 return;
             }
