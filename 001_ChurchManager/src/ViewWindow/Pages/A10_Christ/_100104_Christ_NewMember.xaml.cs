@@ -417,7 +417,7 @@ namespace ChurchManager.ViewWindow.Pages
             if (dataUser_Grid.Rows.Count < 1) return;
             // A DBNull value in the first row casts to null, so the else branch runs and every row
             // becomes checked.
-            if ((bool?)dataUser_Grid.Rows[0][str_Grid_Checked_FieldName] == true)
+            if (dataUser_Grid.Rows[0][str_Grid_Checked_FieldName] as bool? == true)
             {
                 foreach (DataRow dr in dataUser_Grid.Rows) dr[str_Grid_Checked_FieldName] = false;
             }
@@ -854,12 +854,12 @@ namespace ChurchManager.ViewWindow.Pages
         private void dateEdit_Search_OM_YEAR_EditValueChanging(object sender, DevExpress.Xpf.Editors.EditValueChangingEventArgs e)
         {
             if (sender == null) return;
-            if (string.IsNullOrWhiteSpace(e.NewValue.ToString()))
+            if (e.NewValue == null || string.IsNullOrWhiteSpace(e.NewValue.ToString()))
             {
                 e.Handled = true;
                 return;
             }
-            if ((e.NewValue as DateTime?).Value.Year < 1200)
+            if (!(e.NewValue is DateTime) || ((DateTime)e.NewValue).Year < 1200)
             {
                 e.Handled = true;
                 return;
