@@ -535,7 +535,8 @@ namespace ChurchManager.ViewWindow.Pages
             string str_BibleFullTxt = "";
             // Builds a display line such as "Bible1 Bible2 3 : 16 ~ 18" from whatever parts are
             // filled in.
-            str_BibleFullTxt = comboBoxEdit_Bible1.Text + " " + comboBoxEdit_Bible2.Text + " " +
+            str_BibleFullTxt = (comboBoxEdit_Bible1.SelectedIndex < 1 ? "" : comboBoxEdit_Bible1.Text) + " " +
+                                            (comboBoxEdit_Bible2.SelectedIndex < 1 ? "" : comboBoxEdit_Bible2.Text) + " " +
                                             textBox_LW_BIBLE_JANG.Text + " : " + textBox_LW_BIBLE_JUL_S.Text +
                                             " ~ " + textBox_LW_BIBLE_JUL_E.Text;
             // With every part empty, the string is still "  :  ~ ". Removing the separators leaves
