@@ -264,6 +264,8 @@ namespace ChurchManager.ViewWindow.Pages
 
             //직분대상
             this.combobox_Target_Select.SelectedIndex = 0;
+            this.m_Select_SettingData();
+            this.m_Init_DutyOption();
 
             //Default 설정값
             this.dateEdit_Regist_Date.DateTime = App.appDateTimeNowInit;
