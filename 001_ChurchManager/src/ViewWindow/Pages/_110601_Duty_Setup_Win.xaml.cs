@@ -244,6 +244,15 @@ namespace ChurchManager.ViewWindow.Pages
                     }
                 }
             }
+            else
+            {
+                // Nothing saved yet: keep the defaults from m_Init_Control and drop the previous
+                // office's options.
+                this.setupDataRtn.m_Initialize_Data();
+                this.setupDataRtn.v_code = v_code;
+                this.setupDataRtn.v_name = v_name;
+                return;
+            }
 
             // Code and name always come from the current combo row, not from the stored XML.
             // v_name includes the " 대상자" suffix.
