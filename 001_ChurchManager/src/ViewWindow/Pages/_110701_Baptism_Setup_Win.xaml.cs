@@ -173,10 +173,10 @@ namespace ChurchManager.ViewWindow.Pages
 			// throws.
 			this._IsFireEvent = true;
 
-			// From here on this window holds its own new instance, not the argData_Rtn object the
-			// caller passed in.
-			this.setupDataRtn = null;
-			this.setupDataRtn = new _110701_Baptism_Setup_Data();
+			// From here on this window holds the argData_Rtn object the caller passed in, or a new
+			// instance when none was passed.
+			if (this.setupDataRtn == null)
+				this.setupDataRtn = new _110701_Baptism_Setup_Data();
 
 			try
 			{
