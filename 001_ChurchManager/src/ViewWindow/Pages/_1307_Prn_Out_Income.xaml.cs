@@ -277,6 +277,10 @@ namespace ChurchManager.ViewWindow.Pages
             
             // Show save file dialog box
             bool? result = dlg.ShowDialog();
+            if (result != true)
+            {
+                return;
+            }
 
             string filename = @"C:\report00";
             
