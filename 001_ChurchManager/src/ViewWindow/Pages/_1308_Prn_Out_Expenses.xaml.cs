@@ -74,8 +74,9 @@ namespace ChurchManager.ViewWindow.Pages
         {
             App.appDateTimeNowInit = App.dbCmdHelper.get_ToDay();
 
-            // The year range is computed from the year editor's current value. Its start date then
-            // becomes the year shown below.
+            // The year editor is seeded with today and the year range is computed from it. Its
+            // start date then becomes the year shown below.
+            dateEdit_Search_Year.EditValue = App.appDateTimeNowInit;
             string[] dtArray = CommUtility.fConvert_ToDayTo_XX("ToYear", dateEdit_Search_Year.DateTime);
 
             dateEdit_Search_Start_IN_DATE.EditValue = dtArray[0];
@@ -277,7 +278,11 @@ namespace ChurchManager.ViewWindow.Pages
             bool? result = sfd.ShowDialog();
 
 
-            // When the dialog is cancelled, the export still runs and writes to this path.
+            // When the dialog is cancelled, no export is made.
+            if (result != true)
+            {
+                return;
+            }
             string filepath = @"C:\report00";
             if (result == true)
             {
