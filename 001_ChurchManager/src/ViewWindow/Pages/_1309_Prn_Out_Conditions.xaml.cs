@@ -138,8 +138,8 @@ namespace ChurchManager.ViewWindow.Pages
         /// </summary>
         private void mUser_ViewField_Init()
         {
-            // This clears the labels and b/c keys only. f1, f2, sumIn and sumOut are reset only in
-            // fUserInitControl.
+            // This clears the labels and b/c keys only. f1 and f2 are reset only in
+            // fUserInitControl; sumIn and sumOut are reset at each search.
             if ((dataList != null) && (dataList.Rows.Count > 0)) { dataList.Clear(); }          // 기존 Data clear
 
             if (dataHash  != null) {
@@ -259,8 +259,10 @@ namespace ChurchManager.ViewWindow.Pages
 
             // 기간별 통계 수입/지출
             App.dbCmdHelper.mFinance_Statics_InOut(dsReport, strFrom, strTo);
-            // When the period returns no rows, sumIn and sumOut keep their earlier values. Only
-            // fUserInitControl resets them to 0.
+            // sumIn and sumOut start at 0 for each search and stay 0 when the period returns no
+            // grand-total row.
+            dataHash["sumIn"]  = 0.00m;
+            dataHash["sumOut"] = 0.00m;
             if (dataList.Rows.Count > 0)
             {
                 // The statistics call returns a grand-total row tagged column_type = 'SUM'. Its
