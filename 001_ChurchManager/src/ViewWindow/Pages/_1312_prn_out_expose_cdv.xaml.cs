@@ -211,11 +211,14 @@ namespace ChurchManager.ViewWindow.Pages
         //setting
         private void button_Apply_Click(object sender, RoutedEventArgs e)
         {
-            // Resets the write day to the date last fetched from the database; any values typed
-            // into the three boxes are overwritten before the text is built.
-            textBox_yy.Text = App.appDateTimeNowInit.Year.ToString();
-            textBox_mm.Text = App.appDateTimeNowInit.Month.ToString();
-            textBox_dd.Text = App.appDateTimeNowInit.Day.ToString();
+            // A box left blank takes its part of the write day from the date last fetched from the
+            // database; values typed into the three boxes are kept.
+            if (string.IsNullOrWhiteSpace(textBox_yy.Text))
+                textBox_yy.Text = App.appDateTimeNowInit.Year.ToString();
+            if (string.IsNullOrWhiteSpace(textBox_mm.Text))
+                textBox_mm.Text = App.appDateTimeNowInit.Month.ToString();
+            if (string.IsNullOrWhiteSpace(textBox_dd.Text))
+                textBox_dd.Text = App.appDateTimeNowInit.Day.ToString();
 
             string strWriteDay = string.Format("{0}년 {1}월 {2}일", textBox_yy.Text, textBox_mm.Text, textBox_dd.Text);
 
