@@ -386,7 +386,7 @@ namespace ChurchManager.ViewWindow.Pages
 
             if (argDepth == 2)
             {
-                foreach (DataRowView drv2 in dvGrid2)
+                foreach (DataRowView drv2 in dvGrid2 ?? new DataView(dsCmsSys.Tables["CHRIST_CODE"], string.Format("CD_PARENT_CD_SEQ = {0}", drv["CD_SEQ"].ToString()), "", DataViewRowState.CurrentRows))
                 {
                     if (drv2["CD_SORT_NO"] != null && drv2["CD_SORT_NO"] != System.DBNull.Value)
                     {
