@@ -313,6 +313,13 @@ namespace ChurchManager.ViewWindow
 
             // 조직년도
             var drv_YearOrg = (System.Data.DataRowView)this.combobox_Search_YearOrg.SelectedItem;
+            // A year value that matches no row leaves the group list empty.
+            if (drv_YearOrg == null
+                && this.combobox_Search_YearOrg.EditValue != null
+                && !String.IsNullOrEmpty(this.combobox_Search_YearOrg.EditValue.ToString()))
+            {
+                return;
+            }
             // With no year selected, the first year is selected and the method returns. The year
             // combo's SelectedIndexChanged handler then calls this method again, unless an init
             // process is running.
@@ -522,7 +529,7 @@ namespace ChurchManager.ViewWindow
 
             // Members already organized can never be checked by double-click. They are forced back
             // to unchecked.
-            if ((bool?)drv["IS_ORGNIZE"] == true)        // 구역 조직성도인경우 변경 불가
+            if (drv["IS_ORGNIZE"] as bool? == true)        // 구역 조직성도인경우 변경 불가
             {
                 drv["CM_GRID_CHECKED"] = false;
                 return;
@@ -606,7 +613,7 @@ namespace ChurchManager.ViewWindow
 
                 foreach (DataRowView dr in dtChristChekced.DefaultView)
                 {
-                    dt_Org_Member.Clear();
+                    dt_Org_Member = this.dsCmsSys.Tables["ORG_MEMBER"].Clone();
                     so.Data_Clear_ALL();
 
                     so.cm_Seq = dr["CM_SEQ"].ToString();
