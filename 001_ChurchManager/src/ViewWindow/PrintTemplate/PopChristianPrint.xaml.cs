@@ -153,7 +153,10 @@ namespace ChurchManager.ViewWindow.PrintTemplate
                     // The image is built from the bytes while the stream is still open, inside the
                     // using block.
                     stream.Position = 0;
-                    imgBinImage = System.Drawing.Image.FromStream(stream);
+                    using (System.Drawing.Image tmpImage = System.Drawing.Image.FromStream(stream))
+                    {
+                        imgBinImage = new System.Drawing.Bitmap(tmpImage);
+                    }
                 }
             }
 
