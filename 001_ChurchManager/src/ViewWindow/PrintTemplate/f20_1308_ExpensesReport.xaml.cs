@@ -25,8 +25,8 @@ namespace ChurchManager.ViewWindow.PrintTemplate
         private DataTable dataList = null;
         private Hashtable dataHash = null;
         /// <summary>
-        /// Only fUser_SetData sets this hash and the title, so a window built with the argument
-        /// constructor alone fails at the budget lookup.
+        /// Only fUser_SetData sets this hash, so a window built with the argument constructor
+        /// alone prints a budget of zero.
         /// </summary>
         private Hashtable dataBudgetHash = null;
         private string str_Quter;
@@ -46,6 +46,7 @@ namespace ChurchManager.ViewWindow.PrintTemplate
             this.dataList = arg_List;
             this.dataHash = arg_Summary;
             this.str_Quter = arg_SelectQuter;
+            this.st_Title = arg_Title;
             this.is_Expense = arg_IsExpense;
 
         }
@@ -168,9 +169,8 @@ namespace ChurchManager.ViewWindow.PrintTemplate
 
 
             decimal Amt_Year = new decimal(0); //예산
-            // dataBudgetHash must hold "budget"; a missing key gives null, and ToString on it
-            // throws.
-            decimal.TryParse(dataBudgetHash["budget"].ToString(), out Amt_Year);
+            // A missing dataBudgetHash or "budget" key leaves the budget at zero.
+            decimal.TryParse(dataBudgetHash?["budget"]?.ToString(), out Amt_Year);
 
             ReplaceAllText("[B1]", CommUtility.Get_CurrencyPoint_Decimal_ToString(Amt_Year));
             ReplaceAllText("[B5]", CommUtility.Get_CurrencyPoint_Decimal_ToString(dSum));
