@@ -157,13 +157,14 @@ namespace ChurchManager.ViewWindow.WinLite
             catch (Exception ex)
             {
                 MessageBox.Show("DB 백업에 실패하였습니다.\n하드 용량및 백업 위치(폴더)를 확인하신후 다시 진행하여 주세요\n\n" + ex.Message, "", MessageBoxButton.OK, MessageBoxImage.Error);
+                return;
             }
             finally
             {
                 this.IsEnabled = true;
                 this.Dispatcher.Invoke(new ThreadStart(delegate { }), System.Windows.Threading.DispatcherPriority.ApplicationIdle, new object[0]);
             }
-            // This also runs after a failed backup, so the dialog always closes with index 0 true,
+            // This runs only after a successful backup, so the dialog closes with index 0 true,
             // meaning exit.
             IsExitApp[0] = true;
             this.Close();
