@@ -119,7 +119,11 @@ namespace ChurchManager.ViewWindow.WinLite
             }
             finally
             {
-                if (proxy1._proxy.State != System.ServiceModel.CommunicationState.Closed)
+                if (proxy1._proxy.State == System.ServiceModel.CommunicationState.Faulted)
+                {
+                    proxy1._proxy.Abort();
+                }
+                else if (proxy1._proxy.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     proxy1._proxy.Close();
                 }
@@ -483,9 +487,18 @@ namespace ChurchManager.ViewWindow.WinLite
                 proxy_arg.site_info["C_S_PASS"] = siteInfo.c_site_pass;
                 proxy._proxy.CMS2_Auth_SiteInfo_Update(proxy_arg);
             }
+            catch (Exception ex)
+            {
+                MessageBox.Show("수정에 실패하였습니다.\n아래 내용을 확인하여 주세요.\n\n" + ex.Message, "[ERROR]", MessageBoxButton.OK, MessageBoxImage.Hand);
+                return;
+            }
             finally
             {
-                if (proxy._proxy.State != System.ServiceModel.CommunicationState.Closed)
+                if (proxy._proxy.State == System.ServiceModel.CommunicationState.Faulted)
+                {
+                    proxy._proxy.Abort();
+                }
+                else if (proxy._proxy.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     proxy._proxy.Close();
                 }
