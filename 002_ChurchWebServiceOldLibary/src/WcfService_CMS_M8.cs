@@ -17,11 +17,12 @@ namespace ChurchWebServiceOldLibary
             if (_proxy == null) { _proxy = new Service_CMS_Auth_M8Client("BasicHttpBinding_IService_CMS_Auth_M8"); }
             else
             {
-                // Closes a proxy that is not yet closed before replacing it; a closed proxy is
+                // Closes (or aborts, if faulted) a proxy that is not yet closed before replacing it; a closed proxy is
                 // replaced without another call.
                 if (_proxy.State != CommunicationState.Closed)
                 {
-                    _proxy.Close();
+                    if (_proxy.State == CommunicationState.Faulted) { _proxy.Abort(); }
+                    else { _proxy.Close(); }
                     _proxy = null;
                 }
                 _proxy = new Service_CMS_Auth_M8Client("BasicHttpBinding_IService_CMS_Auth_M8");
