@@ -248,7 +248,8 @@ namespace ChurchManager.ViewWindow.WinLite
         }
         private void textEdit_reg_cEmail_KeyUp(object sender, System.Windows.Input.KeyEventArgs e)
         {
-            this.textEdit_reg_cEmail.Text = this.textEdit_reg_cEmail.Text.ToString().Trim().Replace("'", "");
+            string cleanedEmail = this.textEdit_reg_cEmail.Text.ToString().Trim().Replace("'", "");
+            if (this.textEdit_reg_cEmail.Text != cleanedEmail) this.textEdit_reg_cEmail.Text = cleanedEmail;
             if (!Regex.IsMatch(this.textEdit_reg_cEmail.Text, @"^[a-zA-Z0-9,:;<>!@#$%^&*()_+-=]", RegexOptions.IgnoreCase))
             {
                 e.Handled = false;
