@@ -89,7 +89,11 @@ namespace ChurchManager.ViewWindow.WinLite.notice
             }
             finally
             {
-                if (r_wcf._proxy.State != System.ServiceModel.CommunicationState.Closed)
+                if (r_wcf._proxy.State == System.ServiceModel.CommunicationState.Faulted)
+                {
+                    r_wcf._proxy.Abort();
+                }
+                else if (r_wcf._proxy.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     r_wcf._proxy.Close();
                 }
