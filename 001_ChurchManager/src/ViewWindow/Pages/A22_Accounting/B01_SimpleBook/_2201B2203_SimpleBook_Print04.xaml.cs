@@ -200,7 +200,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
         }
         private void button_Excel_Download_Click(object sender, RoutedEventArgs e)
         {
-            string[] arg_fileInfo = mGet_FileUrl("a01");
+            string[] arg_fileInfo = mGet_FileUrl(this.str_excel_type);
 
             SaveFileDialog saveFileDlg = new SaveFileDialog();
             saveFileDlg.FileName = string.Format("{0} ({1}귀속)", arg_fileInfo[1], arg_fileInfo[2]);
