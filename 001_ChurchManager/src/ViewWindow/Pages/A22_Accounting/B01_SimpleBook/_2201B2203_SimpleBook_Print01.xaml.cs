@@ -222,7 +222,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
             try
             {
                 // Import xlsx file.  
-                using (FileStream stream = new FileStream(str_FileUrl, FileMode.Open))
+                using (FileStream stream = new FileStream(str_FileUrl, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     document.LoadDocument(stream, DocumentFormat.Xlsx);
                 }
