@@ -223,7 +223,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
             try
             {
                 // Import xlsx file.  
-                using (FileStream stream = new FileStream(str_FileUrl, FileMode.Open))
+                using (FileStream stream = new FileStream(str_FileUrl, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     document.LoadDocument(stream, DocumentFormat.Xlsx);
                 }
@@ -302,7 +302,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
         private void button_Excel_Download_Click(object sender, RoutedEventArgs e)
         {
 
-            string[] strFileInfo = mGet_FileUrl("a01");
+            string[] strFileInfo = mGet_FileUrl(this.str_excel_type);
 
             SaveFileDialog dialog = new SaveFileDialog();
             // The suggested name is the year text, a space, then the title with "귀속" appended in
