@@ -129,9 +129,9 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 			IWorkbook document = dxExcel.Document;
 			try
 			{
-				// FileMode.Open with default sharing fails with an IOException when another
-				// program has the template open, which the first catch reports.
-				using (FileStream stream = new FileStream(filePath, FileMode.Open))
+				// The template is only read, so it opens even when it is read-only or another
+				// program has it open for writing.
+				using (FileStream stream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 				{
 					document.LoadDocument(stream, DocumentFormat.Xlsx);
 				}
@@ -204,9 +204,9 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 
 		private void button_Excel_Download_Click(object sender, RoutedEventArgs e)
 		{
-			// The file name always uses the a01 title, whichever template is loaded; the year
-			// fills the part in brackets.
-			string[] fileInfo = mGet_FileUrl("a01");
+			// The file name uses the title of the template now loaded; the year fills the part in
+			// brackets.
+			string[] fileInfo = mGet_FileUrl(str_excel_type);
 			SaveFileDialog saveDialog = new SaveFileDialog();
 			saveDialog.FileName = $"{fileInfo[2]} ({fileInfo[1]}귀속)";
 			saveDialog.DefaultExt = ".xlsx";
