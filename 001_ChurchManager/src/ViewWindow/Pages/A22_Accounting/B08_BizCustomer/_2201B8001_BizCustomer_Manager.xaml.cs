@@ -515,8 +515,8 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 		//
 		private void tableView_InitNewRow(object sender, DevExpress.Xpf.Grid.InitNewRowEventArgs e)
 		{
-			// When nothing is selected, the defaults are skipped and the event is marked handled.
-			DataRowView drv = (objGridControl.SelectedItem) as DataRowView;
+			// The new row is read from its handle; if it is not a data row, the defaults are skipped.
+			DataRowView drv = (objGridControl.GetRow(e.RowHandle)) as DataRowView;
 
 			if (drv == null)
 			{
