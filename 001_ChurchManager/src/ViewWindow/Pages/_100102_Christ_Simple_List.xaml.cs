@@ -745,9 +745,9 @@ namespace ChurchManager.ViewWindow.Pages
 
         private void tableView_InitNewRow(object sender, InitNewRowEventArgs e)
         {
-            // The new row is taken from SelectedItem; if that is not yet a DataRowView, no
+            // The new row is read from its handle; if that is not a DataRowView, no
             // defaults are set.
-            DataRowView newData = objGridControl.SelectedItem as DataRowView;
+            DataRowView newData = objGridControl.GetRow(e.RowHandle) as DataRowView;
             if (newData == null)
             {
                 e.Handled = true;
