@@ -420,9 +420,9 @@ namespace ChurchManager.ViewWindow.Pages
 
         private void tableView_InitNewRow(object sender, InitNewRowEventArgs e)
         {
-            // The selected item is used as the new row. If nothing is selected, the event is
+            // The new row is read from its handle. If it is not a data row, the event is
             // marked handled and the row stays empty.
-            DataRowView drvRow = this.objGridControl.SelectedItem as DataRowView;
+            DataRowView drvRow = this.objGridControl.GetRow(e.RowHandle) as DataRowView;
             if (drvRow == null)
             {
                 e.Handled = true;
