@@ -89,6 +89,7 @@ namespace ChurchManager.ViewWindow.Pages
             // App.DateTimeNow 현재 서버 시간 가져오기
             App.appDateTimeNowInit = App.dbCmdHelper.get_ToDay();
             // search 시간 바인딩
+            this.dateEdit_Search_Year.EditValue = App.appDateTimeNowInit;
             var arg_temp_date_times = CommUtility.fConvert_ToDayTo_XX("ToYear", this.dateEdit_Search_Year.DateTime);
             this.dateEdit_Search_Start_IN_DATE.EditValue = arg_temp_date_times[0];
             this.dateEdit_Search_END_IN_DATE.EditValue = arg_temp_date_times[1];
