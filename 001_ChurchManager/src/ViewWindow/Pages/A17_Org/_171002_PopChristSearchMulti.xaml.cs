@@ -283,8 +283,8 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
 				return;
 			}
 			// A row whose IS_ORGNIZE is true is always forced to unchecked and can't be selected.
-			// A DBNull here would make this cast throw.
-			bool? isOrganized = (bool?)dataRowView["IS_ORGNIZE"];
+			// A DBNull here reads as null, so the row is treated as not set.
+			bool? isOrganized = dataRowView["IS_ORGNIZE"] as bool?;
 			bool organizedValue = true;
 			if (isOrganized.GetValueOrDefault() == organizedValue & isOrganized != null)
 			{
