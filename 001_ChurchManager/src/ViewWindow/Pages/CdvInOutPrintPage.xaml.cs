@@ -234,11 +234,14 @@ namespace ChurchManager.ViewWindow.Pages
 
         private void button_Apply_Click(object sender, RoutedEventArgs e)
         {
-            // Apply writes the date taken at the last search into the boxes before formatting, so
-            // typed year, month and day values are replaced rather than used.
-            this.textBox_yy.Text = App.appDateTimeNowInit.Year.ToString();
-            this.textBox_mm.Text = App.appDateTimeNowInit.Month.ToString();
-            this.textBox_dd.Text = App.appDateTimeNowInit.Day.ToString();
+            // A box left blank takes its part of the date taken at the last search; typed year,
+            // month and day values are kept.
+            if (string.IsNullOrWhiteSpace(this.textBox_yy.Text))
+                this.textBox_yy.Text = App.appDateTimeNowInit.Year.ToString();
+            if (string.IsNullOrWhiteSpace(this.textBox_mm.Text))
+                this.textBox_mm.Text = App.appDateTimeNowInit.Month.ToString();
+            if (string.IsNullOrWhiteSpace(this.textBox_dd.Text))
+                this.textBox_dd.Text = App.appDateTimeNowInit.Day.ToString();
             string strDate = string.Format("{0}년 {1}월 {2}일", textBox_yy.Text, textBox_mm.Text, textBox_dd.Text);
             this.textBlock_WriteDay.Text = strDate;
         }
