@@ -88,11 +88,11 @@ namespace ChurchManager.ViewWindow.Pages
                 nr["CM_CODE"] = this.textEdit_CM_CODE.Text.Trim().Replace("'", "");
             }
 
-            // An empty password falls back to a fixed default, so the stored password column is
+            // An empty password falls back to a random default, so the stored password column is
             // never null.
             if (string.IsNullOrWhiteSpace(this.textEdit_CM_PW.Text.Trim()))
             {
-                nr["CM_PW"] = "12345";
+                nr["CM_PW"] = m_Make_Default_Password();
             }
             else
             {
