@@ -762,7 +762,7 @@ namespace ChurchManager.ViewWindow.Pages
             // before the insert.
             newRow["CM_SEQ"] = -2147483647;
             newRow["CM_MODY_DATETIME"] = DBNull.Value;
-            newRow["CM_PW"] = "12345";
+            newRow["CM_PW"] = ChristDetailPage.m_Make_Default_Password();
             newRow["CM_LEVEL"] = 2;
             newRow["CM_IS_DELETED"] = false;
 
@@ -960,7 +960,7 @@ namespace ChurchManager.ViewWindow.Pages
 
             if (string.IsNullOrEmpty(drChrist["CM_PW"].ToString()))
             {
-                drChrist["CM_PW"] = "12345";
+                drChrist["CM_PW"] = ChristDetailPage.m_Make_Default_Password();
             }
 
             if (string.IsNullOrEmpty(drChrist["CM_LEVEL"].ToString()))
