@@ -434,7 +434,7 @@ namespace ChurchManager.ViewWindow.Pages
                 getFocusDv = ((DataRowView)CodegridControl.GetFocusedRow()).Row;
                 // In this handler system rows may still change their text column; every other
                 // column is refused and the row edit is cancelled.
-                if ((bool?)getFocusDv["CD_SYSTEM"] == true)
+                if ((getFocusDv["CD_SYSTEM"] as bool?) == true)
                 {
                     if (e.Column.Name != "CodegridColumn_Text")
                     {
@@ -623,7 +623,7 @@ namespace ChurchManager.ViewWindow.Pages
                 return;
             }
 
-            if ((bool?)focussView["CD_SYSTEM"] == true)
+            if ((focussView["CD_SYSTEM"] as bool?) == true)
             {
                 tmpCodeTableView.CancelRowEdit();
                 e.Handled = true;
