@@ -448,7 +448,7 @@ namespace ChurchManager.ViewWindow.Pages
 
 				// System rows may only change their text. Any other column is rolled back before
 				// anything is saved.
-				if ((bool?)drModify["CD_SYSTEM"] == true && e.Column.Name != "CodegridColumn_Text")
+				if (drModify["CD_SYSTEM"] as bool? == true && e.Column.Name != "CodegridColumn_Text")
 				{
 					CodeList_TableView.CancelRowEdit();
 					e.Handled = true;
@@ -807,10 +807,10 @@ namespace ChurchManager.ViewWindow.Pages
 				return;
 			}
 			DataRow drMain = (gridTmp.GetFocusedRow() as DataRowView).Row;
-			// The cast requires CD_SORT_NO to be a non-null int. Moving assumes sort numbers run
+			// A DBNull CD_SORT_NO counts as 0, so the move stops. Moving assumes sort numbers run
 			// from 1 to Count with no gaps, because the neighbour is searched as exactly the
 			// current number plus or minus one.
-			int iMySortNo = (int)drMain["CD_SORT_NO"];
+			int iMySortNo = drMain["CD_SORT_NO"] as int? ?? 0;
 			int iToSortNo = 0;
 			int iMaxDataCnt = dvGridTmp.Count;
 
@@ -845,7 +845,7 @@ namespace ChurchManager.ViewWindow.Pages
 			DataRow drToChange = null;
 			foreach (DataRowView drv in dvGridTmp)
 			{
-				if (drv["CD_SORT_NO"] != null)
+				if (drv["CD_SORT_NO"] != null && drv["CD_SORT_NO"] != DBNull.Value)
 				{
 					if ((int)drv["CD_SORT_NO"] == iToSortNo)
 					{
