@@ -489,7 +489,7 @@ namespace ChurchManager.ViewWindow.Pages
             try
             {
                 drv = ((DataRowView)CodegridControl.GetFocusedRow()).Row;
-                bool? isSystem = (bool?)drv["CD_SYSTEM"];
+                bool? isSystem = drv["CD_SYSTEM"] as bool?;
                 // System rows may still have their name changed. Every other column on a system
                 // row is rolled back.
                 if (isSystem == true && e.Column.Name != "CodegridColumn_Text")
@@ -702,7 +702,7 @@ namespace ChurchManager.ViewWindow.Pages
                 return;
             }
 
-            bool? isSystem = (bool?)drv["CD_SYSTEM"];
+            bool? isSystem = drv["CD_SYSTEM"] as bool?;
             if (isSystem == true)
             {
                 tV.CancelRowEdit();
@@ -805,7 +805,7 @@ namespace ChurchManager.ViewWindow.Pages
             gC.GetFocusedRow();
             DataRow sDrv = (gC.GetFocusedRow() as DataRowView).Row;
 
-            int sCurrent = (int)(sDrv["CD_SORT_NO"]);
+            int sCurrent = sDrv["CD_SORT_NO"] as int? ?? 0;
             int moveNum = 0;
             int sTotal = dvTg.Count;
 
@@ -839,7 +839,7 @@ namespace ChurchManager.ViewWindow.Pages
             // 2, 5, stop the move with a message.
             foreach (DataRowView drv in dvTg)
             {
-                if (drv["CD_SORT_NO"] != null && (int)drv["CD_SORT_NO"] == moveNum)
+                if (drv["CD_SORT_NO"] != null && drv["CD_SORT_NO"] != System.DBNull.Value && (int)drv["CD_SORT_NO"] == moveNum)
                 {
                     tgDrv = drv.Row;
                     break;
@@ -1290,7 +1290,7 @@ namespace ChurchManager.ViewWindow.Pages
 
             // Same swap rule as the category move: up looks for ES_SORT_NO +1 and down for -1,
             // within 1..course count.
-            int sCurrent = (int)(sDrv["ES_SORT_NO"]);
+            int sCurrent = sDrv["ES_SORT_NO"] as int? ?? 0;
             int moveNum = 0;
             int sTotal = dvTg.Count;
 
@@ -1314,7 +1314,7 @@ namespace ChurchManager.ViewWindow.Pages
             DataRow tgDrv = null;
             foreach (DataRowView drv in dvTg)
             {
-                if (drv["ES_SORT_NO"] != null && (int)drv["ES_SORT_NO"] == moveNum)
+                if (drv["ES_SORT_NO"] != null && drv["ES_SORT_NO"] != System.DBNull.Value && (int)drv["ES_SORT_NO"] == moveNum)
                 {
                     tgDrv = drv.Row;
                     break;
