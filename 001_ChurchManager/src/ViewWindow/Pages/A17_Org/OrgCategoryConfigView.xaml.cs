@@ -511,7 +511,7 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
 
                 // Rows flagged CD_SYSTEM may only have their text changed. Edits to any other
                 // column are cancelled and not saved.
-                bool? isSystem = (bool?)row["CD_SYSTEM"];
+                bool? isSystem = row["CD_SYSTEM"] as bool?;
                 if (isSystem == true && e.Column.Name != "CodegridColumn_Text")
                 {
                     CodeList_TableView.CancelRowEdit();
@@ -770,7 +770,7 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
                 return;
             }
 
-            bool? isSystem = (bool?)focusedRow["CD_SYSTEM"];
+            bool? isSystem = focusedRow["CD_SYSTEM"] as bool?;
             if (isSystem == true)
             {
                 CodeList_TableView.CancelRowEdit();
