@@ -890,7 +890,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 
                 // A system row only lets its text column through. Any other edited column is
                 // cancelled.
-                if ((bool?)dvSelected["CD_SYSTEM"] == true)
+                if ((dvSelected["CD_SYSTEM"] as bool?) == true)
                 {
                     if (e.Column.Name != "CodegridColumn_Text")
                     {
@@ -1103,7 +1103,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
             }
 
             // A system code returns silently, with no message to the user.
-            if ((bool?)dvSelected["CD_SYSTEM"] == true)
+            if ((dvSelected["CD_SYSTEM"] as bool?) == true)
             {
                 dxTableView.CancelRowEdit();
                 e.Handled = true;
