@@ -404,7 +404,7 @@ namespace ChurchManager.ViewWindow.Pages
 
                 // System rows may only have their name changed. Any other column edit on a system
                 // row is rolled back before any database call is made.
-                if ((bool?)_r["CD_SYSTEM"] == true && e.Column.Name != "CodegridColumn_Text")
+                if ((_r["CD_SYSTEM"] as bool?) == true && e.Column.Name != "CodegridColumn_Text")
                 {
                     CodeList_TableView.CancelRowEdit();
                     e.Handled = true;
@@ -656,6 +656,7 @@ namespace ChurchManager.ViewWindow.Pages
             }
 
             DataRow focusDr = focusRow.Row;
+            if (focusDr["CD_SORT_NO"] == DBNull.Value) return;
             int focusSort = (int)focusDr["CD_SORT_NO"];
             string parentSeq = focusDr["CD_PARENT_CD_SEQ"].ToString();
 
@@ -703,7 +704,7 @@ namespace ChurchManager.ViewWindow.Pages
 
             // System accounts are blocked first. After that, the category must allow deletion, and
             // then the row's own CD_CAN_DELETE flag must allow it.
-            if ((bool?)_item["CD_SYSTEM"] == true)
+            if ((_item["CD_SYSTEM"] as bool?) == true)
             {
                 CodeList_TableView.CancelRowEdit();
                 e.Handled = true;
