@@ -259,11 +259,14 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 
         private void button_Apply_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            // Applying resets the write date to the last date read from the database, discarding
-            // any values typed into the year, month and day boxes.
-            this.textBox_yy.Text = App.appDateTimeNowInit.Year.ToString();
-            this.textBox_mm.Text = App.appDateTimeNowInit.Month.ToString();
-            this.textBox_dd.Text = App.appDateTimeNowInit.Day.ToString();
+            // A box left blank takes its part of the write date from the last date read from the
+            // database; values typed into the year, month and day boxes are kept.
+            if (string.IsNullOrWhiteSpace(this.textBox_yy.Text))
+                this.textBox_yy.Text = App.appDateTimeNowInit.Year.ToString();
+            if (string.IsNullOrWhiteSpace(this.textBox_mm.Text))
+                this.textBox_mm.Text = App.appDateTimeNowInit.Month.ToString();
+            if (string.IsNullOrWhiteSpace(this.textBox_dd.Text))
+                this.textBox_dd.Text = App.appDateTimeNowInit.Day.ToString();
 
             string wirte_day_ = string.Format("{0}년 {1}월 {2}일", this.textBox_yy.Text, this.textBox_mm.Text, this.textBox_dd.Text);
             this.textBlock_WriteDay.Text = wirte_day_;
