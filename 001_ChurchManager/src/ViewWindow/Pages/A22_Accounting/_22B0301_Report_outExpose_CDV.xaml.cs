@@ -267,11 +267,14 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
         /// <param name="e"></param>
         private void button_Apply_Click(object sender, RoutedEventArgs e)
         {
-            // Apply sets the signing date to today and replaces any year, month or day typed into
-            // the boxes.
-            textBox_yy.Text = App.appDateTimeNowInit.Year.ToString();
-            textBox_mm.Text = App.appDateTimeNowInit.Month.ToString();
-            textBox_dd.Text = App.appDateTimeNowInit.Day.ToString();
+            // A box left blank takes its part of the signing date from today; a year, month or day
+            // typed into the boxes is kept.
+            if (string.IsNullOrWhiteSpace(textBox_yy.Text))
+                textBox_yy.Text = App.appDateTimeNowInit.Year.ToString();
+            if (string.IsNullOrWhiteSpace(textBox_mm.Text))
+                textBox_mm.Text = App.appDateTimeNowInit.Month.ToString();
+            if (string.IsNullOrWhiteSpace(textBox_dd.Text))
+                textBox_dd.Text = App.appDateTimeNowInit.Day.ToString();
             string string_date = string.Format("{0}년 {1}월 {2}일", textBox_yy.Text, textBox_mm.Text, textBox_dd.Text);
             this.textBlock_WriteDay.Text = string_date; // 서명일자
 
