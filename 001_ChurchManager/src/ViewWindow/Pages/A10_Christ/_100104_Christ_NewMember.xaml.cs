@@ -439,7 +439,7 @@ namespace ChurchManager.ViewWindow.Pages
         {
             Microsoft.Win32.SaveFileDialog sfd = new Microsoft.Win32.SaveFileDialog();
             sfd.FileName = "교인목록";
-            sfd.DefaultExt = ".xls";
+            sfd.DefaultExt = ".xlsx";
 
             string strFileName = "";
 
