@@ -1070,7 +1070,7 @@ namespace ChurchManager.ViewWindow.Pages
         {
             SaveFileDialog dlgSave = new SaveFileDialog();
             dlgSave.FileName = "교인목록";   // 기본 파일이름
-            dlgSave.DefaultExt = ".xls";     // 기본 확장자
+            dlgSave.DefaultExt = ".xlsx";     // 기본 확장자
 
             // 다이얼로그를 띄운다.
             string str_FilePath = "";
