@@ -814,7 +814,7 @@ namespace ChurchManager.ViewWindow.Pages
         {
             Microsoft.Win32.SaveFileDialog sfDialog = new Microsoft.Win32.SaveFileDialog();
             sfDialog.FileName = "교인목록";
-            sfDialog.DefaultExt = ".xls";
+            sfDialog.DefaultExt = ".xlsx";
 
             string path = "";
             if (sfDialog.ShowDialog() == true)
