@@ -1710,7 +1710,7 @@ INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1718, 'SA8', 27, '성경',     '', 1, NULL, 1);
 /* A17: parent of A17002 (EduCoordinatePage), listed as group 45 */
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1719, 'A17', 45, '교육상태',  '', 1, NULL, 1);
-/* worship types (WorshipConfigDetail, DbCmdHelper.7 / fAttend_StaticDataTo_Month_Create) */
+/* worship types (WorshipConfigDetail, DbCmdHelper.AttendStatsMonth / fAttend_StaticDataTo_Month_Create) */
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1720, 'C01', 34, '매주일 예배', '', 1, NULL, 1);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1721, 'C02', 34, '특별 예배',  '', 2, NULL, 1);
 /* headers of the groups whose items the code lists by group number only, so that the
@@ -1725,7 +1725,7 @@ INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1729, 'A27', 47, '선교회/구역 직책', '', 1, NULL, 1);
 
 /* -- Items (depth 2) the code names. */
-/* family relations: DbCmdHelper.8 (fChristFamily, [0] on each), _100102_win_christfamily_setup */
+/* family relations: DbCmdHelper.AttendStatsWorshipMonth (fChristFamily, [0] on each), _100102_win_christfamily_setup */
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1730, 'A0301', 13, '남편', '', 1, 1478, 2);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1731, 'A0302', 13, '부인', '', 2, 1478, 2);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1732, 'A0303', 13, '조부', '', 3, 1478, 2);
