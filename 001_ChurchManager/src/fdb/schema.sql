@@ -1733,7 +1733,7 @@ INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1734, 'A0305', 13, '자녀', '', 5, 1478, 2);
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1735, 'A0306', 13, '손자', '', 6, 1478, 2);
 /* member type of every simple-upload member (_100108_christ_excelbulk_update);
-   "교인구분-정규/준회원/학습/유아교육" (DbCmdHelper_SimpleBook.2) */
+   "교인구분-정규/준회원/학습/유아교육" (DbCmdHelper_SimpleBook.OfferingDonator) */
 INSERT INTO CHRIST_CODE (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_PARENT_CD_SEQ, CD_TREE_DEPTH) VALUES (1736, 'A0801', 8,  '정규', '', 1, 1483, 2);
 /* gender, marriage, birthday type: the radio buttons and key shortcuts of the member pages,
    DB_INIT's calendar conversion, the birthday queries */
@@ -1790,8 +1790,9 @@ SET GENERATOR SEQ_EDU_CODE TO 1;
    (AccountConfigControl): no new roots (CCD_USE_D1 0), items at levels 2 to 4 (CCD_USE_D2..D4 1);
    under 수입 the page keeps level 2 fixed, so its level-2 accounts are seeded here. The roots '1'
    and '2', the offering account '101' and the other income account '102' are read by code
-   (DbCmdHelper_SimpleBook.5 sum_in, sum_offering, sum_out; DbCmdHelper_SimpleBook.6 t_in1, t_in2;
-   22B030101_Report_IncomExpense in_c2_code = '101'). */
+   (DbCmdHelper_SimpleBook.YearTotals sum_in, sum_offering, sum_out;
+   DbCmdHelper_SimpleBook.DepartIncomeAndMonthIn t_in1, t_in2; 22B030101_Report_IncomExpense
+   in_c2_code = '101'). */
 INSERT INTO DV_A22B0902_CODE_DATA (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_USED, CD_DELETED, CD_PARENT_CD_SEQ, CD_TREE_DEPTH, CD_CAN_DELETE, CD_CAN_MODY, CD_D1, CD_D2, CD_SYSTEM, CD_DONATE)
     VALUES (1, '1', 2, '수입', '', 1, 1, 0, NULL, 1, 0, 1, 1, NULL, 1, 0);
 INSERT INTO DV_A22B0902_CODE_DATA (CD_SEQ, CD_CODE, CD_CDD_FK, CD_TEXT, CD_VALUE, CD_SORT_NO, CD_USED, CD_DELETED, CD_PARENT_CD_SEQ, CD_TREE_DEPTH, CD_CAN_DELETE, CD_CAN_MODY, CD_D1, CD_D2, CD_SYSTEM, CD_DONATE)
