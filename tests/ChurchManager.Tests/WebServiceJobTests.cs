@@ -33,7 +33,7 @@ namespace ChurchManager.Tests
         [Fact]
         public void LicenceChecksAreRefusedAsAnUnregisteredIdAndInitProxyReplacesTheUsedProxy()
         {
-            // 001_MainFrameWindow: CMS_Auth_Info; mSystem_M8_IsRegistedID, mInit_Proxy, CMS_CertifiedUpdate_Lite.
+            // MainFrameWindow.SystemCheck: CMS_Auth_Info; mSystem_M8_IsRegistedID, mInit_Proxy, CMS_CertifiedUpdate_Lite.
             Assert.Equal(new object[] { "-2006", false, false, true }, jobs.LicenceChecks("church01", "PC-0001"));
         }
 
