@@ -60,9 +60,9 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 			// Uses the local clock, while the summary panel uses the database date. The two can
 			// differ if the machine clock is off.
 			App.appDateTimeNowInit = DateTime.Now;
-			string[] array = CommUtility.fConvert_ToDayTo_XX("ToMonth", App.appDateTimeNowInit);
-			this.dateEdit_Search_Start_IN_DATE.EditValue = array[0];
-			this.dateEdit_Search_END_IN_DATE.EditValue = array[1];
+			string[] monthRange = CommUtility.fConvert_ToDayTo_XX("ToMonth", App.appDateTimeNowInit);
+			this.dateEdit_Search_Start_IN_DATE.EditValue = monthRange[0];
+			this.dateEdit_Search_END_IN_DATE.EditValue = monthRange[1];
 		}
 
 		private bool mUser_Statics_Select()
@@ -97,53 +97,50 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 				// Rows whose in_c2_code is '101' are counted as offerings. Every other row, except
 				// those the filter below drops, is counted as other income. Together the two
 				// filters split the table with no overlap.
-				DataView dataView = new DataView(this.dsSimpleBook.Finance_InOut_Static, " in_c2_code = '101'", "", DataViewRowState.CurrentRows);
-				// This constructor makes a zero with scale 2, so sums keep two decimal places.
-				decimal num = new decimal(0, 0, 0, false, 2);
-				foreach (object obj2 in dataView)
+				DataView offeringView = new DataView(this.dsSimpleBook.Finance_InOut_Static, " in_c2_code = '101'", "", DataViewRowState.CurrentRows);
+				// The literal 0.00m is a zero with scale 2, so sums keep two decimal places.
+				decimal offeringTotal = 0.00m;
+				foreach (DataRowView offeringRow in offeringView)
 				{
-					DataRowView dataRowView = (DataRowView)obj2;
-					decimal num2;
-					// A failed TryParse leaves num2 at zero, so a blank or non-numeric amount adds
+					decimal amount;
+					// A failed TryParse leaves amount at zero, so a blank or non-numeric amount adds
 					// nothing instead of throwing.
-					decimal.TryParse(dataRowView["in_ex_Amount"].ToString(), out num2);
-					num += num2;
+					decimal.TryParse(offeringRow["in_ex_Amount"].ToString(), out amount);
+					offeringTotal += amount;
 				}
-				this.textBlock_Total_Offering_IN.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(num);
+				this.textBlock_Total_Offering_IN.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(offeringTotal);
 				// The <> comparison also skips rows where in_c2_code is null, because DataView
 				// filters treat a null comparison as false. Such rows appear in neither total.
-				DataView dataView2 = new DataView(this.dsSimpleBook.Finance_InOut_Static, " in_c2_code <> '101' ", "", DataViewRowState.CurrentRows);
-				decimal num3 = new decimal(0, 0, 0, false, 2);
-				foreach (object obj3 in dataView2)
+				DataView incomeView = new DataView(this.dsSimpleBook.Finance_InOut_Static, " in_c2_code <> '101' ", "", DataViewRowState.CurrentRows);
+				decimal incomeTotal = 0.00m;
+				foreach (DataRowView incomeRow in incomeView)
 				{
-					DataRowView dataRowView2 = (DataRowView)obj3;
-					decimal num4;
-					decimal.TryParse(dataRowView2["in_ex_Amount"].ToString(), out num4);
-					num3 += num4;
+					decimal amount;
+					decimal.TryParse(incomeRow["in_ex_Amount"].ToString(), out amount);
+					incomeTotal += amount;
 				}
-				this.textBlock_Total_Income_IN.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(num3);
+				this.textBlock_Total_Income_IN.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(incomeTotal);
 				// The row marked column_type 'SUM' carries the period totals. Only the first such
 				// row is read. When no SUM row exists, the headline totals keep the reset values
 				// set above.
-				DataView dataView3 = new DataView(this.dsSimpleBook.Finance_InOut_Static, " column_type='SUM'", "", DataViewRowState.CurrentRows);
-				if (dataView3.Count > 0)
+				DataView sumView = new DataView(this.dsSimpleBook.Finance_InOut_Static, " column_type='SUM'", "", DataViewRowState.CurrentRows);
+				if (sumView.Count > 0)
 				{
-					decimal d = new decimal(0, 0, 0, false, 2);
-					decimal d2 = new decimal(0, 0, 0, false, 2);
-					decimal d3 = new decimal(0, 0, 0, false, 2);
-					if (dataView3[0]["in_ex_Amount"] != null && dataView3[0]["in_ex_Amount"] != DBNull.Value && !string.IsNullOrWhiteSpace(dataView3[0]["in_ex_Amount"].ToString()))
+					decimal totalIn = 0.00m;
+					decimal totalOut = 0.00m;
+					if (sumView[0]["in_ex_Amount"] != null && sumView[0]["in_ex_Amount"] != DBNull.Value && !string.IsNullOrWhiteSpace(sumView[0]["in_ex_Amount"].ToString()))
 					{
-						d = decimal.Parse(dataView3[0]["in_ex_Amount"].ToString());
+						totalIn = decimal.Parse(sumView[0]["in_ex_Amount"].ToString());
 					}
-					if (dataView3[0]["out_ex_Amount"] != null && dataView3[0]["out_ex_Amount"] != DBNull.Value && !string.IsNullOrWhiteSpace(dataView3[0]["out_ex_Amount"].ToString()))
+					if (sumView[0]["out_ex_Amount"] != null && sumView[0]["out_ex_Amount"] != DBNull.Value && !string.IsNullOrWhiteSpace(sumView[0]["out_ex_Amount"].ToString()))
 					{
-						d2 = decimal.Parse(dataView3[0]["out_ex_Amount"].ToString());
+						totalOut = decimal.Parse(sumView[0]["out_ex_Amount"].ToString());
 					}
 					// Balance is income minus expense from the SUM row. It may be negative.
-					d3 = d - d2;
-					this.textBlock_Summary_Total_IN.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(d);
-					this.textBlock_Summary_Total_Out.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(d2);
-					this.textBlock_Summary_Total_Sum.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(d3);
+					decimal balance = totalIn - totalOut;
+					this.textBlock_Summary_Total_IN.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(totalIn);
+					this.textBlock_Summary_Total_Out.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(totalOut);
+					this.textBlock_Summary_Total_Sum.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(balance);
 				}
 			}
 			catch (Exception ex)
@@ -157,12 +154,12 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 		private decimal mUser_Summary_Date_Import_Select(string inout, DataTable dt, string dayStart, string dayEnd)
 		{
 			dt.Clear();
-			decimal num = new decimal(0, 0, 0, false, 2);
+			decimal totalAmount = 0.00m;
 			if (dt.Rows.Count > 0 && !string.IsNullOrWhiteSpace(dt.Rows[0]["TOT_AMOUNT_SUM"].ToString()))
 			{
-				num = decimal.Parse(dt.Rows[0]["TOT_AMOUNT_SUM"].ToString());
+				totalAmount = decimal.Parse(dt.Rows[0]["TOT_AMOUNT_SUM"].ToString());
 			}
-			return num;
+			return totalAmount;
 		}
 
 		private void mUser_Summary_Select()
@@ -172,87 +169,85 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 			// current date.
 			App.appDateTimeNowInit = App.dbCmdHelper.get_ToDay();
 			int year = App.appDateTimeNowInit.Year;
-			Dictionary<string, decimal> dictionary = this.dbCmdHelper.f_SimpleBook_Summary_Sum_TotalToYear(year);
-			Dictionary<string, decimal> dictionary2 = this.dbCmdHelper.f_SimpleBook_Summary_SumBudget_TotalToYear(year);
-			this.textBlock_a011.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(dictionary2["sum_in"]);
-			this.textBlock_b011.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(dictionary2["sum_out"]);
-			decimal num = default(decimal);
+			Dictionary<string, decimal> actualTotals = this.dbCmdHelper.f_SimpleBook_Summary_Sum_TotalToYear(year);
+			Dictionary<string, decimal> budgetTotals = this.dbCmdHelper.f_SimpleBook_Summary_SumBudget_TotalToYear(year);
+			this.textBlock_a011.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(budgetTotals["sum_in"]);
+			this.textBlock_b011.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(budgetTotals["sum_out"]);
 			// Remaining amount is budget minus actual for the current year. A result that is zero
 			// or positive is labelled "미만" (under budget). A negative result is labelled "초과"
 			// (over budget) and shown as a positive figure.
-			num = dictionary2["sum_in"] - dictionary["sum_in"];
-			if (num >= 0m)
+			decimal remainingIn = budgetTotals["sum_in"] - actualTotals["sum_in"];
+			if (remainingIn >= 0m)
 			{
 				this.textBlock_a021_over.Text = "미만";
-				this.textBlock_a021.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(num);
+				this.textBlock_a021.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(remainingIn);
 			}
 			else
 			{
 				this.textBlock_a021_over.Text = "초과";
-				this.textBlock_a021.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(num * -1m);
+				this.textBlock_a021.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(remainingIn * -1m);
 			}
-			decimal value = default(decimal);
-			if (dictionary2["sum_in"] == 0m || dictionary["sum_in"] == 0m)
+			decimal rateIn = 0m;
+			if (budgetTotals["sum_in"] == 0m || actualTotals["sum_in"] == 0m)
 			{
-				value = default(decimal);
+				rateIn = 0m;
 			}
 			else
 			{
 				// Execution rate is actual divided by budget, times 100. With a budget of
 				// 2,000,000 and actual 1,500,000 this gives 75, shown as "75%". A zero budget or
 				// zero actual shows 0% instead, so a zero budget never reaches the division.
-				value = dictionary["sum_in"] / dictionary2["sum_in"] * 100m;
+				rateIn = actualTotals["sum_in"] / budgetTotals["sum_in"] * 100m;
 			}
 			// Math.Truncate drops the fraction rather than rounding, so 99.9 shows as "99%". The
 			// income rate goes into textBlock_b031, which the layout places in the income row.
-			this.textBlock_b031.Text = Math.Truncate(value).ToString() + "%";
-			decimal num2 = default(decimal);
+			this.textBlock_b031.Text = Math.Truncate(rateIn).ToString() + "%";
 			// Same rule for expenses: budget 500, actual 620 gives -120, shown as "초과" with 120.
-			num2 = dictionary2["sum_out"] - dictionary["sum_out"];
-			if (num2 >= 0m)
+			decimal remainingOut = budgetTotals["sum_out"] - actualTotals["sum_out"];
+			if (remainingOut >= 0m)
 			{
 				this.textBlock_b021_over.Text = "미만";
-				this.textBlock_b021.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(num2);
+				this.textBlock_b021.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(remainingOut);
 			}
 			else
 			{
 				this.textBlock_b021_over.Text = "초과";
-				this.textBlock_b021.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(num2 * -1m);
+				this.textBlock_b021.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(remainingOut * -1m);
 			}
-			decimal value2 = default(decimal);
-			if (dictionary2["sum_out"] == 0m || dictionary["sum_out"] == 0m)
+			decimal rateOut = 0m;
+			if (budgetTotals["sum_out"] == 0m || actualTotals["sum_out"] == 0m)
 			{
-				value2 = default(decimal);
+				rateOut = 0m;
 			}
 			else
 			{
 				// Expense execution rate, same formula and zero rule as income. It is written to
 				// textBlock_a031, which sits in the expense row.
-				value2 = dictionary["sum_out"] / dictionary2["sum_out"] * 100m;
+				rateOut = actualTotals["sum_out"] / budgetTotals["sum_out"] * 100m;
 			}
-			this.textBlock_a031.Text = Math.Truncate(value2).ToString() + "%";
-			DateTime[] array = CommUtility.fConvert_ToDayTo_XX_DateTime("ToWeek", App.appDateTimeNowInit);
-			decimal[] array2 = this.dbCmdHelper.f_SimpleBook_Statics_DateFrom_InOut(array[0], array[1]);
+			this.textBlock_a031.Text = Math.Truncate(rateOut).ToString() + "%";
+			DateTime[] weekRange = CommUtility.fConvert_ToDayTo_XX_DateTime("ToWeek", App.appDateTimeNowInit);
+			decimal[] weekTotals = this.dbCmdHelper.f_SimpleBook_Statics_DateFrom_InOut(weekRange[0], weekRange[1]);
 			// Month range runs from the first day of this month to the day before the first of
 			// next month. In February of a leap year that is the 1st to the 29th.
-			DateTime dateTime = new DateTime(App.appDateTimeNowInit.Year, App.appDateTimeNowInit.Month, 1);
-			DateTime dateTime2 = dateTime.AddMonths(1).AddDays(-1.0);
-			decimal[] array3 = this.dbCmdHelper.f_SimpleBook_Statics_DateFrom_InOut(dateTime, dateTime2);
-			dateTime = new DateTime(App.appDateTimeNowInit.Year, 1, 1);
-			dateTime2 = dateTime.AddYears(1).AddDays(-1.0);
-			if (dateTime2.Year > dateTime.Year)
+			DateTime periodStart = new DateTime(App.appDateTimeNowInit.Year, App.appDateTimeNowInit.Month, 1);
+			DateTime periodEnd = periodStart.AddMonths(1).AddDays(-1);
+			decimal[] monthTotals = this.dbCmdHelper.f_SimpleBook_Statics_DateFrom_InOut(periodStart, periodEnd);
+			periodStart = new DateTime(App.appDateTimeNowInit.Year, 1, 1);
+			periodEnd = periodStart.AddYears(1).AddDays(-1);
+			if (periodEnd.Year > periodStart.Year)
 			{
-				dateTime = new DateTime(dateTime2.Year, 1, 1);
+				periodStart = new DateTime(periodEnd.Year, 1, 1);
 			}
-			decimal[] array4 = this.dbCmdHelper.f_SimpleBook_Statics_DateFrom_InOut(dateTime, dateTime2);
+			decimal[] yearTotals = this.dbCmdHelper.f_SimpleBook_Statics_DateFrom_InOut(periodStart, periodEnd);
 			// Index 0 of each returned array is read as income and index 3 as expense. The meaning
 			// of the other indexes is not used here.
-			this.textBlock_a010.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(array4[0]);
-			this.textBlock_a020.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(array3[0]);
-			this.textBlock_a030.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(array2[0]);
-			this.textBlock_b010.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(array4[3]);
-			this.textBlock_b020.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(array3[3]);
-			this.textBlock_b030.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(array2[3]);
+			this.textBlock_a010.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(yearTotals[0]);
+			this.textBlock_a020.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(monthTotals[0]);
+			this.textBlock_a030.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(weekTotals[0]);
+			this.textBlock_b010.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(yearTotals[3]);
+			this.textBlock_b020.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(monthTotals[3]);
+			this.textBlock_b030.Text = CommUtility.Get_CurrencyPoint_Decimal_ToString(weekTotals[3]);
 		}
 
 		/// <summary>
@@ -295,22 +290,18 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 					MessageBox.Show("검색일자가 잘못되었습니다. 일자를 확인하신후\n다시 시도하여 주세요", "", MessageBoxButton.OK, MessageBoxImage.Asterisk);
 					return;
 				}
-				DateTime dateTime2;
 				DayOfMoveWeekInfo dayOfMoveWeekInfo;
 				if (name == "button_Search_MoveWeek_Next")
 				{
-					dateTime2 = this.dateEdit_Search_Start_IN_DATE.DateTime;
-					dayOfMoveWeekInfo = new DayOfMoveWeekInfo(dateTime2.ToString("yyyyMMdd"), 1, true);
+					dayOfMoveWeekInfo = new DayOfMoveWeekInfo(this.dateEdit_Search_Start_IN_DATE.DateTime.ToString("yyyyMMdd"), 1, true);
 				}
 				else if (name == "button_Search_MoveWeek_Last")
 				{
-					dateTime2 = this.dateEdit_Search_Start_IN_DATE.DateTime;
-					dayOfMoveWeekInfo = new DayOfMoveWeekInfo(dateTime2.ToString("yyyyMMdd"), -1, true);
+					dayOfMoveWeekInfo = new DayOfMoveWeekInfo(this.dateEdit_Search_Start_IN_DATE.DateTime.ToString("yyyyMMdd"), -1, true);
 				}
 				else
 				{
-					dateTime2 = this.dateEdit_Search_Start_IN_DATE.DateTime;
-					dayOfMoveWeekInfo = new DayOfMoveWeekInfo(dateTime2.ToString("yyyyMMdd"), 0, true);
+					dayOfMoveWeekInfo = new DayOfMoveWeekInfo(this.dateEdit_Search_Start_IN_DATE.DateTime.ToString("yyyyMMdd"), 0, true);
 				}
 				this.dateEdit_Search_Start_IN_DATE.EditValue = dayOfMoveWeekInfo.getWeekStartDate("-");
 				this.dateEdit_Search_END_IN_DATE.EditValue = dayOfMoveWeekInfo.getWeekEndDate("-");
@@ -326,8 +317,8 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 		private void button_Search_MoveMonth_MouseUp(object sender, MouseButtonEventArgs e)
 		{
 			App.appDateTimeNowInit = DateTime.Now;
-			string text = ((Image)sender).Name.ToString();
-			if (text == "button_Search_MoveMonth_Now")
+			string buttonName = ((Image)sender).Name.ToString();
+			if (buttonName == "button_Search_MoveMonth_Now")
 			{
 				MonthOfMoveMonthInfo monthOfMoveMonthInfo = new MonthOfMoveMonthInfo(App.appDateTimeNowInit.Year, App.appDateTimeNowInit.Month, 0, true);
 				this.dateEdit_Search_Start_IN_DATE.EditValue = monthOfMoveMonthInfo.getMonthStartDate("-");
@@ -346,11 +337,11 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 					return;
 				}
 				MonthOfMoveMonthInfo monthOfMoveMonthInfo;
-				if (text == "button_Search_MoveMonth_Next")
+				if (buttonName == "button_Search_MoveMonth_Next")
 				{
 					monthOfMoveMonthInfo = new MonthOfMoveMonthInfo(this.dateEdit_Search_Start_IN_DATE.DateTime.Year, this.dateEdit_Search_Start_IN_DATE.DateTime.Month, 1, true);
 				}
-				else if (text == "button_Search_MoveMonth_Last")
+				else if (buttonName == "button_Search_MoveMonth_Last")
 				{
 					monthOfMoveMonthInfo = new MonthOfMoveMonthInfo(this.dateEdit_Search_Start_IN_DATE.DateTime.Year, this.dateEdit_Search_Start_IN_DATE.DateTime.Month, -1, true);
 				}
@@ -391,8 +382,8 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 		private void button_Search_MoveYear_MouseUp(object sender, MouseButtonEventArgs e)
 		{
 			App.appDateTimeNowInit = DateTime.Now;
-			string text = ((Image)sender).Name.ToString();
-			if (text == "button_Search_MoveYear_Now")
+			string buttonName = ((Image)sender).Name.ToString();
+			if (buttonName == "button_Search_MoveYear_Now")
 			{
 				YearOfMoveYearInfo yearOfMoveYearInfo = new YearOfMoveYearInfo(App.appDateTimeNowInit.Year, 0);
 				this.dateEdit_Search_Start_IN_DATE.EditValue = yearOfMoveYearInfo.getYearStartDate("-");
@@ -411,11 +402,11 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 					return;
 				}
 				YearOfMoveYearInfo yearOfMoveYearInfo;
-				if (text == "button_Search_MoveYear_Next")
+				if (buttonName == "button_Search_MoveYear_Next")
 				{
 					yearOfMoveYearInfo = new YearOfMoveYearInfo(this.dateEdit_Search_Start_IN_DATE.DateTime.Year, 1);
 				}
-				else if (text == "button_Search_MoveYear_Last")
+				else if (buttonName == "button_Search_MoveYear_Last")
 				{
 					yearOfMoveYearInfo = new YearOfMoveYearInfo(this.dateEdit_Search_Start_IN_DATE.DateTime.Year, -1);
 				}
@@ -468,20 +459,19 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 			SaveFileDialog saveFileDialog = new SaveFileDialog();
 			saveFileDialog.FileName = "NewReport_" + DateTime.Now.ToShortDateString();
 			saveFileDialog.DefaultExt = ".xls";
-			bool? flag = saveFileDialog.ShowDialog();
-			if (flag != true)
+			bool? dialogResult = saveFileDialog.ShowDialog();
+			if (dialogResult != true)
 			{
 				return;
 			}
-			string text = "C:\\report00";
-			bool? flag2 = flag;
-			if (flag2.GetValueOrDefault() == true && flag2 != null)
+			string filePath = "C:\\report00";
+			if (dialogResult == true)
 			{
-				text = saveFileDialog.FileName;
+				filePath = saveFileDialog.FileName;
 			}
 			// TextExportMode.Text writes the cells as their displayed text, so the currency mask
 			// formatting carries into the spreadsheet.
-			this.finance_Report_TableView.ExportToXls(text, new XlsExportOptions
+			this.finance_Report_TableView.ExportToXls(filePath, new XlsExportOptions
 			{
 				TextExportMode = TextExportMode.Text
 			});
@@ -580,9 +570,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 		/// </summary>
 		private void border_Dash_MouseLeave(object sender, MouseEventArgs e)
 		{
-			bool? isChecked = this.checkBox_Dash_Pin.IsChecked;
-			bool flag = true;
-			if (isChecked.GetValueOrDefault() == flag && isChecked != null)
+			if (this.checkBox_Dash_Pin.IsChecked == true)
 			{
 				return;
 			}
