@@ -206,9 +206,9 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
 					MessageBox.Show("조직코드 불러오기가 실패하였습니다. 종료후 다시 시도하여 주세요\n\n" + ex.Message, "[에러:151]", MessageBoxButton.OK, MessageBoxImage.Hand);
 				}
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				MessageBox.Show("목록 조회가 실패혀였습니다. 확인후 다시 시도하여 주세요\n\n" + ex2.Message, "[ERROR]", MessageBoxButton.OK, MessageBoxImage.Hand);
+				MessageBox.Show("목록 조회가 실패혀였습니다. 확인후 다시 시도하여 주세요\n\n" + ex.Message, "[ERROR]", MessageBoxButton.OK, MessageBoxImage.Hand);
 			}
 			finally
 			{
@@ -233,10 +233,9 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
 			{
 				newChecked = true;
 			}
-			foreach (object rowItem in this.dtChrist.DefaultView)
+			foreach (DataRowView rowView in this.dtChrist.DefaultView)
 			{
-				DataRowView dataRowView = (DataRowView)rowItem;
-				dataRowView.Row["GRID_CHECKED"] = newChecked;
+				rowView.Row["GRID_CHECKED"] = newChecked;
 			}
 		}
 		private void christList_TableView_KeyUp(object sender, KeyEventArgs e)
@@ -254,10 +253,9 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
 				return;
 			}
 			bool? newValue = e.Value as bool?;
-			bool checkedValue = true;
 			// A change to true is marked handled in the changing event; a change to false goes
 			// through.
-			if (newValue.GetValueOrDefault() == checkedValue & newValue != null)
+			if (newValue == true)
 			{
 				e.Handled = true;
 			}
@@ -285,8 +283,7 @@ namespace ChurchManager.ViewWindow.Pages.A17_Org
 			// A row whose IS_ORGNIZE is true is always forced to unchecked and can't be selected.
 			// A DBNull here reads as null, so the row is treated as not set.
 			bool? isOrganized = dataRowView["IS_ORGNIZE"] as bool?;
-			bool organizedValue = true;
-			if (isOrganized.GetValueOrDefault() == organizedValue & isOrganized != null)
+			if (isOrganized == true)
 			{
 				dataRowView["GRID_CHECKED"] = false;
 				return;
