@@ -144,9 +144,9 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 			{
 				MessageBox.Show("다른 프로그램에서 사용중입니다.\n프로그램 종료후 다시 시도하여 주세요.\n\n" + ex.Message.ToString(), "", MessageBoxButton.OK, MessageBoxImage.Exclamation);
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				MessageBox.Show("파일열기에 실패하였습니다.\n\n" + ex2.Message, "", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+				MessageBox.Show("파일열기에 실패하였습니다.\n\n" + ex.Message, "", MessageBoxButton.OK, MessageBoxImage.Exclamation);
 			}
 		}
 
