@@ -158,7 +158,7 @@ namespace ChurchManager.ViewWindow.Message
             // The flag toggles on each header click; with an empty member list it is forced so the
             // toggle lands on false.
             this.bol_grid_Check_All = (!this.bol_grid_Check_All);
-            if (this.bol_grid_Check_All.GetValueOrDefault() == true && this.bol_grid_Check_All.HasValue)
+            if (this.bol_grid_Check_All == true)
             {
                 foreach (DataRowView row in this.dtChrist.DefaultView)
                 {
@@ -845,7 +845,7 @@ namespace ChurchManager.ViewWindow.Message
                 this.bol_grid_Reserv_Check_All = false;
             }
             this.bol_grid_Reserv_Check_All = (!this.bol_grid_Reserv_Check_All);
-            if (this.bol_grid_Reserv_Check_All.GetValueOrDefault() == true && this.bol_grid_Reserv_Check_All.HasValue)
+            if (this.bol_grid_Reserv_Check_All == true)
             {
                 foreach (DataRowView row in this.dtRecipient.DefaultView)
                 {
