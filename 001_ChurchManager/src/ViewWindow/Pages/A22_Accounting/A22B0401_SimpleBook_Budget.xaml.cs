@@ -39,8 +39,7 @@ set
 // Only "2" selects the expense budget. Any other value, including null, falls through to the
 // income layout.
 _Is_sbook_Type = value;
-string is_sbook_Type = _Is_sbook_Type;
-if (is_sbook_Type == "2")
+if (_Is_sbook_Type == "2")
 {
 text_Ucl_Title.Text = "지출예산편성";
 tbl_Title_Top.Text = "지출예산";
@@ -138,11 +137,11 @@ tableCommCode.Clear();
 App.dbCmdHelper.mCodeDefine_Select(tableCommCode, null, "BGDAYMONTH", null, null);
 // This needs at least one BGDAYMONTH code row. Without one, Rows[0] throws. Only the month and day
 // of CD_DATE are used.
-DateTime result = DateTime.Parse(tableCommCode.Rows[0]["CD_DATE"].ToString());
+DateTime budgetDefineDate = DateTime.Parse(tableCommCode.Rows[0]["CD_DATE"].ToString());
 // The start is anchored to the current year taken from the database date. The end is one day short
 // of twelve months later.
-App._BudgetDefineDateStart = new DateTime(App.appDateTimeNowInit.Year, result.Month, result.Day);
-App._BudgetDefineDateEnd = App._BudgetDefineDateStart.AddMonths(12).AddDays(-1.0);
+App._BudgetDefineDateStart = new DateTime(App.appDateTimeNowInit.Year, budgetDefineDate.Month, budgetDefineDate.Day);
+App._BudgetDefineDateEnd = App._BudgetDefineDateStart.AddMonths(12).AddDays(-1);
 dsSimpleBook.CODE_DATA.Clear();
 dsSimpleBook.BUDGET_MASTER.Clear();
 dsSimpleBook.BUDGET_ACCOUNT.Clear();
@@ -162,7 +161,7 @@ textBlock_BudgetDefYear_Month.Text = App._BudgetDefineDateStart.ToString("dd");
 // App._BudgetDefineDiffYear years. For example, with year 2024, a start of 03-01 and a shift of 0,
 // the period runs from 2024-03-01 to 2025-02-28.
 datetimeBudgetStart = new DateTime(budgetYear.Year, App._BudgetDefineDateStart.Month, App._BudgetDefineDateStart.Day).AddYears(App._BudgetDefineDiffYear);
-datetimeBudgetEnd = datetimeBudgetStart.AddMonths(12).AddDays(-1.0);
+datetimeBudgetEnd = datetimeBudgetStart.AddMonths(12).AddDays(-1);
 dbCmdHelper.mBudget_AccountDataSet_Cooke(dsSimpleBook.BUDGET_ACCOUNT, budgetYear.Year, datetimeBudgetStart, datetimeBudgetEnd, _is_sbook_sbType, _is_sbook_depth, true, null);
 }
 private void mUser_FinanceDate_Init_Statistics()
@@ -196,10 +195,10 @@ int rowhandle_num = CodegridControl_InCome.View.FocusedRowHandle;
 try
 {
 dataRow = ((DataRowView)e.Row).Row;
-string text = e.Column.Name;
-if (text == "gridColumn_BA_AMOUNT" || text == "gridColumn_BA_AMOUNT_InCome")
+string columnName = e.Column.Name;
+if (columnName == "gridColumn_BA_AMOUNT" || columnName == "gridColumn_BA_AMOUNT_InCome")
 {
-if (e.Value == null || e.Value == DBNull.Value || !decimal.TryParse(e.Value.ToString(), out decimal result))
+if (e.Value == null || e.Value == DBNull.Value || !decimal.TryParse(e.Value.ToString(), out decimal amount))
 {
 MessageBox.Show("금액을 입력하여 주세요");
 // A blank or non-numeric amount puts back the previous value instead of saving.
@@ -278,11 +277,11 @@ Button button = sender as Button;
 object commandParameter = button.CommandParameter;
 if (commandParameter != null)
 {
-string a = commandParameter.ToString();
+string command = commandParameter.ToString();
 // Only "pYear" and "nYear" move the year. Any other parameter leaves it unchanged and returns.
-if (!(a == "pYear"))
+if (command != "pYear")
 {
-if (a == "nYear")
+if (command == "nYear")
 {
 budgetYear = budgetYear.AddYears(1);
 }
