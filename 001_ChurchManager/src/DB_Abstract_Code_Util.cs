@@ -277,9 +277,7 @@ namespace ChurchManager {
 
             //원격 연결
             DataView dvPass6 = new DataView(dtbPass, "CUL_CODE = 8", "", DataViewRowState.CurrentRows);
-            // The returned flag is false when the row is missing, and the row inserted stores
-            // false, so the next read also returns false. The first call and later calls
-            // therefore agree.
+            // A missing row yields false and is stored as false.
             if (dvPass6 == null || dvPass6.Count < 1) {
                 sysInfomation.IsRemoteConnect = false;
                 DataRow drInst = dtbPass.NewRow();

@@ -283,7 +283,8 @@ namespace ChurchManager
         protected internal List<Object> fChristMember_IsInserted_Data(Int64 argDelSeq)
         {
             // Six flags, one per linked table slot; index 0 is the member itself, 1 finance, 2
-            // worship, 4 attendance. A flag is true only when its count is above zero.
+            // worship, 4 attendance, 5 organization. A flag is true only when its count is above
+            // zero.
             List<Boolean> rListBln = new List<Boolean>();
             rListBln.Add(false);
             rListBln.Add(false);
@@ -475,8 +476,8 @@ namespace ChurchManager
             FbCommand cmd02 = tMyOleDbCon.CreateCommand();
             cmd02.CommandType = CommandType.Text;
             // Finance rows stay, but their debtor link is cleared and the debtor name text is
-            // built from the member's name followed by a space and the member's sequence as text,
-            // so a finance row keeps a readable debtor after the link is gone.
+            // built from the member's name, a space, the member's sequence as text and any earlier
+            // debtor name, so a finance row keeps a readable debtor after the link is gone.
             cmd02.CommandText = @" update FINANCE_IMPORT SET fi_debtor_cm_seq = null, fi_debtor_n_name = (select first 1 cm_name from christ_member where  cm_seq = @seq) || ' ' || @seq_t || case when ( fi_debtor_n_name is not null) then (' ' || fi_debtor_n_name) else '' end where (fi_debtor_cm_seq = @seq)";
             cmd02.Parameters.Add("@seq", FbDbType.BigInt).Value = argDelSeq;
             // The same sequence is bound twice: as BigInt for the key comparisons and as VarChar

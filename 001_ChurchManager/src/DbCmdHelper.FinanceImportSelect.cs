@@ -22,10 +22,10 @@ namespace ChurchManager
 
         /// <summary>
         /// Runs a count query and a row query built from the same filters. It returns the total
-        /// match count and appends the matching rows to the FINANCE_IMPORT table of the given
-        /// DataSet. That table must already exist and hold every column written below, including
-        /// FI_GRID_CHECKED. Every filter argument is optional: a null value or an empty list adds
-        /// no condition.
+        /// match count and writes the matching rows into the FINANCE_IMPORT table of the given
+        /// DataSet, updating a row with the same FI_SEQ in place. That table must already exist
+        /// and hold every column written below, including FI_GRID_CHECKED. Every filter argument
+        /// is optional: a null value or an empty list adds no condition.
         /// </summary>
         protected internal Int64 mFinance_Import_Select(DataSet artFillDataSet
                             , bool? argIsDeleted

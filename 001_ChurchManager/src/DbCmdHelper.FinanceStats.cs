@@ -492,8 +492,6 @@ namespace ChurchManager
                     // ExecuteScalar on an empty range returns DBNull, and its ToString is empty,
                     // so nRes[3] stays 0.
                     decimal.TryParse(dbSelectCmd2.ExecuteScalar().ToString(), out nRes[3]);
-                    // This line subtracts expense from income. For example,
-                    // income 1000 and expense 400 give 600.
                     nRes[4] = nRes[0] - nRes[3];
                 }
                 catch (Exception e)

@@ -62,7 +62,7 @@ namespace ChurchManager
 
 
             // The query groups by account name only, so each name gets one row for the whole
-            // filtered range. With no date arguments, every record in the table is totalled.
+            // filtered range. With no date arguments, every non-deleted record is totalled.
             sbsb.Append(" GROUP BY  EXA.FO_ACCOUNT_NAME  ORDER BY EXA.FO_ACCOUNT_NAME ");
 
             FbConnection dbCon = this.dbConDataHelper.fGetSqlConnion() as FbConnection;

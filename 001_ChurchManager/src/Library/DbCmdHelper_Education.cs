@@ -255,8 +255,8 @@ namespace ChurchManager.Library
             StringBuilder sbCondtion = new StringBuilder();
             List<FbParameter> listParam = new List<FbParameter>();
             // Filters on the CTE's projected columns (es_seq, es_cate_code, es_name,
-            // ex_status_code) bind to the alias edu. They work because the CTE passes through
-            // edu.* and the computed status column.
+            // ex_cate_text, ex_status_code) bind to the alias edu. They work because the CTE
+            // passes through edu.*, the category text and the computed status column.
             if (!string.IsNullOrWhiteSpace(arg_EduSeq))
             {
                 sbCondtion.Append(" and (es_seq =  @es_seq) ");

@@ -61,7 +61,6 @@ namespace ChurchManager.Library
             try
             {
                 //Sets max Registry Key ld_Regkey FEATURE_BROWSER_EMULATION 
-                //For 64 bit Machine 
                 if (Environment.Is64BitOperatingSystem && !Environment.Is64BitProcess)
                 {
                     // For a 32-bit process on a 64-bit system the Wow6432Node branch is opened; opening for writing
@@ -70,7 +69,7 @@ namespace ChurchManager.Library
                     @"SOFTWARE\\Wow6432Node\\Microsoft\\Internet Explorer\\MAIN\\FeatureControl\\FEATURE_BROWSER_EMULATION", true);
                 }
                 else
-                {  //For 32 bit Machine 
+                {  //For 32 bit Machine or 64 bit process 
                     key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
                     @"SOFTWARE\\Microsoft\\Internet Explorer\\Main\\FeatureControl\\FEATURE_BROWSER_EMULATION", true);
                 }
