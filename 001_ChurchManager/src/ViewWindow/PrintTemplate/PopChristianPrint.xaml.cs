@@ -150,8 +150,8 @@ namespace ChurchManager.ViewWindow.PrintTemplate
             {
                 using (System.IO.MemoryStream stream = new System.IO.MemoryStream(BinArry))
                 {
-                    // The image is built from the bytes while the stream is still open, inside the
-                    // using block.
+                    // The image is copied into a Bitmap while the stream is open, so it no longer
+                    // needs the stream once the using block ends.
                     stream.Position = 0;
                     using (System.Drawing.Image tmpImage = System.Drawing.Image.FromStream(stream))
                     {

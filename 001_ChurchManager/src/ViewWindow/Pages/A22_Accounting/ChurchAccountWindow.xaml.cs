@@ -53,8 +53,8 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
         #region ========== *** Window ControlEvent ***====================
         private void Win_Loaded(object sender, RoutedEventArgs e)
         {
-            // Loading waits for Loaded here, unlike the worship dialog, so a window already closed
-            // for a missing type does no query.
+            // Loading waits for Loaded here, unlike the worship dialog. A missing type closes the
+            // window here, before any query.
             if (String.IsNullOrWhiteSpace(this.get_acc_Type)) { this.Close(); return; }
             this.m_Initialize_Class();
         }

@@ -130,8 +130,9 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
             IWorkbook workbook = dxExcel.Document;
             try
             {
-                // An IOException, for example when another program holds the file, is caught
-                // separately so the user gets a specific message.
+                // The template is only read, so another program having it open for writing does
+                // not block it. An IOException is caught separately so the user gets a specific
+                // message.
                 using (FileStream stream = new FileStream(str_FileUrl, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     workbook.LoadDocument(stream, DocumentFormat.Xlsx);
