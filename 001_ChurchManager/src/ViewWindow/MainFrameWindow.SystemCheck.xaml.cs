@@ -534,7 +534,7 @@ namespace ChurchManager.ViewWindow
             // When the period crosses into the next calendar year and the current date falls
             // before its start, both ends are moved back one year and DiffYear is set to -1. In
             // the example above, a current date of 2024-01-15 gives 2023-03-01 to
-            // 2024-02-29. With the default 1 January, both ends fall in the same year (Jan 1 to
+            // 2024-02-28. With the default 1 January, both ends fall in the same year (Jan 1 to
             // Dec 31), so nothing moves and DiffYear stays 0.
             if (App._BudgetDefineDateStart.Year < App._BudgetDefineDateEnd.Year && App.appDateTimeNowInit.Date < App._BudgetDefineDateStart)
             {

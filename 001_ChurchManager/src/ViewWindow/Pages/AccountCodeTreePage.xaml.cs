@@ -1090,7 +1090,8 @@ namespace ChurchManager.ViewWindow.Pages
         /// </summary>
         internal void mUser_SelectAccType(string getAccType)
         {
-            // Both views are reset, so a failing filter does not leave a previous category bound.
+            // The views, define row and account grid are reset, so a failing filter does not
+            // leave a previous category bound.
             lastAccType = getAccType;
             dvCodeDfFinance = null;
             dvGrid = null;
