@@ -259,7 +259,7 @@ where (sb.sbo_org_code is not null  and  sb.sbo_org_code <> '' ) and extract(yea
 			}
 
 			// Slot layout: [0] total income, [1] income on account '101', [2] income on account
-			// '102', [3] t_out, [4] = [0] + [3]. Slots stay 0 when the table has no rows.
+			// '102', [3] t_out, [4] = [0] - [3]. Slots stay 0 when the table has no rows.
 			decimal[] ret_values = new decimal[] { 0.00M, 0.00M, 0.00M, 0.00M, 0.00M };
 
 			FbConnection conn = dbConDataHelper.fGetSqlConnion() as FbConnection;
@@ -289,8 +289,8 @@ from {sbookTable} " );
 						Decimal.TryParse( rd[ 3 ].ToString(), out ret_values[ 3 ] );
 					}
 
-					// Example: with t_in 1,000,000 and t_out 300,000, slot 4 holds 1,300,000.
-					ret_values[ 4 ] = ret_values[ 0 ] + ret_values[ 3 ];
+					// Example: with t_in 1,000,000 and t_out 300,000, slot 4 holds 700,000.
+					ret_values[ 4 ] = ret_values[ 0 ] - ret_values[ 3 ];
 
 				} catch ( System.Exception ex ) {
 					UpdateSqlTran.Rollback();

@@ -251,8 +251,8 @@ group by aaa.acc, cm_cca.cd_text, cm_ccb.cd_text, cm_ccc.cd_text, cm_ccd.cd_text
         }
         /// <summary>
         /// Returns five values for the period: [0] all income, [1] income on type-1 rows, [2]
-        /// income on type-2 rows, [3] all expense, [4] = [0] + [3]. For example, income 500 and
-        /// expense 300 give [4] = 800.
+        /// income on type-2 rows, [3] all expense, [4] = [0] - [3]. For example, income 500 and
+        /// expense 300 give [4] = 200.
         /// </summary>
         protected internal decimal[] f_SimpleBook_Statics_DateFrom_InOut(DateTime arg_DateA, DateTime arg_DateB) {
             decimal[] arr_decValue = { 0.00m, 0.00m, 0.00m, 0.00m, 0.00m };
@@ -324,7 +324,7 @@ select coalesce(sum(aaa.t_in), 0) t_in, coalesce(sum(aaa.t1), 0) t1, coalesce(su
                         decimal.TryParse(sqlReader[3].ToString(), out arr_decValue[3]);
                     }
                     // Computed outside the read loop, so with no row it stays 0 + 0.
-                    arr_decValue[4] = arr_decValue[0] + arr_decValue[3];
+                    arr_decValue[4] = arr_decValue[0] - arr_decValue[3];
                 } catch (Exception ex) {
                     tran.Rollback();
                     throw new Exception(ex.Message, ex);
