@@ -283,14 +283,7 @@ namespace ChurchManager.ViewWindow.Pages
                 return;
             }
 
-            string filename = @"C:\report00";
-            
-            // Process save file dialog box results
-            if (result == true)
-            {
-                // Save document
-                filename = dlg.FileName;
-            }
+            string filename = dlg.FileName;
             
             TableView view = this.finance_Report_TableView;
             var savepath = filename;

@@ -283,11 +283,7 @@ namespace ChurchManager.ViewWindow.Pages
             {
                 return;
             }
-            string filepath = @"C:\report00";
-            if (result == true)
-            {
-                filepath = sfd.FileName;
-            }
+            string filepath = sfd.FileName;
 
             // Export the TableView data to a file.
             finance_Report_TableView.ExportToXls(filepath, new XlsExportOptions() { TextExportMode = TextExportMode.Text });

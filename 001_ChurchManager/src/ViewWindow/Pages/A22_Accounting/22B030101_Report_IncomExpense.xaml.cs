@@ -464,11 +464,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 			{
 				return;
 			}
-			string filePath = "C:\\report00";
-			if (dialogResult == true)
-			{
-				filePath = saveFileDialog.FileName;
-			}
+			string filePath = saveFileDialog.FileName;
 			// TextExportMode.Text writes the cells as their displayed text, so the currency mask
 			// formatting carries into the spreadsheet.
 			this.finance_Report_TableView.ExportToXls(filePath, new XlsExportOptions

@@ -289,11 +289,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
             if (result != true) { return; }
 
             // The export writes to the file chosen in the dialog.
-            string reportFileName = @"C:\report00";
-            if (result == true)
-            {
-                reportFileName = saveFileDialog.FileName;
-            }
+            string reportFileName = saveFileDialog.FileName;
 
             TableView view = finance_Report_TableView;
             string path = reportFileName;

@@ -296,12 +296,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
             bool? result = dlg.ShowDialog();
             if (result != true) { return; }
 
-            string includeFileName = @"C:\report00";
-
-            if (result == true)
-            {
-                includeFileName = dlg.FileName;
-            }
+            string includeFileName = dlg.FileName;
 
             // TextExportMode.Text writes cells as their formatted display text, so the currency
             // mask appears in the sheet rather than raw numbers.

@@ -298,7 +298,7 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 				return;
             }
 
-			object orginal_value = "";
+			object orginal_value = e.OldValue;
 			System.Data.DataRowView drv		= e.Row as System.Data.DataRowView;
 
 			if (drv == null)
@@ -308,72 +308,6 @@ namespace ChurchManager.ViewWindow.Pages.A22_Accounting
 
 			try
 			{
-				switch (e.Column.Name)
-				{
-					case "c_code":
-						{
-							orginal_value	= drv["BC_CODE"];
-							break;
-						}
-					case "c_name":
-						{
-							orginal_value	= drv["BC_NAME"];
-							break;
-						}
-					case "c_number":
-						{
-							orginal_value	= drv["BC_NUMBER"];
-							break;
-						}
-					case "c_ceo":
-						{
-							orginal_value	= drv["BC_CEO"];
-							break;
-						}
-					case "c_tel":
-						{
-							orginal_value	= drv["BC_TEL"];
-							break;
-						}
-					case "c_fax":
-						{
-							orginal_value	= drv["BC_FAX"];
-							break;
-						}
-					case "c_email":
-						{
-							orginal_value	= drv["BC_EMAIL"];
-							break;
-						}
-					case "c_addr":
-						{
-							orginal_value	= drv["BC_ADDR"];
-							break;
-						}
-					case "c_m_name":
-						{
-							orginal_value	= drv["BC_M_NAME"];
-							break;
-						}
-					case "c_m_tel":
-						{
-							orginal_value	= drv["BC_M_TEL"];
-							break;
-						}
-					case "c_m_memo":
-						{
-							orginal_value	= drv["BC_MEMO"];
-							break;
-						}
-					case "c_used":
-						{
-							orginal_value	= drv["BCI_USED"];
-							break;
-						}
-				}
-
-				orginal_value	= e.OldValue;
-
 				// The new-item row is not saved here. Its insert happens once, in ValidateRow,
 				// after the whole row is committed.
 				if (objGridControl.View.FocusedRowHandle == GridControl.NewItemRowHandle)
