@@ -105,7 +105,7 @@ namespace ChurchManager.ViewWindow.SiteConnect
                 CommUtility.fGetMainFrameWindow().m_LoadingShow();
             }), System.Windows.Threading.DispatcherPriority.Render);
 
-            go_url = "http://portal.example/bbs/board.php?bo_table=application";
+            go_url = "https://portal.example/bbs/board.php?bo_table=application";
 
             this.Dispatcher.Invoke(new ThreadStart(() =>
             {
@@ -176,7 +176,7 @@ namespace ChurchManager.ViewWindow.SiteConnect
         {
             // This local go_url hides the field, so the refresh button still reloads the board
             // page, not the login page.
-            string go_url = "http://portal.example/bbs/login.php";
+            string go_url = "https://portal.example/bbs/login.php";
             postMode = "login";
             this.wpost.Navigate(new Uri(go_url));
         }
