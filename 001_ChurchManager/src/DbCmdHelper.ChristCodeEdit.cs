@@ -333,7 +333,7 @@ namespace ChurchManager
                     // zeros and any non-digit characters before it stay as the head, and the rest
                     // becomes the numeric tail. For example, maxcode "10203" gives head "" and
                     // tail "10203", and the new code is "10204". A code like "00017" gives head
-                    // "00" and tail "017", which parses to 17, so the new code is "0018".
+                    // "000" and tail "17", so the new code is "00018".
                     for (int ll = 0; ll < maxcode.Length; ll++)
                     {
                         int intDigit = -1;
@@ -350,17 +350,23 @@ namespace ChurchManager
                         }
                     }
 
-                    // If the code holds no digit from 1 to 9, the tail stays empty, TryParse fails
-                    // and lngCodeTail stays 0. The new code is then the head followed by "0".
-                    if (long.TryParse(strCodeTail, out lngCodeTail) == true)
+                    // If the code holds no digit from 1 to 9, the tail is empty and counts as 0,
+                    // so the new tail is 1.
+                    if (long.TryParse(strCodeTail, out lngCodeTail) == true || strCodeTail.Length == 0)
                     {
                         lngCodeTail++;
                     }
 
                     // The head is kept only when it is not blank, so a code with no leading zeros
-                    // is built from the incremented tail alone.
+                    // is built from the incremented tail alone. When the increment carries, the new
+                    // digit takes the place of the head's last zero, so "A0309" gives "A0310".
                     if (string.IsNullOrWhiteSpace(strCodeHead) == false)
                     {
+                        if (strCodeHead.EndsWith("0") && strCodeHead.Length + lngCodeTail.ToString().Length > maxcode.Length)
+                        {
+                            strCodeHead = strCodeHead.Remove(strCodeHead.Length - 1);
+                        }
+
                         strNewCode = strCodeHead + lngCodeTail.ToString();
                     }
                     else
