@@ -495,7 +495,7 @@ namespace ChurchManager
                 }
                 if (arg_Appointee_Church_ID != null)
                 {
-                    strText2 += ", cdh_church_id";
+                    strText2 += ", cgh_church_id";
                     if (arg_Appointee_Church_ID == (object)DBNull.Value)
                     {
                         strText3 += ", null";
