@@ -278,7 +278,7 @@ select log1.c_uid, log1.cm_seq, log1.cm_name, log1.cws_seq, cws.cws_name, log1.c
         /// already exists it is updated, otherwise a new row is inserted. The check and the write
         /// run in one transaction.
         /// </summary>
-        protected internal bool fAttend_StaticDataTo_Worship_Date_Create(DateTime arg_Date, int arg_CwsCode, int arg_att_total, int arg_att_chk, int att_off, int att_on, int rate_chk, int rate_off, int rate_on)
+        protected internal bool fAttend_StaticDataTo_Worship_Date_Create(DateTime arg_Date, int arg_CwsCode, int arg_att_total, int arg_att_chk, int att_on, int att_off, int rate_chk, int rate_on, int rate_off)
         {
             string _ADDSQL = @"
  insert into dvc_lv1_att_worship (at_day, at_cws_seq, at_count, at_total, at_rate, at_chk_on, at_chk_off, at_chk_on_rate, at_chk_off_rate)
@@ -317,11 +317,11 @@ select log1.c_uid, log1.cm_seq, log1.cm_name, log1.cws_seq, cws.cws_name, log1.c
             _fbcmdExec.Parameters.Add(new FbParameter("@cws_seq", FbDbType.Integer)).Value = arg_CwsCode;
             _fbcmdExec.Parameters.Add(new FbParameter("@at_count", FbDbType.Integer)).Value = arg_att_chk;
             _fbcmdExec.Parameters.Add(new FbParameter("@at_total", FbDbType.Integer)).Value = arg_att_total;
-            _fbcmdExec.Parameters.Add(new FbParameter("@at_rate", FbDbType.Integer)).Value = att_off;
+            _fbcmdExec.Parameters.Add(new FbParameter("@at_rate", FbDbType.Integer)).Value = rate_chk;
             _fbcmdExec.Parameters.Add(new FbParameter("@at_chk_on", FbDbType.Integer)).Value = att_on;
-            _fbcmdExec.Parameters.Add(new FbParameter("@at_chk_off", FbDbType.Integer)).Value = rate_chk;
-            _fbcmdExec.Parameters.Add(new FbParameter("@at_chk_on_rate", FbDbType.Integer)).Value = rate_off;
-            _fbcmdExec.Parameters.Add(new FbParameter("@at_chk_off_rate", FbDbType.Integer)).Value = rate_on;
+            _fbcmdExec.Parameters.Add(new FbParameter("@at_chk_off", FbDbType.Integer)).Value = att_off;
+            _fbcmdExec.Parameters.Add(new FbParameter("@at_chk_on_rate", FbDbType.Integer)).Value = rate_on;
+            _fbcmdExec.Parameters.Add(new FbParameter("@at_chk_off_rate", FbDbType.Integer)).Value = rate_off;
 
             try
             {
