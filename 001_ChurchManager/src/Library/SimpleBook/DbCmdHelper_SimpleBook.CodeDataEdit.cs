@@ -426,18 +426,19 @@ namespace ChurchManager.Library.SimpleBook
                         }
 
                         // If the remainder is empty, for example when the code is all zeros,
-                        // maxCodeLong stays 0. The new code is then the zero prefix followed by
-                        // "0".
-                        if (long.TryParse(maxEntNum, out maxCodeLong))
+                        // it counts as 0, so the new number is 1.
+                        if (long.TryParse(maxEntNum, out maxCodeLong) || maxEntNum.Length == 0)
                         {
                             maxCodeLong++;
                         }
 
                         if (!string.IsNullOrWhiteSpace(maxEnd0))
                         {
-                            // When the increment carries, the result can grow by one digit.
-                            // Example: "0099" becomes "0" + "100" = "0100", but "99" becomes
-                            // "100", which is longer than the original.
+                            // When the increment carries, the new digit takes the place of the
+                            // last leading zero, so the code keeps its length. Example: "0099"
+                            // becomes "0" + "100" = "0100", but "99" becomes "100", which is
+                            // longer than the original.
+                            if (maxEnd0.EndsWith("0") && maxEnd0.Length + maxCodeLong.ToString().Length > maxCode.Length) { maxEnd0 = maxEnd0.Remove(maxEnd0.Length - 1); }
                             newCode = maxEnd0 + maxCodeLong.ToString();
                         }
                         else
