@@ -52,8 +52,8 @@ namespace ChurchManager
             sb.Append("     , cca.cd_text as ext_d1_cd_text, ccb.cd_text as ext_d2_cd_text, ccc.cd_text as ext_d3_cd_text ");
             sb.Append("     , cca.cd_used as ext_d1_used, ccb.cd_used as ext_d2_used, ccc.cd_used as ext_d3_used ");
             sb.Append("     , coalesce(cca.cd_text,'') || coalesce(' > '||ccb.cd_text,'') || coalesce(' > '||ccc.cd_text,'') as ext_tree_text ");
-            // Children are counted in christ_code whatever table is being listed.
-            sb.Append("     , (select count(scca.cd_seq) from christ_code scca where scca.cd_parent_cd_seq = ccm.cd_seq) as ext_tree_child_count ");
+            // Children are counted in the table being listed.
+            sb.Append("     , (select count(scca.cd_seq) from " + Tablename + " scca where scca.cd_parent_cd_seq = ccm.cd_seq) as ext_tree_child_count ");
             sb.Append(" from " + Tablename + " ccm ");
             sb.Append(" left outer join " + Tablename + " cca on (ccm.cd_d1 = cca.cd_seq) ");
             sb.Append(" left outer join " + Tablename + " ccb on (ccm.cd_d2 = ccb.cd_seq) ");
