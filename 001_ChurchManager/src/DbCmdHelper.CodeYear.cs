@@ -84,9 +84,8 @@ namespace ChurchManager
             FbCommand fbCommandCheckTable = fbConnection.CreateCommand();
             fbCommandCheckTable.CommandType = CommandType.Text;
             fbCommandCheckTable.CommandText = " SELECT a.RDB$RELATION_NAME FROM RDB$RELATIONS a WHERE a.RDB$RELATION_NAME = @relation_name";
-            // Unlike fRelationExists, the name is compared as given, not upper-cased, so a
-            // lower-case name reads as a missing table and returns true with no rows.
-            fbCommandCheckTable.Parameters.Add(new FbParameter("@relation_name", Tablename));
+            // As in fRelationExists, the name is upper-cased, as Firebird stores unquoted names.
+            fbCommandCheckTable.Parameters.Add(new FbParameter("@relation_name", Tablename.ToUpperInvariant()));
 
             try
             {

@@ -181,8 +181,8 @@ namespace ChurchManager
         // 해당년도 테이블 생성 유무 체크
         protected internal bool mCodeYear_isCreateTable(string arg_TableName)
         {
-            // Firebird stores unquoted relation names in upper case, so a lower-case name passed
-            // in will not be found by the exact comparison below.
+            // Firebird stores unquoted relation names in upper case, so the name is upper-cased
+            // for the comparison below.
             string _TableName = arg_TableName.Trim();
 
             bool _isCreated = false;
@@ -193,7 +193,7 @@ namespace ChurchManager
 
             //firebrdb 에서 테이블 명은 대문자로 인식한다. 
             myCmd.CommandText = " SELECT a.RDB$RELATION_NAME FROM RDB$RELATIONS a WHERE a.RDB$RELATION_NAME = @RELATION_NAME";
-            myCmd.Parameters.Add(new FbParameter("@RELATION_NAME", _TableName));
+            myCmd.Parameters.Add(new FbParameter("@RELATION_NAME", _TableName.ToUpperInvariant()));
 
             try
             {
@@ -328,7 +328,7 @@ CREATE TABLE {0} (
             FbCommand mt_chk = myConn.CreateCommand();
             mt_chk.CommandType = CommandType.Text;
             mt_chk.CommandText = " SELECT a.RDB$RELATION_NAME FROM RDB$RELATIONS a WHERE a.RDB$RELATION_NAME = @RELATION_NAME; "; // 테이블 생성후 테이블이 제대로 생성되었는지 확인
-            mt_chk.Parameters.Add(new FbParameter("@RELATION_NAME", _TableName));
+            mt_chk.Parameters.Add(new FbParameter("@RELATION_NAME", _TableName.ToUpperInvariant()));
 
             FbCommand myCmd2 = myConn.CreateCommand();
             myCmd2.CommandType = CommandType.Text;
