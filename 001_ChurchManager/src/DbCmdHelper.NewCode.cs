@@ -323,7 +323,7 @@ CREATE TABLE {0} (
 
             FbCommand myCmd_index = myConn.CreateCommand();
             myCmd_index.CommandType = CommandType.Text;
-            myCmd_index.CommandText = string.Format(" CREATE INDEX {0}_IDX1 ON ORG_DEPART (CD_CODE, CD_TEXT);", _TableName);
+            myCmd_index.CommandText = string.Format(" CREATE INDEX {0}_IDX1 ON {0} (CD_CODE, CD_TEXT);", _TableName);
 
             FbCommand mt_chk = myConn.CreateCommand();
             mt_chk.CommandType = CommandType.Text;
