@@ -969,15 +969,13 @@ namespace ChurchManager
             if (argFastIndexText != null)
                 dv[0].Row["CD_TEXT"] = argFastIndexText;
 
-            // DisplayMemberPath is set when argValuePath is non-null, and SelectedValuePath when
-            // argTextPath is non-null. Passing null for only one of them therefore affects the
-            // other path.
-            if (argValuePath != null)
+            // Each path is set only when it is given; a null path leaves that one unchanged.
+            if (argTextPath != null)
             {
                 argComboBox.DisplayMemberPath = argTextPath;
             }
 
-            if (argTextPath != null)
+            if (argValuePath != null)
             {
                 argComboBox.SelectedValuePath = argValuePath;
             }
