@@ -809,14 +809,14 @@ namespace ChurchManager
                     DataView dvParent = new DataView(newdt, string.Format("CD_SEQ = '{0}'", row["CD_PARENT_CD_SEQ"].ToString()), "", DataViewRowState.CurrentRows);
                     if (dvParent == null)
                     {
-                        // This break ends the whole foreach, not just the current row. One orphan
-                        // depth-2 row therefore drops every row that sorts after it.
-                        break;
+                        // A row whose parent is not in the same CD_CDD_FK group is skipped; the
+                        // rows after it are still copied.
+                        continue;
                     }
 
                     if (dvParent.Count == 0)
                     {
-                        break;
+                        continue;
                     }
 
                     // The display text joins the parent levels with ">". For example, with parent
@@ -840,14 +840,14 @@ namespace ChurchManager
 
                     if (dvParent2 == null)
                     {
-                        // This break also stops the whole loop when a depth-3 row's parent is
-                        // missing from the same CD_CDD_FK group.
-                        break;
+                        // Likewise a depth-3 row whose parent is missing from the same CD_CDD_FK
+                        // group is skipped.
+                        continue;
                     }
 
                     if (dvParent2.Count == 0)
                     {
-                        break;
+                        continue;
                     }
 
 
@@ -856,12 +856,12 @@ namespace ChurchManager
                     DataView dvParent = new DataView(newdt, string.Format("CD_SEQ = '{0}'", dvParent2[0]["CD_PARENT_CD_SEQ"].ToString()), "", DataViewRowState.CurrentRows);
                     if (dvParent == null)
                     {
-                        break;
+                        continue;
                     }
 
                     if (dvParent.Count == 0)
                     {
-                        break;
+                        continue;
                     }
 
 
@@ -880,9 +880,8 @@ namespace ChurchManager
                 }
                 else
                 {
-                    // Any depth above 3 stops the whole loop, so the rows that come after it are
-                    // not copied either.
-                    break;
+                    // A row of any depth above 3 is skipped; the rows after it are still copied.
+                    continue;
                 }
 
                 dt.Rows.Add(dr);
