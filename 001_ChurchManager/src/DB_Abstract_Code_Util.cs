@@ -317,12 +317,11 @@ namespace ChurchManager {
             //접속 - 총괄 - 로그인됨
             DataView dvPass = new DataView(dtbPass, "CUL_CODE = 101", "", DataViewRowState.CurrentRows);
             if (dvPass == null || dvPass.Count < 1) {
-                // A missing row yields true now but stores false, so later reads
-                // return false.
+                // A missing row yields true and is stored as true.
                 sysInfomation.Is_Connected_S_Admin = true;
                 DataRow drInst = dtbPass.NewRow();
                 drInst["CUL_CODE"] = 101;
-                drInst["CUL_BOL1"] = false;
+                drInst["CUL_BOL1"] = true;
                 fCode_Insert(drInst);
             } else {
                 if (dvPass[0]["CUL_BOL1"] != null && dvPass[0]["CUL_BOL1"] != System.DBNull.Value && !string.IsNullOrWhiteSpace(dvPass[0]["CUL_BOL1"].ToString().Trim().Replace("'", ""))) {
