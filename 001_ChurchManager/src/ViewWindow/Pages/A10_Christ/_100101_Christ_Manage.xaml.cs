@@ -593,7 +593,7 @@ namespace ChurchManager.ViewWindow.Pages
                 {
                     DataTable dt = ds_ucms.Tables["ORG_MEMBER"].Clone();
                     mOrgMemberSearchKey sk = new mOrgMemberSearchKey();
-                    sk.yearCode = cm_List_Filter.str_OrgYearCode;
+                    sk.yearCode = string.Format("{0}_{1}", this.combobox_Search_YearOrg.EditValue, this.combobox_Search_OrgType.EditValue);
                     sk.orgCode = cm_List_Filter.str_OrgCode;
 
                     // VersionControle Read.
