@@ -561,8 +561,8 @@ namespace ChurchManager.ViewWindow.Pages
                 }
                 else
                 {
-                    c_A12.DefaultView.RowFilter = string.Format("CD_TEXT = '{0}'", first_ws[column_name + str_row_i].Value);
-                    if (c_A12.DefaultView.Count == 0)
+                    c_A11.DefaultView.RowFilter = string.Format("CD_TEXT = '{0}'", first_ws[column_name + str_row_i].Value);
+                    if (c_A11.DefaultView.Count == 0)
                     {
                         first_ws["A" + str_row_i].Value
                             = first_ws["A" + str_row_i].Value + "\n 이전교회직분 잘못 입력되었습니다.";
@@ -1382,8 +1382,8 @@ namespace ChurchManager.ViewWindow.Pages
                 }
                 else
                 {
-                    c_A12.DefaultView.RowFilter = string.Format("CD_TEXT = '{0}'", first_ws[column_name + str_row_i].Value);
-                    if (c_A12.DefaultView.Count == 0)
+                    c_A11.DefaultView.RowFilter = string.Format("CD_TEXT = '{0}'", first_ws[column_name + str_row_i].Value);
+                    if (c_A11.DefaultView.Count == 0)
                     {
                         first_ws["A" + str_row_i].Value
                             = first_ws["A" + str_row_i].Value + "\n 이전교회직분 잘못 입력되었습니다.";
