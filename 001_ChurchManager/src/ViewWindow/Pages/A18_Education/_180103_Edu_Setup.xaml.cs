@@ -1675,7 +1675,7 @@ namespace ChurchManager.ViewWindow.Pages
                 {
                     listStr.Add(str_drv["EL_UID"].ToString());
                 }
-                dbCmdHelperEdu.fEduCurri_Delete(listStr);
+                dbCmdHelperEdu.fEduLeader_Delete(listStr);
 
                 // Rows are removed locally only after the delete call returns. The remaining count
                 // is then written to the course as ES_LEADERS.
