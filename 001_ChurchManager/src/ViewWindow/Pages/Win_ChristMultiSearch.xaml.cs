@@ -165,7 +165,9 @@ namespace ChurchManager.ViewWindow.Pages
                     c_wK.ar_VarietySearch = TextEdit_Search_Christian.Text.Trim().Replace("'", "");
                 }
                 if (get_not_acc_CmSeq != null)
-                { c_wK.list_OrgnizedMember_NotIn.AddRange(get_not_acc_CmSeq); }
+                {
+                    c_wK.list_OrgnizedMember_NotIn.AddRange(get_not_acc_CmSeq);
+                }
 
                 // Clears the table before the query so each search replaces the rows rather than
                 // appending.
