@@ -871,7 +871,7 @@ CREATE TABLE ORG_MEMBER (
     CONSTRAINT PK_ORG_MEMBER PRIMARY KEY (OM_UID)
 );
 
-/* Template of the yearly organization tables T<year>_ORG_<type> (mCodeYear_Create), which also indexes this table. */
+/* Template of the yearly organization tables T<year>_ORG_<type> (mCodeYear_Create). */
 CREATE TABLE ORG_DEPART (
     CD_SEQ                             INTEGER NOT NULL,
     CD_CODE                            VARCHAR(100),
