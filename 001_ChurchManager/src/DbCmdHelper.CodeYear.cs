@@ -629,19 +629,23 @@ namespace ChurchManager
                         }
                     }
 
-                    // If the code holds no non-zero digit, the tail stays empty, parsing fails and
-                    // new_count stays 0, so the new code ends in "0". A tail too long for Int64
-                    // also falls back to 0.
-                    if (Int64.TryParse(text_count, out new_count))
+                    // If the code holds no non-zero digit, the tail is empty and counts as 0, so
+                    // the new tail is 1. A tail too long for Int64 falls back to 0.
+                    if (Int64.TryParse(text_count, out new_count) || text_count.Length == 0)
                     {
                         new_count++;
                     }
 
-                    // The prefix is only re-attached when it holds a non-space character. The
-                    // incremented tail is not re-padded, so a tail of 99 becomes 100 and the new
-                    // code grows by one character.
+                    // The prefix is only re-attached when it holds a non-space character. When the
+                    // increment carries, the new digit takes the place of the prefix's last zero,
+                    // so "A0309" gives "A0310".
                     if (!string.IsNullOrWhiteSpace(text_check))
                     {
+                        if (text_check.EndsWith("0") && text_check.Length + new_count.ToString().Length > cdcode.Length)
+                        {
+                            text_check = text_check.Remove(text_check.Length - 1);
+                        }
+
                         new_cdcode = text_check + new_count.ToString();
                     }
                     else

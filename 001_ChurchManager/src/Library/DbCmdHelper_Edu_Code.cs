@@ -1915,16 +1915,21 @@ from edu_code ccm
                         }
                     }
 
-                    // When aa2 is empty or not a number, aa4 stays 0, so the result is the prefix
-                    // followed by "0". A carry can lengthen the code: "0099" becomes "00100", one
-                    // character longer than MaxDepth.
-                    if (long.TryParse(aa2, out aa4))
+                    // When aa2 is empty it counts as 0, so the new number is 1. When the increment
+                    // carries, the new digit takes the place of the prefix's last zero: "0099"
+                    // becomes "0100".
+                    if (long.TryParse(aa2, out aa4) || aa2.Length == 0)
                     {
                         aa4 = aa4 + 1;
                     }
 
                     if (!string.IsNullOrWhiteSpace(aa1))
                     {
+                        if (aa1.EndsWith("0") && aa1.Length + aa4.ToString().Length > stmaxcode.Length)
+                        {
+                            aa1 = aa1.Remove(aa1.Length - 1);
+                        }
+
                         aa3 = aa1 + aa4.ToString();
                     }
                     else
