@@ -438,7 +438,11 @@ namespace ChurchManager.Library.SimpleBook
                             // last leading zero, so the code keeps its length. Example: "0099"
                             // becomes "0" + "100" = "0100", but "99" becomes "100", which is
                             // longer than the original.
-                            if (maxEnd0.EndsWith("0") && maxEnd0.Length + maxCodeLong.ToString().Length > maxCode.Length) { maxEnd0 = maxEnd0.Remove(maxEnd0.Length - 1); }
+                            if (maxEnd0.EndsWith("0") && maxEnd0.Length + maxCodeLong.ToString().Length > maxCode.Length)
+                            {
+                                maxEnd0 = maxEnd0.Remove(maxEnd0.Length - 1);
+                            }
+
                             newCode = maxEnd0 + maxCodeLong.ToString();
                         }
                         else
