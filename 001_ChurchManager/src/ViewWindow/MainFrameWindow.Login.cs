@@ -262,7 +262,7 @@ namespace ChurchManager.ViewWindow
                     WindowLoaded_FirebirdSql();
 
                     string sPermissionMsg075 = "";
-                    bool fch075 = mSystem_Permission_Init(sPermissionMsg075);
+                    bool fch075 = mSystem_Permission_Init(out sPermissionMsg075);
                     if (!fch075)
                     {
                         MessageBox.Show(sPermissionMsg075, "", MessageBoxButton.OK, MessageBoxImage.Error);
@@ -347,7 +347,7 @@ namespace ChurchManager.ViewWindow
                     }
 
                     string sPermissionMsg99 = "";
-                    bool fch99 = mSystem_Permission_Init(sPermissionMsg99);
+                    bool fch99 = mSystem_Permission_Init(out sPermissionMsg99);
                     if (!fch99)
                     {
                         MessageBox.Show(sPermissionMsg99, "", MessageBoxButton.OK, MessageBoxImage.Error);

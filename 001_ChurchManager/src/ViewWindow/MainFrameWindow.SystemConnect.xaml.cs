@@ -130,7 +130,7 @@ namespace ChurchManager.ViewWindow
             return false;
         }
 
-        protected internal bool mSystem_Permission_Init(string strErrorMsg)
+        protected internal bool mSystem_Permission_Init(out string strErrorMsg)
         {
             strErrorMsg = "";
 
