@@ -109,9 +109,9 @@ namespace ChurchManager.ViewWindow.Pages.A19_System.ImportSetup
             opfildig.AddExtension = true;
             opfildig.CheckFileExists = true;
             opfildig.CheckPathExists = true;
-            opfildig.DefaultExt = "xls";
+            opfildig.DefaultExt = "xlsx";
             opfildig.Title = "엑셀 불러오기";
-            opfildig.Filter = "엑셀파일(*.xls,*.xlsx)|*.xls;*xlsx|전체파일|*.*";
+            opfildig.Filter = "엑셀파일(*.xlsx)|*.xlsx;";
             opfildig.SupportMultiDottedExtensions = false;
             opfildig.Multiselect = false;
             string vOpenFileName = "";
@@ -148,8 +148,7 @@ namespace ChurchManager.ViewWindow.Pages.A19_System.ImportSetup
                 // program has the file open, which the first catch reports separately.
                 using (FileStream stream = new FileStream(vOpenFileName, FileMode.Open))
                 {
-                    // The stream is always read as OpenXml, whatever extension the chosen file
-                    // has.
+                    // The filter lists only .xlsx, so the file is always read as OpenXml.
                     dxWorkBook.LoadDocument(stream, DevExpress.Spreadsheet.DocumentFormat.OpenXml);
                 }
             }
