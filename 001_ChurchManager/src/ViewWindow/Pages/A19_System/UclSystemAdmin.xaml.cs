@@ -32,6 +32,7 @@ namespace ChurchManager.ViewWindow.Pages.A19_System
     {
         private App_Member_CropInfo cropInfo;
         private App_Member_ManagerInfo managerInfo;
+        private OpenLayoutContent pageLayoutContent;
 
         private void mUser_AutoBackup_Update()
         {
@@ -318,6 +319,7 @@ namespace ChurchManager.ViewWindow.Pages.A19_System
             switch (arg_menu)
             {
                 case "admin":
+                    pageLayoutContent = OpenLayoutContent.OpenSetup_User;
                     grid_A1_Title.Visibility = Visibility.Visible;
                     grid_A1.Visibility = Visibility.Visible;
 
@@ -326,6 +328,7 @@ namespace ChurchManager.ViewWindow.Pages.A19_System
                     break;
 
                 case "system":
+                    pageLayoutContent = OpenLayoutContent.OpenSetup_System;
                     grid_A3_Title.Visibility = Visibility.Visible;
                     grid_A3.Visibility = Visibility.Visible;
 
@@ -337,6 +340,7 @@ namespace ChurchManager.ViewWindow.Pages.A19_System
                     break;
 
                 case "online":
+                    pageLayoutContent = OpenLayoutContent.OpenSetup_Online;
                     grid_A5_Title.Visibility = Visibility.Visible;
                     grid_A5.Visibility = Visibility.Visible;
                     break;
@@ -345,7 +349,7 @@ namespace ChurchManager.ViewWindow.Pages.A19_System
 
         private void button_Default_Close_Click(object sender, RoutedEventArgs e)
         {
-            CommUtility.fCloseDxPage(OpenLayoutContent.OpenFinanceReport);
+            CommUtility.fCloseDxPage(pageLayoutContent);
         }
 
         private void button_Default_Reflash_Click(object sender, RoutedEventArgs e)
