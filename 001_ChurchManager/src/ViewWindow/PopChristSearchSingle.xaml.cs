@@ -176,6 +176,7 @@ namespace ChurchManager.ViewWindow
             // not listed leaves the list as it was and the window open.
             switch (thisPageSearchMode)
             {
+                case SelectedChristMode.FamilyListFast:
                 case SelectedChristMode.SimpleChristianData:
                     mFill_impleChristianData();
                     break;
