@@ -46,11 +46,10 @@ namespace ChurchManager.ViewWindow.Pages {
                         return;
                     } else {
                         if (_source.CanRead) {
-                            // The image is decoded before the stream is closed. After Close the
-                            // source stream can no longer be read for this save.
+                            // The stream belongs to the shown BitmapImage, so it is rewound and
+                            // left open: the photo stays drawable and a later save reads it again.
+                            _source.Position = 0;
                             System.Drawing.Image image = System.Drawing.Image.FromStream(_source);
-                            _source.Close();
-                            _source.Dispose();
                             _source = null;
 
                             // Every photo is drawn into a fixed 145 x 130 frame whatever its size
