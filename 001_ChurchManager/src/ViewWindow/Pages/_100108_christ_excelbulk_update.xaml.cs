@@ -386,13 +386,13 @@ namespace ChurchManager.ViewWindow.Pages
             // code.
             for (int row_i = start_row; row_i <= first_ws.Rows.LastUsedIndex + 1; row_i++)
             {
-                string str_code1 = first_ws["B" + row_i.ToString()].Value.ToString();
+                string str_code1 = first_ws["B" + row_i.ToString()].Value.ToString().Trim();
 
                 for (int row_j = start_row; row_j <= first_ws.Rows.LastUsedIndex + 1; row_j++)
                 {
                     if (row_i != row_j)
                     {
-                        if (str_code1 == first_ws["B" + row_j.ToString()].Value.ToString())
+                        if (str_code1 == first_ws["B" + row_j.ToString()].Value.ToString().Trim())
                         {
                             first_ws["A" + row_i.ToString()].Value
                                 = first_ws["A" + row_i.ToString()].Value + "\n 엑셀에 같은 교번이 존재합니다. ";
@@ -425,7 +425,7 @@ namespace ChurchManager.ViewWindow.Pages
             {
                 try
                 {
-                    string str_code_sep = first_ws["B" + row_i.ToString()].Value.ToString();
+                    string str_code_sep = first_ws["B" + row_i.ToString()].Value.ToString().Trim();
                     // One database call per row. An exception stops the whole check at the first
                     // failing row, and rows already marked keep their text in column A.
                     if (App.dbCmdHelper.fChristMember_AddedCode(str_code_sep) == true)
@@ -1211,13 +1211,13 @@ namespace ChurchManager.ViewWindow.Pages
             // adds at most one message per row.
             for (int row_i = start_row; row_i <= first_ws.Rows.LastUsedIndex + 1; row_i++)
             {
-                string str_code1 = first_ws["B" + row_i.ToString()].Value.ToString();
+                string str_code1 = first_ws["B" + row_i.ToString()].Value.ToString().Trim();
 
                 for (int row_j = start_row; row_j <= first_ws.Rows.LastUsedIndex + 1; row_j++)
                 {
                     if (row_i != row_j)
                     {
-                        if (str_code1 == first_ws["B" + row_j.ToString()].Value.ToString())
+                        if (str_code1 == first_ws["B" + row_j.ToString()].Value.ToString().Trim())
                         {
                             first_ws["A" + row_i.ToString()].Value
                                 = first_ws["A" + row_i.ToString()].Value + "\n 엑셀에 같은 교번이 존재합니다. ";
@@ -1251,7 +1251,7 @@ namespace ChurchManager.ViewWindow.Pages
             {
                 try
                 {
-                    string str_code_sep = first_ws["B" + row_i.ToString()].Value.ToString();
+                    string str_code_sep = first_ws["B" + row_i.ToString()].Value.ToString().Trim();
                     if (App.dbCmdHelper.fChristMember_AddedCode(str_code_sep) == true)
                     {
                         first_ws["A" + row_i.ToString()].Value = first_ws["A" + row_i.ToString()].Value + "\n 등록된교번, ";
