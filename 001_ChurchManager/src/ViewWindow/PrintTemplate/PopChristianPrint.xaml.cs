@@ -68,13 +68,15 @@ namespace ChurchManager.ViewWindow.PrintTemplate
             }
 
             //사역, 신앙의 경력
-            dtChristDuty = (new ChurchManager.Library.DsUCMS()).Tables["CHRIST_DUTY"];
-            dtChristGrade = (new ChurchManager.Library.DsUCMS()).Tables["CHRIST_GRADE"];
+            dtChristDuty = (new ChurchManager.Library.DsUCMS()).Tables["CHRIST_DUTY_HISTORY"];
+            dtChristGrade = (new ChurchManager.Library.DsUCMS()).Tables["CHRIST_GRADE_HISTORY"];
 
-            // Both tables start empty here, so the faith-step and duty sections print their
-            // placeholders blank unless rows are added.
+            // Both tables are filled with this member's duty and faith-step history, as the
+            // member detail page loads them; with no history the sections print blank.
             dtChristDuty.Clear();
             dtChristGrade.Clear();
+            App.dbCmdHelper.fChrist_Duty_Pop_Select(dtChristDuty.DataSet as ChurchManager.Library.DsUCMS, null, arCmSeq, null);
+            App.dbCmdHelper.fChrist_Grade_PoP_Select(dtChristGrade.DataSet as ChurchManager.Library.DsUCMS, null, arCmSeq, null);
 
         }
 
@@ -379,7 +381,7 @@ namespace ChurchManager.ViewWindow.PrintTemplate
 
 
             //신앙의걸음 
-            DataView dvGrade = new DataView(dtChristGrade, "", "cg_date desc", DataViewRowState.CurrentRows);
+            DataView dvGrade = new DataView(dtChristGrade, "", "cgh_accept_date desc", DataViewRowState.CurrentRows);
 
             for (int j = 0; j < 4; j++)
             {
@@ -390,34 +392,34 @@ namespace ChurchManager.ViewWindow.PrintTemplate
                 if (G_n_c <= dvGrade.Count)
                 {
                     string strG_n = "";
-                    if (dvGrade[j]["cg_txt"] != null &&
-                        dvGrade[j]["cg_txt"] != DBNull.Value)
+                    if (dvGrade[j]["cgh_grade_txt"] != null &&
+                        dvGrade[j]["cgh_grade_txt"] != DBNull.Value)
                     {
-                        strG_n = dvGrade[j]["cg_txt"].ToString();
+                        strG_n = dvGrade[j]["cgh_grade_txt"].ToString();
                     }
                     this.ReplaceAllText("[[g_t" + G_n_c.ToString() + "]]", strG_n);
 
                     string strG_N = "";
-                    if (dvGrade[j]["cg_date"] != null &&
-                        dvGrade[j]["cg_date"] != DBNull.Value)
+                    if (dvGrade[j]["cgh_accept_date"] != null &&
+                        dvGrade[j]["cgh_accept_date"] != DBNull.Value)
                     {
-                        strG_N = ((DateTime)dvGrade[j]["cg_date"]).ToString("yyyy.MM.dd.");
+                        strG_N = ((DateTime)dvGrade[j]["cgh_accept_date"]).ToString("yyyy.MM.dd.");
                     }
                     this.ReplaceAllText("[[g_d" + G_n_c.ToString() + "]]", strG_N);
 
                     string strGcN = "";
-                    if (dvGrade[j]["cg_place"] != null &&
-                        dvGrade[j]["cg_place"] != DBNull.Value)
+                    if (dvGrade[j]["cgh_church"] != null &&
+                        dvGrade[j]["cgh_church"] != DBNull.Value)
                     {
-                        strGcN = dvGrade[j]["cg_place"].ToString();
+                        strGcN = dvGrade[j]["cgh_church"].ToString();
                     }
                     this.ReplaceAllText("[[g_c" + G_n_c.ToString() + "]]", strGcN);
 
                     string strGC = "";
-                    if (dvGrade[j]["cg_host"] != null &&
-                        dvGrade[j]["cg_host"] != DBNull.Value)
+                    if (dvGrade[j]["cgh_pastor"] != null &&
+                        dvGrade[j]["cgh_pastor"] != DBNull.Value)
                     {
-                        strGC = dvGrade[j]["cg_host"].ToString();
+                        strGC = dvGrade[j]["cgh_pastor"].ToString();
                     }
                     this.ReplaceAllText("[[g_m" + G_n_c.ToString() + "]]", strGC);
                 }
@@ -431,7 +433,7 @@ namespace ChurchManager.ViewWindow.PrintTemplate
             }
 
             //봉사담당직임
-            DataView dvDuty = new DataView(dtChristDuty, "", "cd_date desc", DataViewRowState.CurrentRows);
+            DataView dvDuty = new DataView(dtChristDuty, "", "cdh_accept_date desc", DataViewRowState.CurrentRows);
 
             for (int j = 0; j < 4; j++)
             {
@@ -440,10 +442,10 @@ namespace ChurchManager.ViewWindow.PrintTemplate
                 if (D_c <= dvDuty.Count)
                 {
                     string strD_n = "";
-                    if (dvDuty[j]["cd_txt"] != null &&
-                        dvDuty[j]["cd_txt"] != DBNull.Value)
+                    if (dvDuty[j]["cdh_duty_txt"] != null &&
+                        dvDuty[j]["cdh_duty_txt"] != DBNull.Value)
                     {
-                        strD_n = dvDuty[j]["cd_txt"].ToString();
+                        strD_n = dvDuty[j]["cdh_duty_txt"].ToString();
                     }
                     // The duty name key is "[[d_1]]" and the date key is "[[d_d1]]". The name is
                     // replaced first. Every FindAll matches only its exact placeholder text, so
@@ -451,10 +453,10 @@ namespace ChurchManager.ViewWindow.PrintTemplate
                     this.ReplaceAllText("[[d_" + D_c.ToString() + "]]", strD_n);
 
                     string strD_d = "";
-                    if (dvDuty[j]["cd_date"] != null &&
-                        dvDuty[j]["cd_date"] != DBNull.Value)
+                    if (dvDuty[j]["cdh_accept_date"] != null &&
+                        dvDuty[j]["cdh_accept_date"] != DBNull.Value)
                     {
-                        strD_d = ((DateTime)dvDuty[j]["cd_date"]).ToString("yyyy.MM.dd.");
+                        strD_d = ((DateTime)dvDuty[j]["cdh_accept_date"]).ToString("yyyy.MM.dd.");
                     }
                     this.ReplaceAllText("[[d_d" + D_c.ToString() + "]]", strD_d);
                 }
