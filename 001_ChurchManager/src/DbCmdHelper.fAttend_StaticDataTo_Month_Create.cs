@@ -24,8 +24,7 @@ namespace ChurchManager
             dbCmds.Add(command2);
 
             // Inserts rows only for member and service pairs that have no dvc_lv1_attmon row yet
-            // (log1.c_uid is null). The log1 join does not look at the year, so an existing row
-            // from any year blocks a new insert.
+            // for this year (log1.c_uid is null). Rows of other years are left as they are.
             command1.CommandText = string.Format(@"
 insert into dvc_lv1_attmon (c_uid, cm_seq, cm_name, cws_seq, cws_name, c_date,
             c_tt, c_m1, c_m2, c_m3, c_m4, c_m5, c_m6, c_m7, c_m8, c_m9, c_m10, c_m11, c_m12)
@@ -59,7 +58,7 @@ from christ_worship_sys cws
      left join cahcnt ccnt on (cws.cws_seq=ccnt.cah_worwhip_type)
      left join christ_member cm on (ccnt.cah_cm_seq=cm.cm_seq)
 
-     left join dvc_lv1_attmon log1 on (log1.cm_seq=cm.cm_seq and log1.cws_seq=cws.cws_seq)
+     left join dvc_lv1_attmon log1 on (log1.cm_seq=cm.cm_seq and log1.cws_seq=cws.cws_seq and log1.c_date=ccnt.cDate)
 
 where cm.cm_seq is not null
    and log1.c_uid is null
@@ -67,9 +66,8 @@ where cm.cm_seq is not null
 ", argYear.ToString(),
    argCwsSeq.ToString());
 
-            // Overwrites every matched existing row with this year's totals. Because the year is
-            // not part of the match, a row stored for another year is also rewritten with these
-            // values.
+            // Overwrites each existing row of this year with this year's totals. Rows of other
+            // years are not matched and keep their values.
             command2.CommandText = string.Format(@"
 execute block
 as
@@ -122,7 +120,7 @@ begin
     from christ_worship_sys cws
          left join cahcnt ccnt on (cws.cws_seq=ccnt.cah_worwhip_type)
          left join christ_member cm on (ccnt.cah_cm_seq=cm.cm_seq)
-         left join dvc_lv1_attmon log1 on (log1.cm_seq=cm.cm_seq and log1.cws_seq=cws.cws_seq)
+         left join dvc_lv1_attmon log1 on (log1.cm_seq=cm.cm_seq and log1.cws_seq=cws.cws_seq and log1.c_date=ccnt.cdate)
     
     where (cm.cm_seq is not null) and (log1.c_uid is not null) and (cws.cws_wt='C01')
 
