@@ -133,14 +133,11 @@ namespace ChurchManager
 
                 if (arg_CropInfo.c_image_bm_update)
                 {
-                    if (sDLocgopl != ", ")
-                    {
-                        sDLocgopl = ", ";
-                    }
                     // The image column goes into LastSql1 rather than sbQuerys so it always lands
-                    // after the text columns and just before WHERE. It is bound as a parameter
-                    // because binary data cannot be inlined as text.
-                    LastSql1 = sDLocgopl + "C_IMAGE_BM = @C_IMAGE_BM ";
+                    // after the text columns and just before WHERE; its separator is taken when the
+                    // command is built. It is bound as a parameter because binary data cannot be
+                    // inlined as text.
+                    LastSql1 = "C_IMAGE_BM = @C_IMAGE_BM ";
                 }
             }
 
@@ -270,7 +267,7 @@ namespace ChurchManager
             cmd.CommandType = CommandType.Text;
             // The order is SET list, then the optional image column, then the WHERE clause. Moving
             // LastSql1 after sbQuerys2 would put a SET item after WHERE.
-            cmd.CommandText = string.Format("{0} {1} {2} {3} ", First_Querys, sbQuerys.ToString(), LastSql1
+            cmd.CommandText = string.Format("{0} {1} {2} {3} ", First_Querys, sbQuerys.ToString(), (LastSql1.Length > 0 ? sDLocgopl : "") + LastSql1
                                                                , sbQuerys2.ToString());
             if (!string.IsNullOrEmpty(LastSql1))
             {
