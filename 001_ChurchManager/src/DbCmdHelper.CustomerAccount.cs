@@ -963,10 +963,13 @@ namespace ChurchManager
                 dv = new DataView(App.dsUcmsSys.Tables["CHRIST_CODE"], String.Format("CD_CDD_FK = {0} AND CD_USED = 1", argDefineCode), "CD_SORT_NO ASC", DataViewRowState.CurrentRows);
             }
 
-            // This writes into the shared CHRIST_CODE row itself, not a copy, so the changed text
-            // is seen everywhere that table is used. If there are no matching rows, dv[0] throws.
+            // The first entry's text is written into a copy of the rows, so the shared CHRIST_CODE
+            // row keeps its own text. If there are no matching rows, dv[0] throws.
             if (argFastIndexText != null)
+            {
+                dv = dv.ToTable().DefaultView;
                 dv[0].Row["CD_TEXT"] = argFastIndexText;
+            }
 
             // Each path is set only when it is given; a null path leaves that one unchanged.
             if (argTextPath != null)
