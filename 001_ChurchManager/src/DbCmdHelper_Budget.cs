@@ -541,10 +541,10 @@ where ba.ba_year = @bm_year";
 
                     ftran.Commit();
 
-                    // long.Parse needs an integral text. The column is filled as a decimal with
-                    // two places elsewhere, so a stored fraction would make this parse throw.
+                    // The column is a decimal and may hold a fraction, so the value is converted
+                    // (rounded) rather than parsed as integral text.
                     if (obj != null)
-                        result = long.Parse(obj.ToString());
+                        result = Convert.ToInt64(obj);
                 }
                 catch (Exception ex)
                 {
