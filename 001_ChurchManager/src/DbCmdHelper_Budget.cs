@@ -1048,7 +1048,7 @@ values
 
                     if (!isUpdate)
                     {
-                        drAccount.EndEdit();
+                        drAccount.CancelEdit();
                     }
 
                     throw new Exception(ex.Message, ex);
