@@ -877,7 +877,7 @@ order by cccd.cdd_type, cccd.cdd_sort_no, ccm.cd_sort_no", ext_string);
                 rate = 0.00M;
                 used_rate = 0.00M;
             }
-            else if (budgetAmount > 0.00M && in_amount > 0.00M)
+            else if (budgetAmount > 0.00M && in_amount >= 0.00M)
             {
                 total_balance = budgetAmount - in_amount;
                 // The rate is a whole percent, truncated toward zero. Example: income 1,250
@@ -913,7 +913,7 @@ order by cccd.cdd_type, cccd.cdd_sort_no, ccm.cd_sort_no", ext_string);
             // is the ±100 capped one, so the names are swapped relative to the income side.
             // Example: spending 1,500 against budget 1,000 gives balance -500, used_rate_out 150
             // and rate_out 100.
-            if (budgetAmount > 0.00M && out_amount > 0.00M)
+            if (budgetAmount > 0.00M && out_amount >= 0.00M)
             {
                 rate_total_balance_out = budgetAmount - out_amount;
                 used_rate_out = decimal.Truncate((out_amount / budgetAmount) * 100);
