@@ -484,6 +484,30 @@ namespace ChurchManager
                 strQuery.Append(string.Format(" {0}CD_DATE = '{1}'", strItemsDelimiter, argCD_DATE?.ToString("yyyy-MM-dd")));
                 strItemsDelimiter = ", ";
             }
+
+            if (argCD_COMMENT != null && !string.IsNullOrWhiteSpace(argCD_COMMENT.ToString()))
+            {
+                strQuery.Append(string.Format(" {0}CD_COMMENT = @CD_COMMENT", strItemsDelimiter));
+                strItemsDelimiter = ", ";
+            }
+
+            if (argCD_TIMESTAMP != null)
+            {
+                strQuery.Append(string.Format(" {0}CD_TIMESTAMP = @CD_TIMESTAMP", strItemsDelimiter));
+                strItemsDelimiter = ", ";
+            }
+
+            if (argCD_USED != null)
+            {
+                strQuery.Append(string.Format(" {0}CD_USED = @CD_USED", strItemsDelimiter));
+                strItemsDelimiter = ", ";
+            }
+
+            if (argCD_SORT != null)
+            {
+                strQuery.Append(string.Format(" {0}CD_SORT = @CD_SORT", strItemsDelimiter));
+                strItemsDelimiter = ", ";
+            }
             #endregion
 
             int result = -1;
@@ -508,6 +532,22 @@ namespace ChurchManager
             if (argCD_VALUE != null && !string.IsNullOrWhiteSpace(argCD_VALUE))
             {
                 sqlCmd.Parameters.Add("@CD_VALUE", FbDbType.VarChar).Value = argCD_VALUE;
+            }
+            if (argCD_COMMENT != null && !string.IsNullOrWhiteSpace(argCD_COMMENT))
+            {
+                sqlCmd.Parameters.Add("@CD_COMMENT", FbDbType.VarChar).Value = argCD_COMMENT;
+            }
+            if (argCD_TIMESTAMP != null)
+            {
+                sqlCmd.Parameters.Add("@CD_TIMESTAMP", FbDbType.TimeStamp).Value = argCD_TIMESTAMP;
+            }
+            if (argCD_USED != null)
+            {
+                sqlCmd.Parameters.Add("@CD_USED", FbDbType.SmallInt).Value = (argCD_USED == true) ? 1 : 0;
+            }
+            if (argCD_SORT != null)
+            {
+                sqlCmd.Parameters.Add("@CD_SORT", FbDbType.Integer).Value = argCD_SORT;
             }
             #endregion
 
