@@ -51,7 +51,7 @@ namespace ChurchManager.Library.SimpleBook
                 valueD = 0.00M;
                 valueE = 0.00M;
             }
-            else if (baAmount > 0.00M && incomeAmount > 0.00M)
+            else if (baAmount > 0.00M && incomeAmount >= 0.00M)
             {
                 // 수입 잔액
                 valueA = baAmount - incomeAmount;
@@ -90,7 +90,7 @@ namespace ChurchManager.Library.SimpleBook
                 valueF = 0.00M;
                 valueG = 0.00M;
             }
-            else if (baAmount > 0.00M && expenseAmount > 0.00M)
+            else if (baAmount > 0.00M && expenseAmount >= 0.00M)
             {
                 // 지출 잔액
                 valueB = baAmount - expenseAmount;
