@@ -51,7 +51,7 @@ namespace ChurchManager.Library.SimpleBook
                     {
                         // COALESCE turns a null total into 0, and ExecuteScalar returns null when
                         // no BUDGET_MASTER row has this year, so result then stays 0.
-                        result = Int64.Parse(obj.ToString());
+                        result = Convert.ToInt64(obj);
                     };
 
                 }
@@ -63,8 +63,8 @@ namespace ChurchManager.Library.SimpleBook
             }
             catch (Exception ex)
             {
-                // Every failure reaches the caller as a database configuration error, including a
-                // parse error rethrown after rollback.
+                // Every failure reaches the caller as a database configuration error, including an
+                // error rethrown after rollback.
                 throw new Exception(@"데이타베이스 설정이 잘못되었습니다." + "\n" + ex.Message, ex);
             }
             finally
