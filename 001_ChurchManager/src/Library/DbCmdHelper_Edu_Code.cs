@@ -1690,11 +1690,11 @@ from edu_code ccm
                 CommaElement2.Append(string.Format("{0}{1}", splitElement, CommUtility.fConvertStrBoolToQuery((bool)addRow["CD_USED"])));
             }
 
-            // An empty CD_DELETED is written as 1, and an empty CD_USED is also written as 1.
+            // An empty CD_DELETED is written as 0, and an empty CD_USED is written as 1.
             CommaElement1.Append(splitElement + "CD_DELETED");
             if (CommUtility.fDataDbNullToEmpty(addRow["CD_DELETED"]))
             {
-                CommaElement2.Append(string.Format("{0}1", splitElement));
+                CommaElement2.Append(string.Format("{0}0", splitElement));
             }
             else
             {
