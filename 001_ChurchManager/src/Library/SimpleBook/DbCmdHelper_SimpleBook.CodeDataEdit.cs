@@ -126,7 +126,7 @@ namespace ChurchManager.Library.SimpleBook
             sbfield.Append(addSep + "CD_DELETED");
             if (CommUtility.fDataDbNullToEmpty(addRow["CD_DELETED"]))
             {
-                sbvalue.Append(string.Format("{0}1", addSep));
+                sbvalue.Append(string.Format("{0}0", addSep));
 
             }
             else
