@@ -287,7 +287,7 @@ namespace ChurchManager
             #region CD_CDD_FK
             xInsertField.Append(XDot + "CD_CDD_FK");
             // CD_CDD_FK is mandatory. Most other empty fields fall back to a literal default: ''
-            // for text, 1 for sort, used and deleted, 0 for the flags and D01 to D07, and null for
+            // for text, 1 for sort and used, 0 for deleted, the flags and D01 to D07, and null for
             // the parent and depth.
             if (CommUtility.fDataDbNullToEmpty(addRow["CD_CDD_FK"]))
             {
@@ -357,7 +357,7 @@ namespace ChurchManager
             xInsertField.Append(XDot + "CD_DELETED");
             if (CommUtility.fDataDbNullToEmpty(addRow["CD_DELETED"]))
             {
-                xInsertValue.Append(string.Format("{0}1", XDot));
+                xInsertValue.Append(string.Format("{0}0", XDot));
             }
             else
             {
