@@ -66,13 +66,13 @@ namespace ChurchManager.Library.SimpleBook {
 				}
 			}
 
-			// Each filter below replaces sWhere2 rather than appending to it, so an org code
-			// discards the offering filter, and a group code discards both.
+			// Each filter below is appended to sWhere2, so the offering, org code and group code
+			// filters all apply together.
 			if ( arg_org_Code != null ) {
-				sWhere2 = " and sb.sbo_org_code = @org_code ";
+				sWhere2 += " and sb.sbo_org_code = @org_code ";
 			}
 			if ( arg_org_Group1_Code != null ) {
-				sWhere2 = "  and d1.dgroup1=@org_group1_code ";
+				sWhere2 += "  and d1.dgroup1=@org_group1_code ";
 			}
 
 			StringBuilder query_sums = new StringBuilder();
@@ -103,11 +103,11 @@ where (sb.sbo_org_code is not null  and  sb.sbo_org_code <> '' ) and extract(yea
 			cmd.CommandType = CommandType.Text;
 			cmd.CommandText = query_sums.ToString();
 
-			// Only one parameter is bound, matching the sWhere2 text that was set last: the group
-			// code takes precedence over the org code when both are given.
+			// Each code given is bound, matching its filter in sWhere2.
 			if ( arg_org_Group1_Code != null ) {
 				cmd.Parameters.Add( "@org_group1_code", FbDbType.VarChar ).Value = arg_org_Group1_Code;
-			} else if ( arg_org_Code != null ) {
+			}
+			if ( arg_org_Code != null ) {
 				cmd.Parameters.Add( "@org_code", FbDbType.VarChar ).Value = arg_org_Code;
 			}
 
