@@ -114,7 +114,7 @@ namespace ChurchManager
             strCol.Append(replaceword + "CD_DELETED");
             if (CommUtility.fDataDbNullToEmpty(addRow["CD_DELETED"]) == true)
             {
-                strVal.Append(string.Format("{0}1", replaceword));
+                strVal.Append(string.Format("{0}0", replaceword));
             }
             else
             {
