@@ -440,8 +440,8 @@ namespace ChurchManager.Library
         }
 
         /// <summary>
-        /// Only a non-blank CODE, TEXT or VALUE and a non-null DATE become SET items. The row is
-        /// selected by argWhere_CD_CODE with its quotes stripped.
+        /// Only a non-blank CODE, TEXT, VALUE or COMMENT and a non-null DATE, TIMESTAMP, USED or
+        /// SORT become SET items. The row is selected by argWhere_CD_CODE with its quotes stripped.
         /// </summary>
         protected internal int mCodeDefine_Update(string argWhere_CD_CODE,
                                                  string argCD_CODE, string argCD_TEXT, string argCD_VALUE, string argCD_COMMENT, DateTime? argCD_DATE, DateTime? argCD_TIMESTAMP, bool? argCD_USED, int? argCD_SORT)
@@ -509,11 +509,51 @@ namespace ChurchManager.Library
                 splitElement = ", ";
             }
 
+            if (argCD_COMMENT != null && !string.IsNullOrWhiteSpace(argCD_COMMENT.ToString()))
+            {
+                mAmitSet.Append(string.Format(" {0}CD_COMMENT = @CD_COMMENT", splitElement));
+                splitElement = ", ";
+            }
+
+            if (argCD_TIMESTAMP != null)
+            {
+                mAmitSet.Append(string.Format(" {0}CD_TIMESTAMP = @CD_TIMESTAMP", splitElement));
+                splitElement = ", ";
+            }
+
+            if (argCD_USED != null)
+            {
+                mAmitSet.Append(string.Format(" {0}CD_USED = @CD_USED", splitElement));
+                splitElement = ", ";
+            }
+
+            if (argCD_SORT != null)
+            {
+                mAmitSet.Append(string.Format(" {0}CD_SORT = @CD_SORT", splitElement));
+                splitElement = ", ";
+            }
+
             int row = -1;
             FbConnection conn = dbConDataHelper.fGetSqlConnion() as FbConnection;
             FbCommand cmd = conn.CreateCommand();
             cmd.CommandType = CommandType.Text;
             cmd.CommandText = string.Format("{0} {1} {2} ", understandingelement1, mAmitSet.ToString(), mAmitWhereElement.ToString());
+            if (argCD_COMMENT != null && !string.IsNullOrWhiteSpace(argCD_COMMENT))
+            {
+                cmd.Parameters.Add("@CD_COMMENT", FbDbType.VarChar).Value = argCD_COMMENT;
+            }
+            if (argCD_TIMESTAMP != null)
+            {
+                cmd.Parameters.Add("@CD_TIMESTAMP", FbDbType.TimeStamp).Value = argCD_TIMESTAMP;
+            }
+            if (argCD_USED != null)
+            {
+                cmd.Parameters.Add("@CD_USED", FbDbType.SmallInt).Value = (argCD_USED == true) ? 1 : 0;
+            }
+            if (argCD_SORT != null)
+            {
+                cmd.Parameters.Add("@CD_SORT", FbDbType.Integer).Value = argCD_SORT;
+            }
 
             try
             {
