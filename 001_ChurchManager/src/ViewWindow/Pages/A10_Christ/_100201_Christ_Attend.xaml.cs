@@ -506,14 +506,15 @@ namespace ChurchManager.ViewWindow.Pages
                 int argCntAttAll = 0;
                 int argCntAttOn = 0;
                 int argCntAttOff = 0;
-                // Every rate uses the whole membership as the denominator, not the number of rows
-                // listed, so a department filter lowers the rates.
+                // Every rate uses the whole membership as the denominator, so the attendance is
+                // counted over every member's stored row for the date and worship, not over the
+                // list on screen, which a name or department filter may narrow.
                 argCntAll = App.dbCmdHelper.mChrist_Get_AllMember();
+                DataTable dtAllAttend = this.dtlAttend.Clone();
+                App.dbCmdHelper.fWorship_Attend_Select(dtAllAttend, null, true, arg_date, int.Parse(sel_ws_seq), null, null, "", null, null, null, null);
 
-                foreach (DataRow dr in this.dtlAttend.Rows)
+                foreach (DataRow dr in dtAllAttend.Rows)
                 {
-                    // Only the rows currently loaded are counted, so the totals match the list on
-                    // screen, after any name or department filter.
                     if ((bool)dr["CAH_CHK_ATTEND_7"])
                     {
                         argCntAttAll += 1;
