@@ -136,9 +136,7 @@ namespace ChurchManager.ViewWindow.Pages {
             if (string.IsNullOrWhiteSpace(argDrCurrentRow["CM_SEQ"].ToString().ToString()) == false) {
                 Int64 immCmSeq = (Int64)argDrCurrentRow["CM_SEQ"];
 
-                // Each loader catches its own errors, except the offering loader, which has no
-                // try. One failed tab does not stop the rest, but an offering failure propagates
-                // to the caller.
+                // Each loader catches its own errors, so one failed tab does not stop the rest.
                 mUser_Christ_Attending_Select(immCmSeq);
                 mUser_Christ_LocalWorShip_Select(immCmSeq);
                 mUser_Christ_Offering_Select(immCmSeq);
@@ -209,10 +207,11 @@ namespace ChurchManager.ViewWindow.Pages {
 
 		/// <summary>
 		/// Rebuilds the offering grid from a new table on every call. The fiscal year comes from
-		/// the offering date editor, and there is no try, so a database error reaches the caller.
+		/// the offering date editor; a database error is shown, as the other tab loaders do.
 		/// </summary>
 		private void mUser_Christ_Offering_Select(Int64 argCmSeq) {
 
+			try {
                 ChurchManager.Library.SimpleBook.Db_SimpleBook_Select_Filter filter = new ChurchManager.Library.SimpleBook.Db_SimpleBook_Select_Filter();
                 filter.sb_FiscalYear        = dateEdit_Add_Offering_Year.DateTime.Year;
                 filter.sbo_debtor_cm_seq    = argCmSeq;
@@ -223,6 +222,9 @@ namespace ChurchManager.ViewWindow.Pages {
                 // The grid is rebound to a new table, so dtChristOffering, which the callers
                 // clear, is not what this grid displays.
                 christOffering_GridControl.ItemsSource = dt.DefaultView;
+			} catch (Exception e) {
+			    MessageBox.Show("헌금내역 불로오기가 실패하였습니다.\n\n" + e.Message, "[ERROR]", MessageBoxButton.OK, MessageBoxImage.Hand);
+			}
 		}
 
 		private void mUser_Christ_Serv_Select(Int64 argCmSeq) {
