@@ -383,6 +383,7 @@ namespace ChurchManager.ViewWindow.Pages
 				switch (_winProcessMode)
 				{
 					case ChurchManager.Library.EmPageAdminEditMode.modeId:
+						if (this._drMember == null) { this._drMember = this._dtMember.NewRow(); }
 						this._dbManagerHelper.fManager_Select(this._drMember, this._strMemberId);
 						break;
 					case ChurchManager.Library.EmPageAdminEditMode.modeDt:
